@@ -42,6 +42,7 @@ namespace AGPSII
         public SerialPort sp_;
         private string boot_loader_info_;
         private string app_info_;
+        private bool is_POAS_;
         #endregion
 
         #region Constructor
@@ -220,6 +221,10 @@ namespace AGPSII
                     case ConnectFSM.CONN_GOOD:
                         cs = ConnectStatus.CS_OK;
                         app_info_ = this.GetApplicationInfo();
+                        // Decided once here: a station without audio.xml keeps no catalogue. The
+                        // rest of the cat reply is read up to the prompt.
+                        is_POAS_ = !Check_AUDIOXML();
+                        ReadToPrompt_();
                         still_connecting = false;
                         break;
                     case ConnectFSM.CONN_ERROR:
@@ -446,6 +451,23 @@ namespace AGPSII
                 return app_info_;
             }
         }
+        //! The firmware's major version: 7 for "... V(G)7.3 B12", 0 when none is found.
+        public int MajorVersion
+        {
+            get
+            {
+                System.Text.RegularExpressions.Match m = System.Text.RegularExpressions.Regex.Match(app_info_ ?? "", @"V(\([^)]*\))?([0-9]+)");
+                return m.Success ? Int32.Parse(m.Groups[2].Value) : 0;
+            }
+        }
+        //! True for a station that keeps no audio.xml catalogue.
+        public bool is_POAS
+        {
+            get
+            {
+                return is_POAS_;
+            }
+        }
         #endregion
 
         #region Private Functions
@@ -478,6 +500,17 @@ namespace AGPSII
         {
             return (this.sp_.ReadExisting() == AGPSII.prompt_str);
         } 
+        //! Reads whatever is pending up to and including the prompt, for at most 2 s.
+        private void ReadToPrompt_()
+        {
+            string rest = "";
+            System.Diagnostics.Stopwatch sw = System.Diagnostics.Stopwatch.StartNew();
+            while (is_connected && !rest.EndsWith(prompt_str) && sw.ElapsedMilliseconds < 2000)
+            {
+                System.Threading.Thread.Sleep(20);
+                rest += sp_.ReadExisting();
+            }
+        }
         //! Wait for the prompt
         public bool WaitForPrompt()
         {
@@ -1001,6 +1034,19 @@ namespace AGPSII
             }
             return worked;
 
+        }
+        //! Tells the station to read the named audio catalogue and returns its reply line.
+        public string Parsexml(string file)
+        {
+            if (!is_connected)
+            {
+                throw new System.InvalidOperationException();
+            }
+            WriteLineAndVerify_("parsexml " + file);
+            string response = sp_.ReadLine();
+            SkipLine_();
+            IsAtPrompt_();
+            return response;
         }
         //! - Returns the agc value of the built in microphone for sensitivity checks
         public string ReadMic()

@@ -31,5 +31,6 @@ namespace AGPSII
         CS_BOOTLOADER_NO_RESPONSE = 7,
         CS_BOOTLOADER_NO_PROMPT   = 8,
         CS_BOOTLOADER_PASSWORD_FAIL = 9,
+        CS_FTDI_SERIAL_FAILURE    = 10,
     }
 }

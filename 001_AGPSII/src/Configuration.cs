@@ -92,6 +92,7 @@ namespace AGPSII
         public int vto;
         public int agcw;
         public int logging;
+        public int wir;
 
         public int IROnTime_ms = 5;
         public int IROffTime_ms = 7;
@@ -320,6 +321,7 @@ namespace AGPSII
             b.Write("agcw", agcw);
             b.Write("recall", Recall);
             b.Write("log", logging);
+            b.Write("wir", wir);
             b.Write("DST", daylightsavingenable);
             // Enums are written as their integer values, not as names.
             b.Write("apsmode", (int)Mode);
@@ -477,6 +479,7 @@ namespace AGPSII
             b.TryRead("vto", ref c.vto);
             b.TryRead("agcw", ref c.agcw);
             b.TryRead("log", ref c.logging);
+            b.TryRead("wir", ref c.wir);
             b.TryRead("iron", ref c.IROnTime_ms);
             b.TryRead("iroff", ref c.IROffTime_ms);
             b.TryRead("offset", ref c.IRDutyOffset);
