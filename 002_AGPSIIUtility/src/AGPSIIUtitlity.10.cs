@@ -122,7 +122,7 @@ namespace AGPSIIUtility
                             // RunWorkerAsync is called from the UI thread. The progress bar can
                             // therefore be set directly there.
                             bgw.ReportProgress(progress);
-                        }, ENABLE_SIMPLEMODE : true);
+                        }, factory_firmware : true);
                     }
                 };
                 bgw.ProgressChanged += (_, args) =>
@@ -171,7 +171,7 @@ namespace AGPSIIUtility
                 // The non-APB path sends this configuration from the worker; it is passed in
                 // through RunWorkerAsync(config). The APB path sends the text command "mode 255"
                 // instead.
-                config.Mode = Configuration.APSMode._255_TEST_MODE_NO_SCREEN;
+                config.Mode = Configuration.APSMode.Test;
                 ApplyConfiguration_(config);
             }
 
@@ -524,7 +524,7 @@ namespace AGPSIIUtility
                                 agps_.UpdateFirmware(fis_fw, (progress) =>
                                 {
                                     bgw_g.ReportProgress(progress);
-                                }, ENABLE_SIMPLEMODE : true);
+                                }, factory_firmware : true);
                             }
                             results.Add("Factory Firmware", "Uploaded");
                         }

@@ -209,7 +209,7 @@ namespace AGPSIIUtility
                                     // ApplyConfiguration_ so that the applied settings select from
                                     // the right set of values. Mode 0 keeps whatever list was
                                     // bound before.
-                                    comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode_noDestBecaon)).Cast<AGPSII.Configuration.FDWMode_noDestBecaon>().Select(p => new b<int, string>((int)p, p.ToString())).ToList();
+                                    comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode_noDestBecaon)).Cast<AGPSII.Configuration.FDWMode_noDestBecaon>().Select(p => new { Key = (int)p, Value = p.ToString() }).ToList();
                                     ApplyConfiguration_(settings);
                                     prevapsmode = 4;
                                     break;
@@ -222,14 +222,14 @@ namespace AGPSIIUtility
                                 case 3:
                                     hidden_in_mode_beacon_.ForEach(ar => ar.Visible = false);
                                     grey_in_mode_beacon_.ForEach(x => x.ForeColor = Color.Silver);
-                                    comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode_noDestBecaon)).Cast<AGPSII.Configuration.FDWMode_noDestBecaon>().Select(p => new b<int, string>((int)p, p.ToString())).ToList();
+                                    comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode_noDestBecaon)).Cast<AGPSII.Configuration.FDWMode_noDestBecaon>().Select(p => new { Key = (int)p, Value = p.ToString() }).ToList();
                                     ApplyConfiguration_(settings);
                                     prevapsmode = 3;
                                     break;
                                 case 1:
                                     hidden_in_mode_mutcd_.ForEach(au => au.Visible = false);
                                     grey_in_mode_mutcd_.ForEach(ap => ap.ForeColor = Color.Silver);
-                                    comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode)).Cast<AGPSII.Configuration.FDWMode>().Select(p => new b<int, string>((int)p, p.ToString())).ToList();
+                                    comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode)).Cast<AGPSII.Configuration.FDWMode>().Select(p => new { Key = (int)p, Value = p.ToString() }).ToList();
                                     ApplyConfiguration_(settings);
                                     // These checks follow ApplyConfiguration_ because they read
                                     // checkbox states set from the profile. They can show volume
@@ -253,13 +253,13 @@ namespace AGPSIIUtility
                                 case 2:
                                     hidden_in_mode_rrfb_.ForEach(ki => ki.Visible = false);
                                     grey_in_mode_rrfb_.ForEach(js => js.ForeColor = Color.Silver);
-                                    comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode)).Cast<AGPSII.Configuration.FDWMode>().Select(p => new b<int, string>((int)p, p.ToString())).ToList();
+                                    comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode)).Cast<AGPSII.Configuration.FDWMode>().Select(p => new { Key = (int)p, Value = p.ToString() }).ToList();
                                     ApplyConfiguration_(settings);
                                     prevapsmode = 2;
                                     break;
                                 case 5:
                                     hidden_in_mode_test_.ForEach(t => t.Visible = false);
-                                    comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode)).Cast<AGPSII.Configuration.FDWMode>().Select(p => new b<int, string>((int)p, p.ToString())).ToList();
+                                    comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode)).Cast<AGPSII.Configuration.FDWMode>().Select(p => new { Key = (int)p, Value = p.ToString() }).ToList();
                                     ApplyConfiguration_(settings);
                                     prevapsmode = 5;
                                     break;

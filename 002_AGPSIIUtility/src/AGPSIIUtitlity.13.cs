@@ -330,7 +330,7 @@ namespace AGPSIIUtility
                             hidden_in_mode_tac_.ForEach(ap => ap.Visible = false);
                             // The clearance list is bound before ApplyConfiguration_ runs. Tac and
                             // beacon use FDWMode_noDestBecaon, and the other modes use FDWMode.
-                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode_noDestBecaon)).Cast<AGPSII.Configuration.FDWMode_noDestBecaon>().Select(p => new { Value = (int)p, Description = p.ToString() }).ToList();
+                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode_noDestBecaon)).Cast<AGPSII.Configuration.FDWMode_noDestBecaon>().Select(p => new { Key = (int)p, Value = p.ToString() }).ToList();
                             ApplyConfiguration_((AGPSII.Configuration)arg.Result);
                             prevapsmode = 4;
                             break;
@@ -338,7 +338,7 @@ namespace AGPSIIUtility
                         case 1://mutcd
                             hidden_in_mode_mutcd_.ForEach(a => a.Visible = false);
                             grey_in_mode_mutcd_.ForEach(a => a.ForeColor = Color.Silver);
-                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode)).Cast<AGPSII.Configuration.FDWMode>().Select(p => new { Value = (int)p, Description = p.ToString() }).ToList();
+                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode)).Cast<AGPSII.Configuration.FDWMode>().Select(p => new { Key = (int)p, Value = p.ToString() }).ToList();
                             ApplyConfiguration_((AGPSII.Configuration)arg.Result);
                             // After the mutcd values are applied, the volume controls are shown
                             // again according to the loaded checkboxes. Clearance index 2 also
@@ -360,13 +360,13 @@ namespace AGPSIIUtility
                         case 2://rrfb
                             hidden_in_mode_rrfb_.ForEach(r => r.Visible = false);
                             grey_in_mode_rrfb_.ForEach(r => r.ForeColor = Color.Silver);
-                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode)).Cast<AGPSII.Configuration.FDWMode>().Select(p => new { Value = (int)p, Description = p.ToString() }).ToList();
+                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode)).Cast<AGPSII.Configuration.FDWMode>().Select(p => new { Key = (int)p, Value = p.ToString() }).ToList();
                             ApplyConfiguration_((AGPSII.Configuration)arg.Result);
                             prevapsmode = 2;//rrfb
                             break;
                         case 5://test
                             hidden_in_mode_test_.ForEach(a => a.Visible = false);
-                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode)).Cast<AGPSII.Configuration.FDWMode>().Select(p => new { Value = (int)p, Description = p.ToString() }).ToList();
+                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode)).Cast<AGPSII.Configuration.FDWMode>().Select(p => new { Key = (int)p, Value = p.ToString() }).ToList();
                             ApplyConfiguration_((AGPSII.Configuration)arg.Result);
                             prevapsmode = 5;//test
                             break;
@@ -380,7 +380,7 @@ namespace AGPSIIUtility
                         case 3://beacon
                             hidden_in_mode_beacon_.ForEach(a => a.Visible = false);
                             grey_in_mode_beacon_.ForEach(a => a.ForeColor = Color.Silver);
-                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode_noDestBecaon)).Cast<AGPSII.Configuration.FDWMode_noDestBecaon>().Select(p => new { Value = (int)p, Description = p.ToString() }).ToList();
+                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(AGPSII.Configuration.FDWMode_noDestBecaon)).Cast<AGPSII.Configuration.FDWMode_noDestBecaon>().Select(p => new { Key = (int)p, Value = p.ToString() }).ToList();
                             ApplyConfiguration_((AGPSII.Configuration)arg.Result);
                             prevapsmode = 3;
                             break;

@@ -11,14 +11,8 @@ using AGPSIIProgram;
 using System.ComponentModel;
 using System.Reflection;
 using System.Drawing;
-using ErrorCheck;
 using System.Net.WebSockets;
 using System.Runtime.CompilerServices;
-using static AGPSIIProgram.Communication;
-using DrawFlowCharts;
-using static AGPSIIUtility.ErrorString;
-using AdvancedDataGridView;
-using NTCIPWorkbook;
 
 namespace AGPSIIUtility
 {
@@ -624,28 +618,28 @@ namespace AGPSIIUtility
                     hidden_in_mode_tac_.ForEach(s => s.Visible = true);
 
                     // FindStringExact returns the position of the mode's name in comboBoxMode, and
-                    // that position is compared with MyEnum values. The combo items must therefore
-                    // stay in the same order as MyEnum. If the name is not found, -1 matches no
+                    // that position is compared with APSMODE_TYPE values. The combo items must therefore
+                    // stay in the same order as APSMODE_TYPE. If the name is not found, -1 matches no
                     // case and no configuration is applied.
                     switch (comboBoxMode.FindStringExact(((Configuration)arg.Result).Mode.ToString()))
                     {
-                        case (int)Configuration.MyEnum.TAC:
+                        case (int)APSMODE_TYPE.APS_TAC:
                             hidden_in_mode_tac_.ForEach(s => s.Visible = false);
                             // TAC and Beacon offer the FDWMode_noDestBecaon list, and the other
                             // modes offer FDWMode. The DataSource is set before
                             // ApplyConfiguration_ so the loaded value is picked from the matching
                             // list.
-                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(Configuration.FDWMode_noDestBecaon)).Cast<Configuration.FDWMode_noDestBecaon>().Select(p => new { Value = (int)p, Text = p.ToString() }).ToList();
+                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(Configuration.FDWMode_noDestBecaon)).Cast<Configuration.FDWMode_noDestBecaon>().Select(p => new { Key = (int)p, Value = p.ToString() }).ToList();
 
                             ApplyConfiguration_((Configuration)arg.Result);
-                            prevapsmode = (int)Configuration.MyEnum.TAC;
+                            prevapsmode = (int)APSMODE_TYPE.APS_TAC;
                             break;
 
-                        case (int)Configuration.MyEnum.MUTCD:
+                        case (int)APSMODE_TYPE.APS_MUTCD:
 
                             hidden_in_mode_mutcd_.ForEach(s => s.Visible = false);
                             grey_in_mode_mutcd_.ForEach(s => s.ForeColor = System.Drawing.Color.Silver);
-                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(Configuration.FDWMode)).Cast<Configuration.FDWMode>().Select(p => new { Value = (int)p, Text = p.ToString() }).ToList();
+                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(Configuration.FDWMode)).Cast<Configuration.FDWMode>().Select(p => new { Key = (int)p, Value = p.ToString() }).ToList();
 
                             ApplyConfiguration_((Configuration)arg.Result);
 
@@ -667,30 +661,30 @@ namespace AGPSIIUtility
                                 }
                             }
 
-                            prevapsmode = (int)Configuration.MyEnum.MUTCD;
+                            prevapsmode = (int)APSMODE_TYPE.APS_MUTCD;
 
                             break;
-                        case (int)Configuration.MyEnum.RRFB:
+                        case (int)APSMODE_TYPE.APS_RRFB:
                             hidden_in_mode_rrfb_.ForEach(s => s.Visible = false);
 
                             grey_in_mode_rrfb_.ForEach(s => s.ForeColor = System.Drawing.Color.Silver);
 
-                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(Configuration.FDWMode)).Cast<Configuration.FDWMode>().Select(p => new { Value = (int)p, Text = p.ToString() }).ToList();
+                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(Configuration.FDWMode)).Cast<Configuration.FDWMode>().Select(p => new { Key = (int)p, Value = p.ToString() }).ToList();
                             ApplyConfiguration_((Configuration)arg.Result);
-                            prevapsmode = (int)Configuration.MyEnum.RRFB;
+                            prevapsmode = (int)APSMODE_TYPE.APS_RRFB;
 
                             break;
-                        case (int)Configuration.MyEnum.DistressTest:
+                        case (int)APSMODE_TYPE.APS_TEST:
 
                             hidden_in_mode_test_.ForEach(s => s.Visible = false);
 
-                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(Configuration.FDWMode)).Cast<Configuration.FDWMode>().Select(p => new { Value = (int)p, Text = p.ToString() }).ToList();
+                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(Configuration.FDWMode)).Cast<Configuration.FDWMode>().Select(p => new { Key = (int)p, Value = p.ToString() }).ToList();
                             ApplyConfiguration_((Configuration)arg.Result);
-                            prevapsmode = (int)Configuration.MyEnum.DistressTest;
+                            prevapsmode = (int)APSMODE_TYPE.APS_TEST;
                             break;
                         // OFF keeps the current clearance DataSource and leaves prevapsmode
                         // unchanged.
-                        case (int)Configuration.MyEnum.OFF:
+                        case (int)APSMODE_TYPE.APS_OFF:
                             
                             hidden_in_mode_off_.ForEach(s => s.Visible = false);
                             grey_in_mode_off_.ForEach(s => s.ForeColor = System.Drawing.Color.Silver);
@@ -699,14 +693,14 @@ namespace AGPSIIUtility
 
                             break;
                         
-                        case (int)Configuration.MyEnum.Beacon:
+                        case (int)APSMODE_TYPE.APS_BEACON:
 
                             hidden_in_mode_beacon_.ForEach(s => s.Visible = false);
                             grey_in_mode_beacon_.ForEach(s => s.ForeColor = System.Drawing.Color.Silver);
-                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(Configuration.FDWMode_noDestBecaon)).Cast<Configuration.FDWMode_noDestBecaon>().Select(p => new { Value = (int)p, Text = p.ToString() }).ToList();
+                            comboBoxClearanceMode.DataSource = Enum.GetValues(typeof(Configuration.FDWMode_noDestBecaon)).Cast<Configuration.FDWMode_noDestBecaon>().Select(p => new { Key = (int)p, Value = p.ToString() }).ToList();
 
                             ApplyConfiguration_((Configuration)arg.Result);
-                            prevapsmode = (int)Configuration.MyEnum.Beacon;
+                            prevapsmode = (int)APSMODE_TYPE.APS_BEACON;
                             break;
                     }
                     isfromloadprofile = false;

@@ -9,11 +9,9 @@ using System.Security.Policy;
 
 using AGPS;
 
-using ListViewSorter; // for sorting columns
 
 using System.Windows.Forms; // primary focus
 
-using GuardianMonitor; // for GuardianMonitor
 
 
 namespace AGPSIIUtility {
@@ -162,16 +160,6 @@ namespace AGPSIIUtility {
             APS_BEACON,
             APS_TAC,
             APS_TEST,
-        }
-
-        /// <summary>
-        /// Values are implicit, running from 0 to 2 in declaration order.
-        /// </summary>
-        private enum ProdcutType
-        {
-            PT_CUSTOMER,
-            PT_PRODUCTION,
-            PT_EXPERIMENTAL,
         }
 
         /// <summary>

@@ -112,7 +112,7 @@ namespace AGPSIIUtility
             // build turns on logging only.
             switch (product_type)
             {
-                case ProdcutType.PT_CUSTOMER:
+                case ProdcutType.PT_Normal:
                     enable_logging = true;
                     break;
                 case ProdcutType.PT_EXPERIMENTAL:

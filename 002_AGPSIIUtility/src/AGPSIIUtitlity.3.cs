@@ -28,6 +28,7 @@ namespace AGPSIIUtility
             PT_POSTM5,
             PT_AERIS,
             PT_EXPERIMENTAL,
+            PT_PRODUCTION,
         }
 
         protected override void WndProc(ref Message m)
@@ -489,14 +490,14 @@ namespace AGPSIIUtility
                 try {
                     ConnectStatus status = agps_.Connect(conn_args[0], int.Parse(conn_args[1]), conn_args[2]);
 
-                    if (status == ConnectStatus.Success)
+                    if (status == ConnectStatus.CS_OK)
                         agps_.HardwareProfile(ref hw_profile, null);
 
                     args.Result = status;
                 } catch (ArgumentException) {
                     // An ArgumentException from Connect or int.Parse is reported as a serial
                     // failure, so the UI treats it like a cable problem.
-                    args.Result = ConnectStatus.FTDI_Serial_Failure;
+                    args.Result = ConnectStatus.CS_FTDI_SERIAL_FAILURE;
                 }
 
                 //Download audio.xml to a local file
@@ -602,9 +603,9 @@ namespace AGPSIIUtility
                     }
 
                     string msg = "Station Connection Error: \n\n";
-                    if ((ConnectStatus)args.Result != ConnectStatus.Success) {
+                    if ((ConnectStatus)args.Result != ConnectStatus.CS_OK) {
                         // Try to determine type of station
-                        if ((ConnectStatus)args.Result == ConnectStatus.FTDI_Serial_Failure) {
+                        if ((ConnectStatus)args.Result == ConnectStatus.CS_FTDI_SERIAL_FAILURE) {
                             string serialport = "";
                             // ftdi_check_for_chip returning 0 with "Advisor" in the port name is
                             // taken as a different station type and gets its own message instead
@@ -617,15 +618,15 @@ namespace AGPSIIUtility
                             MessageBox.Show(msg 
                                 + "Could not connect to station.\nCheck the USB cable, and make sure the unit is booted up.");
 
-                        } else if ((ConnectStatus)args.Result == ConnectStatus.Password_Denied) {
+                        } else if ((ConnectStatus)args.Result == ConnectStatus.CS_BOOTLOADER_PASSWORD_FAIL) {
                             MessageBox.Show(msg + "Wrong Password!\nAccess Denied.");
 
-                        } else if ((ConnectStatus)args.Result == ConnectStatus.Couldnt_Get_Firmware_Version || (ConnectStatus)args.Result == ConnectStatus.Couldnt_Get_Serial_Number) {
+                        } else if ((ConnectStatus)args.Result == ConnectStatus.CS_MAIN_NO_RESPONSE || (ConnectStatus)args.Result == ConnectStatus.CS_MAIN_NO_PROMPT) {
                             MessageBox.Show(msg 
                                 + "USB connected to station, but could not communicate with station.\n" 
                                 + "Make sure the unit is booted up, or try changing COM speed.");
 
-                        } else if ((ConnectStatus)args.Result == ConnectStatus.CouldntDetermineBootloaderMode || (ConnectStatus)args.Result == ConnectStatus.CouldntDetermineBootloaderVersion || (ConnectStatus)args.Result == ConnectStatus.CouldntGetApplicationVersion) {
+                        } else if ((ConnectStatus)args.Result == ConnectStatus.CS_BOOTLOADER_BAD_HEADER || (ConnectStatus)args.Result == ConnectStatus.CS_BOOTLOADER_NO_RESPONSE || (ConnectStatus)args.Result == ConnectStatus.CS_BOOTLOADER_NO_PROMPT) {
                             MessageBox.Show(msg 
                                 + "Can't communicate with bootloader.\n" 
                                 + "Try changing COM speed.");

@@ -38,11 +38,11 @@ namespace AGPSIIUtility
             hidden_in_mode_tac_.ForEach(a => a.Visible = true);
             // The list is reset to the full FDWMode set on every call. BEACON and TAC then replace
             // it with the FDWMode_noDestBecaon set, and all other modes keep the full one. Each
-            // item holds the enum value as an int in acr and its name in val.
+            // item holds the enum value as an int in Key and its name in Value.
             comboBoxClearanceMode.DataSource =
                 Enum.GetValues(typeof(AGPSII.Configuration.FDWMode))
                     .Cast<AGPSII.Configuration.FDWMode>()
-                    .Select(p => new { acr = (int)p, val = p.ToString() })
+                    .Select(p => new { Key = (int)p, Value = p.ToString() })
                             .ToList();
             
             // This stays 350 for every mode except RRFB, which raises it to 1000. The value is
@@ -115,14 +115,14 @@ namespace AGPSIIUtility
                 // BEACON empties the message map and then fills only the walk and clearance slots
                 // below. Its saved set also restores the extended press time, walk timeout and
                 // both audio delays, alongside the AGC values.
-                case (int)AGPSII.Configuration.PrimaryMode.BEACON:
+                case (int)APSMODE_TYPE.APS_BEACON:
                     hidden_in_mode_beacon_.ForEach(a => a.Visible = false);
                     grey_in_mode_beacon_.ForEach(a => a.ForeColor = Color.Silver);
                     audiofiless_.Clear();
                     comboBoxClearanceMode.DataSource =
                         Enum.GetValues(typeof(AGPSII.Configuration.FDWMode_noDestBecaon))
                             .Cast<AGPSII.Configuration.FDWMode_noDestBecaon>()
-                            .Select(p => new { acr = (int)p, val = p.ToString() })
+                            .Select(p => new { Key = (int)p, Value = p.ToString() })
                                     .ToList();
                     if (!beacon_init)
                     {
@@ -183,9 +183,9 @@ namespace AGPSIIUtility
 
                     // prevapsmode is written as the last step of each case. OFF writes it right
                     // after emptying the map.
-                    prevapsmode = (int)AGPSII.Configuration.PrimaryMode.BEACON;
+                    prevapsmode = (int)APSMODE_TYPE.APS_BEACON;
                     break;
-                case (int)AGPSII.Configuration.PrimaryMode.MUTCD:
+                case (int)APSMODE_TYPE.APS_MUTCD:
                     hidden_in_mode_mutcd_.ForEach(a => a.Visible = false);
                     grey_in_mode_mutcd_.ForEach(a => a.ForeColor = Color.Silver);
                     // MUTCD only touches the configuration when loadapsmode is already true. On a
@@ -339,9 +339,9 @@ namespace AGPSIIUtility
                         }
                     }
 
-                    prevapsmode = (int)AGPSII.Configuration.PrimaryMode.MUTCD;
+                    prevapsmode = (int)APSMODE_TYPE.APS_MUTCD;
                     break;
-                case (int)AGPSII.Configuration.PrimaryMode.RRFB:
+                case (int)APSMODE_TYPE.APS_RRFB:
                     hidden_in_mode_rrfb_.ForEach(a => a.Visible = false);
                     grey_in_mode_rrfb_.ForEach(a => a.ForeColor = Color.Silver);
                     // RRFB, TAC and test read the configuration once and apply it after either
@@ -440,15 +440,15 @@ namespace AGPSIIUtility
                             break;
                         }
                     }
-                    prevapsmode = (int)AGPSII.Configuration.PrimaryMode.RRFB;
+                    prevapsmode = (int)APSMODE_TYPE.APS_RRFB;
                     break;
 
-                case (int)AGPSII.Configuration.PrimaryMode.TACPED:
+                case (int)APSMODE_TYPE.APS_TAC:
                     hidden_in_mode_tac_.ForEach(a => a.Visible = false);
                     comboBoxClearanceMode.DataSource =
                         Enum.GetValues(typeof(AGPSII.Configuration.FDWMode_noDestBecaon))
                             .Cast<AGPSII.Configuration.FDWMode_noDestBecaon>()
-                            .Select(p => new { acr = (int)p, val = p.ToString() })
+                            .Select(p => new { Key = (int)p, Value = p.ToString() })
                                     .ToList();
                     var conf_tac = GetConfiguration_();
                     // TAC first-visit defaults differ from MUTCD and RRFB. They use a 3000 ms
@@ -551,10 +551,10 @@ namespace AGPSIIUtility
                             break;
                         }
                     }
-                    prevapsmode = (int)AGPSII.Configuration.PrimaryMode.TACPED;
+                    prevapsmode = (int)APSMODE_TYPE.APS_TAC;
                     break;
 
-                case (int)AGPSII.Configuration.PrimaryMode.TEST_VIBEONLY:
+                case (int)APSMODE_TYPE.APS_TEST:
                     hidden_in_mode_test_.ForEach(a => a.Visible = false);
                     var conf_test = GetConfiguration_();
                     // Test mode sets only timing and vibration values; AGC and IR fields keep the
@@ -591,7 +591,7 @@ namespace AGPSIIUtility
                             break;
                         }
                     }
-                    prevapsmode = (int)AGPSII.Configuration.PrimaryMode.TEST_VIBEONLY;
+                    prevapsmode = (int)APSMODE_TYPE.APS_TEST;
                     break;
                     
             }
@@ -613,7 +613,7 @@ namespace AGPSIIUtility
             // inside it. Each one points the unused combo boxes at the item starting with "No
             // file" and removes the matching slots. FindString ignores case and returns -1 when
             // nothing matches, and setting that index clears the selection.
-            if (comboBoxMode.SelectedIndex == (int)AGPSII.Configuration.PrimaryMode.TEST_VIBEONLY)
+            if (comboBoxMode.SelectedIndex == (int)APSMODE_TYPE.APS_TEST)
             {
                 int idx = -1;
                 idx = comboBoxAck.FindString("No file");
@@ -649,7 +649,7 @@ namespace AGPSIIUtility
 
             // This block keeps the acknowledgement slot and its combo box and removes every other
             // slot.
-            if (comboBoxMode.SelectedIndex == (int)AGPSII.Configuration.PrimaryMode.OFF)
+            if (comboBoxMode.SelectedIndex == (int)APSMODE_TYPE.APS_OFF)
             {
                 int idx = -1;
                 idx = comboBoxLocator.FindString("No file");
@@ -685,7 +685,7 @@ namespace AGPSIIUtility
             }
 
             // Reset locator, location, acknowledgement and countdown comboboxes to "No file" if BEACON mode.
-            if (comboBoxMode.SelectedIndex == (int)AGPSII.Configuration.PrimaryMode.BEACON)
+            if (comboBoxMode.SelectedIndex == (int)APSMODE_TYPE.APS_BEACON)
             {
                 // BEACON keeps only the walk and clearance slots, the two its case filled after
                 // emptying the map.
@@ -717,7 +717,7 @@ namespace AGPSIIUtility
             }
 
             // Reset combobox for countdown mode to "none" selected if MUTCD mode.
-            if (comboBoxMode.SelectedIndex == (int)AGPSII.Configuration.PrimaryMode.MUTCD)
+            if (comboBoxMode.SelectedIndex == (int)APSMODE_TYPE.APS_MUTCD)
             {
                 int idx = -1;
                 idx = comboBoxCountdown.FindString("No file");
@@ -731,7 +731,7 @@ namespace AGPSIIUtility
             }
 
             // Reset clearance and countdown comboboxes to "No file" if TAC mode.
-            if (comboBoxMode.SelectedIndex == (int)AGPSII.Configuration.PrimaryMode.TACPED)
+            if (comboBoxMode.SelectedIndex == (int)APSMODE_TYPE.APS_TAC)
             {
                 int idx = -1;
                 idx = comboBoxClearance.FindString("No file");
@@ -751,7 +751,7 @@ namespace AGPSIIUtility
             }
 
             // Reset clearance and countdown comboboxes to "No file" if RRFB mode.
-            if (comboBoxMode.SelectedIndex == (int)AGPSII.Configuration.PrimaryMode.RRFB)
+            if (comboBoxMode.SelectedIndex == (int)APSMODE_TYPE.APS_RRFB)
             {
                 int idx = -1;
                 idx = comboBoxClearance.FindString("No file");
