@@ -110,7 +110,7 @@ namespace AGPSII
                     case ConnectFSM.CONN_GET_SPEED:
                         // Empties the input so the next ReadLine returns the echo of the cat
                         // command.
-                        sp_.ReadExisting();
+                        sp_.DiscardInBuffer();
                         WriteLineAndVerify_("cat usbcom.txt");
                         response = sp_.ReadLine();
                         // Parse speed
@@ -508,7 +508,8 @@ namespace AGPSII
             while (is_connected && !rest.EndsWith(prompt_str) && sw.ElapsedMilliseconds < 2000)
             {
                 System.Threading.Thread.Sleep(20);
-                rest += sp_.ReadExisting();
+                if (sp_.BytesToRead > 0)
+                    rest += sp_.ReadExisting();
             }
         }
         //! Wait for the prompt
