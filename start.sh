@@ -1,0 +1,26 @@
+#!/usr/bin/env bash
+# The README's start command: builds the utility, starts the station stand-in on COM5 and runs the
+# utility from its output folder under Mono, on $DISPLAY or in Xvfb when there is none.
+# Arguments go to the station stand-in (for example --password PW or --files FOLDER).
+set -euo pipefail
+cd "$(dirname "$0")"
+root=$PWD
+dotnet build 002_AGPSIIUtility/AGPSIIUtility.csproj -nologo -v q
+gcc -shared -fPIC -o stubs/station/ptyioctl.so stubs/station/ptyioctl.c -ldl
+cd 002_AGPSIIUtility/bin/Debug/net48
+# Mono starts these paths literally (MONO_IOMAP does not reach Process.Start), so the links carry
+# the backslash in their names.
+ln -sf "$root/stubs/sox/sox.exe" 'sox\sox.exe'
+ln -sf "$root/stubs/opus/opusenc.exe" 'opus\opusenc.exe'
+mkdir -p station-memory
+rm -f COM5
+python3 "$root/stubs/station/station.py" --dir station-memory --link-dir . --port COM5 "$@" > station.log 2>&1 &
+station=$!
+trap 'kill $station 2>/dev/null || true' EXIT
+while [ ! -e COM5 ]; do sleep 0.2; done
+export MONO_IOMAP=all LD_PRELOAD="$root/stubs/station/ptyioctl.so"
+if [ -n "${DISPLAY:-}" ]; then
+  mono AGPSIIUtility.exe
+else
+  xvfb-run -a -s "-screen 0 1600x1000x24" mono AGPSIIUtility.exe
+fi
