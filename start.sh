@@ -8,10 +8,13 @@ root=$PWD
 dotnet build 002_AGPSIIUtility/AGPSIIUtility.csproj -nologo -v q
 gcc -shared -fPIC -o stubs/station/ptyioctl.so stubs/station/ptyioctl.c -ldl
 cd 002_AGPSIIUtility/bin/Debug/net48
-# Mono starts these paths literally (MONO_IOMAP does not reach Process.Start), so the links carry
-# the backslash in their names.
-ln -sf "$root/stubs/sox/sox.exe" 'sox\sox.exe'
-ln -sf "$root/stubs/opus/opusenc.exe" 'opus\opusenc.exe'
+# Mono's Process.Start checks the literal name 'sox\sox.exe', then runs sox/sox.exe: both are there.
+mkdir -p sox opus
+for tool in sox/sox.exe opus/opusenc.exe; do
+  ln -sf "$root/stubs/$tool" "$tool"
+  ln -sf "$root/stubs/$tool" "${tool/\//\\}"
+done
+sh "$root/stubs/programmers/install.sh" .
 mkdir -p station-memory
 rm -f COM5
 python3 "$root/stubs/station/station.py" --dir station-memory --link-dir . --port COM5 "$@" > station.log 2>&1 &

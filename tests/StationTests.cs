@@ -53,7 +53,7 @@ namespace Tests
         {
             p_.Kill();
             p_.WaitForExit();
-            Directory.Delete(Dir, true);
+            Process.Start("rm", "-rf \"" + Dir + "\"").WaitForExit();
         }
     }
 
