@@ -21,7 +21,9 @@ python3 "$root/stubs/station/station.py" --dir station-memory --link-dir . --por
 station=$!
 trap 'kill $station 2>/dev/null || true' EXIT
 while [ ! -e COM5 ]; do sleep 0.2; done
-export MONO_IOMAP=all LD_PRELOAD="$root/stubs/station/ptyioctl.so"
+# No MONO_IOMAP: Mono 6.8 maps '\' only in some calls (FileStream, not CreateDirectory), which
+# splits the code's literal names like 'Audio Files\Walk'; unset, all calls take them literally.
+export LD_PRELOAD="$root/stubs/station/ptyioctl.so"
 if [ -n "${DISPLAY:-}" ]; then
   mono AGPSIIUtility.exe
 else

@@ -51,6 +51,9 @@ namespace Tests
                 Link(tool, tool.Replace('/', '\\'));
             }
             Environment.CurrentDirectory = Dir;
+            // Mono's file dialogs reopen the last folder kept in ~/.mono/mwf_config; when it is gone
+            // (another test's folder) Open only complains, so they start here instead.
+            typeof(Control).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue", Any).Invoke(null, new object[] { "FileDialog", "LastFolder", Dir });
             Type settings = typeof(AGPSIIUtitlity).Assembly.GetType("AGPSIIUtility.Properties.Settings");
             object defaults = settings.GetProperty("Default").GetValue(null);
             settings.GetProperty("DisableSplashScreen").SetValue(defaults, true);

@@ -194,7 +194,8 @@ namespace Tests
                 Assert.True(a.Check_Mem());
                 Assert.True(a.TestMemory());
                 a.MemFormat();
-                Assert.Throws<FileNotFoundException>(() => Get(a, "logperm.bin"));
+                // The old log is gone; the firmware starts a new permanent log.
+                Assert.Equal(60, Get(a, "logperm.bin").Length);
             }
         }
 

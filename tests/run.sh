@@ -4,7 +4,6 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 gcc -shared -fPIC -o stubs/station/ptyioctl.so stubs/station/ptyioctl.c -ldl
-export MONO_IOMAP=all
 export LD_PRELOAD="$PWD/stubs/station/ptyioctl.so"
 log=$(mktemp)
 set +e

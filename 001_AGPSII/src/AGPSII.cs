@@ -282,6 +282,8 @@ namespace AGPSII
             // drained here, so it stays in the buffer for the next reader.
             if (sp_.ReadLine().StartsWith("File not found"))
             {
+                SkipLine_();
+                IsAtPrompt_();
                 WriteLineAndVerify_("cat radiocom.txt");
                 if (sp_.ReadLine().StartsWith("File not found"))
                 {
@@ -693,6 +695,8 @@ namespace AGPSII
                 if (callback != null)
                     callback((int)(s.Position * 100 / filesize));
             }
+            // Ends the stream with the file, so no stale bytes of a longer earlier copy stay.
+            s.SetLength(s.Position);
 
             // Drops the line after the end marker, then the prompt.
             SkipLine_();

@@ -99,7 +99,8 @@ namespace AGPSIIProgram
         public int ftdi_program(string file, ref string output)
         {
             XmlDocument template = new XmlDocument();
-            template.Load(file);
+            // Read as text: Load takes the name as a URI, and Mono turns its backslashes into slashes.
+            template.LoadXml(File.ReadAllText(file));
             FTDI ftdi = new FTDI();
             FTDI.FT232R_EEPROM_STRUCTURE eeprom = new FTDI.FT232R_EEPROM_STRUCTURE();
             FTDI.FT_STATUS status = ftdi.OpenByIndex(0);

@@ -337,6 +337,7 @@ namespace AGPSIIUtility
                 var results = new Dictionary<string, string>();
                 if (format_memory_ == true)
                 {
+                    agps_.MemFormat();
                     results.Add("Flash", "Formatted");
                 }
                 // Cancellation is only checked between steps. A step already running, such as an
@@ -638,6 +639,14 @@ namespace AGPSIIUtility
             };
             if (checkBoxReadMicContinuous.Checked == true)
             {
+                // Reads again after each value until the box is cleared; the form stays usable for
+                // that, with only this button off while the readings go on.
+                bgw.RunWorkerCompleted += (_, args) =>
+                {
+                    buttonReadAGC.Enabled = !checkBoxReadMicContinuous.Checked || args.Error != null;
+                    if (!buttonReadAGC.Enabled)
+                        bgw.RunWorkerAsync();
+                };
                 bgw.RunWorkerAsync();
             }
             else

@@ -181,7 +181,7 @@ namespace AGPSIIUtility
                     // Example: for folder "X" and an audio.xml name of "My Walk.wav" the file is
                     // stored as "X\My_Walk.wav". Spaces become underscores and any directory part
                     // of the name is dropped.
-                    string desname = item.Item2 + "\\" + Path.GetFileName(Getaudiofullnamebyxml(item.Item1).Replace(' ', '_'));
+                    string desname = Path.Combine(item.Item2, Path.GetFileName(Getaudiofullnamebyxml(item.Item1).Replace(' ', '_')));
 
                     if (item.Item1.Equals("locator.wav"))
                     {

@@ -202,7 +202,7 @@ namespace AGPSIIUtility
 
                                 filename = item.FullName;
                                 audname = item.Name.Replace(' ', '_');
-                                dest_path = destfoldername +"\\"+audname;
+                                dest_path = Path.Combine(destfoldername, audname);
 
                                 /*Check file extension*/
                                 if (item.Name.EndsWith(".wav", StringComparison.CurrentCultureIgnoreCase))
@@ -275,10 +275,11 @@ namespace AGPSIIUtility
                         // config.dat and audio.xml are written synchronously on the UI thread
                         // before the worker starts. Only the audio conversion runs in the
                         // background.
-                        dest_path = destfoldername + "\\config.dat";
+                        dest_path = Path.Combine(destfoldername, "config.dat");
 
                         MemoryStream new_config_data = new MemoryStream();
                         GetConfiguration_().Encode(new_config_data, false);
+                        new_config_data.Seek(0, SeekOrigin.Begin);
 
                         agps_.ConvertFile(dest_path, new_config_data,null);
 
@@ -302,38 +303,38 @@ namespace AGPSIIUtility
                             // same rule the worker applies to audname. For example, "C:\audio\My
                             // Walk.wav" becomes "My_Walk.wav", so the map matches the converted
                             // files.
-                            UpdatesingleAudiofullnamexml("locator.wav", audiofiless_["Locator"].Split('\\').Last().Replace(' ', '_'));
+                            UpdatesingleAudiofullnamexml("locator.wav", Path.GetFileName(audiofiless_["Locator"]).Replace(' ', '_'));
                         }
                         if (audiofiless_.ContainsKey("Acknowledgement"))
                         {
-                            UpdatesingleAudiofullnamexml("ack.wav", audiofiless_["Acknowledgement"].Split('\\').Last().Replace(' ', '_'));
+                            UpdatesingleAudiofullnamexml("ack.wav", Path.GetFileName(audiofiless_["Acknowledgement"]).Replace(' ', '_'));
 
                         }
                         if (audiofiless_.ContainsKey("Location"))
                         {
-                            UpdatesingleAudiofullnamexml("location.wav", audiofiless_["Location"].Split('\\').Last().Replace(' ', '_'));
+                            UpdatesingleAudiofullnamexml("location.wav", Path.GetFileName(audiofiless_["Location"]).Replace(' ', '_'));
 
                         }
                         if (audiofiless_.ContainsKey("Walk"))
                         {
-                            UpdatesingleAudiofullnamexml("walk.wav", audiofiless_["Walk"].Split('\\').Last().Replace(' ', '_'));
+                            UpdatesingleAudiofullnamexml("walk.wav", Path.GetFileName(audiofiless_["Walk"]).Replace(' ', '_'));
 
                         }
                         if (audiofiless_.ContainsKey("Clearance"))
                         {
-                            UpdatesingleAudiofullnamexml("fdw.wav", audiofiless_["Clearance"].Split('\\').Last().Replace(' ', '_'));
+                            UpdatesingleAudiofullnamexml("fdw.wav", Path.GetFileName(audiofiless_["Clearance"]).Replace(' ', '_'));
 
                         }
 
                         if (audiofiless_.ContainsKey("Countdown"))
                         {
-                            UpdatesingleAudiofullnamexml("cntdwn.wav", audiofiless_["Countdown"].Split('\\').Last().Replace(' ', '_'));
+                            UpdatesingleAudiofullnamexml("cntdwn.wav", Path.GetFileName(audiofiless_["Countdown"]).Replace(' ', '_'));
 
                         }
 
                         using (FileStream xmlfile = new FileStream(FILE_AUDIO_XML, FileMode.Open))
                         {
-                            dest_path = destfoldername + "\\audio.xml";
+                            dest_path = Path.Combine(destfoldername, "audio.xml");
                             agps_.ConvertFile(dest_path, xmlfile, null);
                         }
 

@@ -499,7 +499,7 @@ namespace AGPSIIUtility
                     // The station name from audio.xml keeps only its file-name part, with spaces
                     // turned into underscores. For example, walk.wav mapped to "my walk.wav" is
                     // saved as DIRECTORY_MESSAGE_WALK\my_walk.wav.
-                    string Localaudiofilename = ss.Item2 + "\\" + Path.GetFileName(Getaudiofullnamebyxml(ss.Item1).Replace(' ', '_'));
+                    string Localaudiofilename = Path.Combine(ss.Item2, Path.GetFileName(Getaudiofullnamebyxml(ss.Item1).Replace(' ', '_')));
 
                     if (ss.Item1.Equals("locator.wav"))
                     {

@@ -77,10 +77,10 @@ namespace AGPSIIUtility
                 // Only the immediate parent folder name is kept: src\A\B\x.wav becomes
                 // dest\B\x.opus, and same-named folders at different depths share one output
                 // folder.
-                String destDirectionName = (destfoldername + "\\" + dirInfo.Name);
+                String destDirectionName = Path.Combine(destfoldername, dirInfo.Name);
                 if (Directory.Exists(destDirectionName) == false)
                   Directory.CreateDirectory(destDirectionName);
-                dest_path = destDirectionName + "\\" + Path.ChangeExtension(item.Name, ".opus");
+                dest_path = Path.Combine(destDirectionName, Path.ChangeExtension(item.Name, ".opus"));
                 // A "*.wav" search pattern also matches longer extensions such as ".wavx", so this
                 // check keeps only true .wav files.
                 if (item.Name.EndsWith(".wav", StringComparison.CurrentCultureIgnoreCase))

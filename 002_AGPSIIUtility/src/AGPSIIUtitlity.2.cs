@@ -83,8 +83,8 @@ namespace AGPSIIUtility
         /// Personal is the user's Documents folder. Both log files sit in its PedConnex subfolder,
         /// which the constructor creates when logging is on.
         /// </summary>
-        private String log_file_ = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\PedConnex\\log.txt";
-        private String log_data_file_ = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\PedConnex\\logData.txt";
+        private String log_file_ = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PedConnex", "log.txt");
+        private String log_data_file_ = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PedConnex", "logData.txt");
         private String hw_profile = "";
 
         private Dictionary<String, String> audiofiless_ = new Dictionary<String, String>();
@@ -132,9 +132,9 @@ namespace AGPSIIUtility
             {
                 // The folder must exist before anything writes log_file_ or log_data_file_ inside
                 // it.
-                if (!Directory.Exists(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\PedConnex"))
+                if (!Directory.Exists(Path.GetDirectoryName(log_file_)))
                 {                  
-                    Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\PedConnex");
+                    Directory.CreateDirectory(Path.GetDirectoryName(log_file_));
                 }
 
                 // The three interval keys and every counter name get a default before LoadLog

@@ -237,12 +237,12 @@ namespace AGPSIIUtility
 
 
             // Any P key press, with or without modifiers, runs all programming while the Program
-            // or Test tab is selected.
+            // or Test tab is selected, through that tab's button: PerformClick skips a hidden one.
             if (e.KeyCode == Keys.P)
             {
                 if (this.tabControl1.SelectedTab == this.tabPageProgram || this.tabControl1.SelectedTab == this.tabPageTest)
                 {
-                    this.buttonRunProgramAll2.PerformClick();
+                    (this.tabControl1.SelectedTab == this.tabPageProgram ? this.buttonRunProgramAll : this.buttonRunProgramAll2).PerformClick();
                 }
             }
         }
@@ -500,10 +500,13 @@ namespace AGPSIIUtility
                     args.Result = ConnectStatus.CS_FTDI_SERIAL_FAILURE;
                 }
 
+                // Only a connected station is asked, so a failed connect keeps its own message.
+                if (!agps_.is_connected)
+                    return;
+
                 //Download audio.xml to a local file
                 try {
-                    // The download is tried even after a failed connect. Any exception falls back
-                    // to InitAudiofullnamexml, so this step never fails the connect.
+                    // Any exception falls back to InitAudiofullnamexml.
                     using (FileStream fs = new FileStream(FILE_AUDIO_XML, FileMode.OpenOrCreate)) {
                          agps_.GetFile("audio.xml", fs, null, 100);                        
                     }
@@ -712,7 +715,7 @@ namespace AGPSIIUtility
                 if (args.Error == null)
                 {
                     // isfromloadconfig is true only while ApplyConfiguration_ runs for a station
-                    // read. Loading from a file leaves it false.
+                    // read or a file load.
                     isfromloadconfig = true;
                     ApplyConfiguration_((AGPSII.Configuration)args.Result);
                     isfromloadconfig = false;
@@ -865,7 +868,12 @@ namespace AGPSIIUtility
                 bgw.RunWorkerCompleted += (_, args) =>
                 {
                     if (args.Error == null)
+                    {
+                        // As for a station read, the file's IR offset and slope are kept.
+                        isfromloadconfig = true;
                         ApplyConfiguration_((AGPSII.Configuration)args.Result);
+                        isfromloadconfig = false;
+                    }
                     else
                         MessageBox.Show("Error loading firmware:\n\n" + args.Error.ToString());
 

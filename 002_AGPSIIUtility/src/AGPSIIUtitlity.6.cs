@@ -95,7 +95,9 @@ namespace AGPSIIUtility
                         conf.DayNonLocatorAGC.B = 60;
                         conf.DayNonLocatorAGC.Max = 70;
                         conf.DayNonLocatorAGC.Min = 45;
-                        off_init = true;
+                        // The visit while the form is built stores nothing when left (loadapsmode
+                        // is still false), so it does not count as the first.
+                        off_init = loadapsmode;
                         ApplyConfiguration_(conf);
                     }
                     else

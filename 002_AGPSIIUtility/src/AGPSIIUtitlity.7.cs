@@ -95,9 +95,10 @@ namespace AGPSIIUtility {
 /// </summary>
 private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
             if (checkBoxWIR.Checked) {
+                // Both are cleared first: clearing one re-enables the other.
                 checkBoxVto.Checked = false;
-                checkBoxVto.Enabled = false;
                 checkBoxrecall.Checked = false;
+                checkBoxVto.Enabled = false;
                 checkBoxrecall.Enabled = false;
                 return;
             }
@@ -226,7 +227,7 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
         private void InitAudiofullnamexml(){
             
             try {
-                doc.Load(FILE_AUDIO_XML);   
+                doc.LoadXml(File.ReadAllText(FILE_AUDIO_XML));
                 // Expects the first node to be the Audios element and every child to carry both
                 // name and fullname. A missing attribute throws NullReferenceException, which this
                 // catch does not handle.
@@ -284,7 +285,7 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
         private void UpdatesingleAudiofullnamexml(string name,string fullname){
             try
             {
-                doc.Load(FILE_AUDIO_XML);   
+                doc.LoadXml(File.ReadAllText(FILE_AUDIO_XML));
                 foreach (XmlNode node in doc.FirstChild.ChildNodes)
                 {               
                     if (node.Attributes["name"].Value.Equals(name))
@@ -314,7 +315,7 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
         private string Getaudiofullnamebyxml(string name){
             string result=string.Empty;
             try {
-                doc.Load(FILE_AUDIO_XML);   
+                doc.LoadXml(File.ReadAllText(FILE_AUDIO_XML));
                 foreach (XmlNode node in doc.FirstChild.ChildNodes)
                 {               
                     if (node.Attributes["name"].Value.Equals(name))
@@ -400,11 +401,10 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
 
                             int idx = -1;
 
-                            // The stored entry is a full path, and only the text after "Locator\"
-                            // is matched against the item text. For "C:\Audio\Locator\tone.wav"
-                            // that gives "tone.wav". If that file is no longer listed,
+                            // The stored entry is a full path, and only its file name is matched
+                            // against the item text. If that file is no longer listed,
                             // FindStringExact returns -1 and the selection is cleared.
-                            idx = cb.FindStringExact(audiofiless_["Locator"].Substring((audiofiless_["Locator"].IndexOf("Locator\\") + ("Locator\\").Length)));
+                            idx = cb.FindStringExact(Path.GetFileName(audiofiless_["Locator"]));
 
                             cb.SelectedIndex = idx;
                     }
@@ -417,7 +417,7 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
                     } else {
                             int idx = -1;
 
-                            idx = cb.FindStringExact(audiofiless_["Acknowledgement"].Substring((audiofiless_["Acknowledgement"].IndexOf("Acknowledgement\\") + ("Acknowledgement\\").Length)));
+                            idx = cb.FindStringExact(Path.GetFileName(audiofiless_["Acknowledgement"]));
                             cb.SelectedIndex = idx;
                     }
                 }
@@ -427,7 +427,7 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
                         audiofiless_.Add("Location", ((FileInfo_FileName)cb.SelectedItem).FullName());
                     } else {
                             int idx = -1;
-                            idx = cb.FindStringExact(audiofiless_["Location"].Substring((audiofiless_["Location"].IndexOf("Location\\") + ("Location\\").Length)));
+                            idx = cb.FindStringExact(Path.GetFileName(audiofiless_["Location"]));
                             cb.SelectedIndex = idx;
                     }
                 }
@@ -436,7 +436,7 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
                         audiofiless_.Add("Walk", ((FileInfo_FileName)cb.SelectedItem).FullName());
                     } else {
                             int idx = -1;
-                            idx = cb.FindStringExact(audiofiless_["Walk"].Substring((audiofiless_["Walk"].IndexOf("Walk\\") + ("Walk\\").Length)));
+                            idx = cb.FindStringExact(Path.GetFileName(audiofiless_["Walk"]));
                             cb.SelectedIndex = idx;
                     }
                 }
@@ -445,7 +445,7 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
                         audiofiless_.Add("Clearance", ((FileInfo_FileName)cb.SelectedItem).FullName());
                     } else {
                             int idx = -1;
-                            idx = cb.FindStringExact(audiofiless_["Clearance"].Substring((audiofiless_["Clearance"].IndexOf("Clearance\\") + ("Clearance\\").Length)));
+                            idx = cb.FindStringExact(Path.GetFileName(audiofiless_["Clearance"]));
 
                             cb.SelectedIndex = idx;
                 
@@ -457,7 +457,7 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
                         audiofiless_.Add("Countdown", ((FileInfo_FileName)cb.SelectedItem).FullName());
                     } else {
                             int idx = -1;
-                            idx = cb.FindStringExact(audiofiless_["Countdown"].Substring((audiofiless_["Countdown"].IndexOf("Countdown\\") + ("Countdown\\").Length)));
+                            idx = cb.FindStringExact(Path.GetFileName(audiofiless_["Countdown"]));
                             cb.SelectedIndex = idx;
                  
                     }

@@ -516,6 +516,7 @@ public partial class AGPSIIUtitlity : Form {
                         ms.SetLength(0);
                         sw.WriteLine();
                         sw.WriteLine("Hourly Log:");
+                        exit = false;
                         try{
                             agps_.GetFile("loghour.bin", (Stream)ms, (int progress) => {
                                 bgw.ReportProgress(progress);
@@ -533,6 +534,7 @@ public partial class AGPSIIUtitlity : Form {
                         ms.SetLength(0);
                         sw.WriteLine();
                         sw.WriteLine("Daily Log:");
+                        exit = false;
                         try{
                             agps_.GetFile("logday.bin", (Stream)ms, (int progress) => {
                                 bgw.ReportProgress(progress);
@@ -551,6 +553,7 @@ public partial class AGPSIIUtitlity : Form {
                         ms.SetLength(0);
                         sw.WriteLine();
                         sw.WriteLine("Sensor Log:");
+                        exit = false;
                         try{
                             agps_.GetFile("logsen.bin", (Stream)ms, (int progress) => {
                                 bgw.ReportProgress(progress);

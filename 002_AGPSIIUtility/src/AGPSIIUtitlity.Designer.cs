@@ -2794,6 +2794,7 @@ namespace AGPSIIUtility
             this.memoryformat.TabIndex = 5;
             this.memoryformat.Text = "Format Memory";
             this.memoryformat.UseVisualStyleBackColor = true;
+            this.memoryformat.Click += new System.EventHandler(this.buttonMemFormat_Click);
             // 
             // boottable
             // 
@@ -4122,6 +4123,7 @@ namespace AGPSIIUtility
             this.buttonRunProgramAll2.TabIndex = 1;
             this.buttonRunProgramAll2.Text = "Program All";
             this.buttonRunProgramAll2.UseVisualStyleBackColor = true;
+            this.buttonRunProgramAll2.Click += new System.EventHandler(this.buttonRunProgramAll_Click);
             // 
             // buttonRunAutoProgram2
             // 
@@ -4131,6 +4133,7 @@ namespace AGPSIIUtility
             this.buttonRunAutoProgram2.TabIndex = 2;
             this.buttonRunAutoProgram2.Text = "Auto Program";
             this.buttonRunAutoProgram2.UseVisualStyleBackColor = true;
+            this.buttonRunAutoProgram2.Click += new System.EventHandler(this.buttonRunAutoProgram_Click);
             // 
             // groupBox3
             // 
@@ -4707,6 +4710,7 @@ namespace AGPSIIUtility
             this.buttonRunProgramAll.TabIndex = 1;
             this.buttonRunProgramAll.Text = "Program All";
             this.buttonRunProgramAll.UseVisualStyleBackColor = true;
+            this.buttonRunProgramAll.Click += new System.EventHandler(this.buttonRunProgramAll_Click);
             // 
             // buttonRunAutoProgram
             // 
@@ -4716,6 +4720,7 @@ namespace AGPSIIUtility
             this.buttonRunAutoProgram.TabIndex = 2;
             this.buttonRunAutoProgram.Text = "Auto Program";
             this.buttonRunAutoProgram.UseVisualStyleBackColor = true;
+            this.buttonRunAutoProgram.Click += new System.EventHandler(this.buttonRunAutoProgram_Click);
             // 
             // groupBox4
             // 

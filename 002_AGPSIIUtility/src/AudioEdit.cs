@@ -20,6 +20,7 @@ namespace AGPSIIUtility
         private void buttonBrowse_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory;
             openFileDialog.Filter = "WAV Audio File|*.wav";
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
@@ -47,7 +48,8 @@ namespace AGPSIIUtility
                 MessageBox.Show("Error converting audio file:\n\n" + errorMessage);
                 return;
             }
-            File.Copy(tmpFilename, Path.Combine("Audio Files", "Countdown", textBoxName.Text + ".advcount"), true);
+            // The folder comboBoxCountdown lists (DIRECTORY_MESSAGE_COUNTDOWN).
+            File.Copy(tmpFilename, Path.Combine("Audio Files\\Countdown", textBoxName.Text + ".advcount"), true);
             File.Delete(tmpFilename);
             Close();
         }

@@ -139,6 +139,64 @@ namespace AGPSIIUtility
             textBoxProgramOutput.Text = "";
         }
 
+        /// <summary>
+        /// Programs the parts the board choice checked, the ST bootloader first because it erases
+        /// the whole ST flash, and colours each part's status labels.
+        /// </summary>
+        private void buttonRunProgramAll_Click(object sender, EventArgs e)
+        {
+            disable_controls_while_programming(true);
+            toolStripStatusLabelStatus.Text = "Programming All";
+            toolStripProgressBar1.Value = 10;
+            this.Refresh();
+            string output = "";
+            if (checkBoxProgSTBootFirmware.Checked)
+                show_program_status(program_st_bootloader(ref output), labelProgStatusSTBoot, labelProgStatusSTBoot2);
+            if (checkBoxProgSTAppFirmware.Checked)
+                show_program_status(program_st_application(ref output), labelProgStatusSTApp, labelProgStatusSTApp2);
+            if (checkBoxMSPFirmware.Checked)
+                show_program_status(program_msp(ref output), labelProgStatusMSP, labelProgStatusMSP2);
+            // Radio boards show their XBee part on the MSP labels.
+            if (checkBoxXBeeFirmware.Checked)
+                show_program_status(program_xbee(ref output, (string)comboBoxXBeeCOMPort.SelectedItem, (int)comboBoxXBeeCOMSpeed.SelectedValue, showErrorMessage: false), labelProgStatusMSP, labelProgStatusMSP2);
+            if (checkBoxFTDIFirmware.Checked)
+                show_program_status(program_ftdi(ref output), labelProgStatusFTDI, labelProgStatusFTDI2);
+            textBoxProgramOutput.AppendText(output);
+            toolStripStatusLabelStatus.Text = "Programming All DONE";
+            toolStripProgressBar1.Value = toolStripProgressBar1.Maximum;
+            disable_controls_while_programming(false);
+        }
+
+        //! White on green for a programmed part, white on red for a failed one, on both tabs.
+        private void show_program_status(int status, Label label, Label label2)
+        {
+            label.ForeColor = label2.ForeColor = Color.White;
+            label.BackColor = label2.BackColor = status == 0 ? Color.Green : Color.Red;
+        }
+
+        /// <summary>
+        /// Checks that the programmer and chip of every checked part answer, then programs them
+        /// all; when one does not, nothing is programmed and the missing parts are named.
+        /// </summary>
+        private void buttonRunAutoProgram_Click(object sender, EventArgs e)
+        {
+            string output = "";
+            string missing = "";
+            if ((checkBoxProgSTBootFirmware.Checked || checkBoxProgSTAppFirmware.Checked) && !(check_for_st_programmer(ref output) && check_for_st_chip(ref output)))
+                missing += "ST\n";
+            if (checkBoxMSPFirmware.Checked && !check_for_msp(ref output))
+                missing += "MSP\n";
+            if (checkBoxXBeeFirmware.Checked && !check_for_xbee_chip(ref output, (string)comboBoxXBeeCOMPort.SelectedItem, (int)comboBoxXBeeCOMSpeed.SelectedValue))
+                missing += "XBee\n";
+            if (checkBoxFTDIFirmware.Checked && !check_for_ftdi(ref output))
+                missing += "FTDI\n";
+            textBoxProgramOutput.AppendText(output);
+            if (missing != "")
+                MessageBox.Show("Nothing programmed. Not found:\n\n" + missing);
+            else
+                buttonRunProgramAll_Click(sender, e);
+        }
+
         private void listBoxFirmwareChoice2_SelectedIndexChanged(object sender, EventArgs e)
         {
             listBoxFirmwareChoice.SelectedIndex = listBoxFirmwareChoice2.SelectedIndex;

@@ -6,7 +6,8 @@ a link named COM<n>, the only kind of port name the library accepts (the FTD2XX_
 such links as FTDI devices), and answers the station's console on it: each received line is
 echoed, replies are lines closed by a "< Return: n >" line, then the prompt "# > ". A folder is
 the station's memory and every command works on the files in it; the clock, password and rset
-settings live in this process like the unit's RTC and RAM.
+settings live in this process like the unit's RTC and RAM. Like the firmware, it keeps a permanent
+log logperm.bin in the memory, starting a new one when it is missing at start and after memformat.
 
   python3 stubs/station/station.py --dir MEMORY [--link-dir DIR] [--port COM5]
       [--appversion "V(G)7.3 B12"] [--password PW] [--files STARTING_FOLDER]
@@ -23,6 +24,7 @@ import re
 import select
 import shutil
 import signal
+import struct
 import sys
 import time
 import tty
@@ -42,6 +44,15 @@ def ok(*lines, code=0):
 
 def fail(*lines):
     return ok(*lines, code=-1)
+
+
+def keep_permanent_log(memory):
+    """The firmware keeps logperm.bin, its lifetime counters: a new one when it is missing."""
+    path = os.path.join(memory, "logperm.bin")
+    if not os.path.exists(path):
+        with open(path, "wb") as f:
+            # Header words (type 1 = permanent, entries from byte 12, one entry), then 12 counters.
+            f.write(struct.pack("<6H", 1, 12, 0, 1, 0, 0) + bytes(48))
 
 
 class Station:
@@ -163,6 +174,7 @@ class Station:
     def cmd_memformat(self):
         for n in self.files():
             os.remove(self.path(n))
+        keep_permanent_log(self.memory)
         return "Format file system [y]:  y\nFormatting...\n< Return: Format done.  >\n" + PROMPT
 
     def cmd_date(self, *fields):
@@ -288,6 +300,7 @@ def main():
         for n in os.listdir(args.files):
             if os.path.isfile(os.path.join(args.files, n)):
                 shutil.copy(os.path.join(args.files, n), args.dir)
+    keep_permanent_log(args.dir)
     master, slave = pty.openpty()
     tty.setraw(slave)
     os.set_blocking(master, False)

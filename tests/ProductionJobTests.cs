@@ -1,0 +1,245 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Tests
+{
+    /// <summary>
+    /// The Test tab (station tests, factory firmware, memory format, production run) and the
+    /// Program tab (chip programmers, board list, program all) through the form.
+    /// </summary>
+    [Collection("Station")]
+    public class ProductionJobTests
+    {
+        // The form takes firmware from folders named "Firmware\..." beside the program.
+        private static readonly string Firmware = AppDomain.CurrentDomain.BaseDirectory + "Firmware\\";
+        private static readonly string[] Parts = { "STBoot", "STApp", "MSP", "FTDI" };
+
+        private static string Memory(FormHarness h, string file)
+        {
+            return Path.Combine(h.Station.Dir, "memory", file);
+        }
+
+        private static void WaitIdle(FormHarness h)
+        {
+            h.Pump(() => h.Form.Enabled);
+        }
+
+        [Fact]
+        public void TestTabReadsDateAndMicPlaysTonesVibratesAndTestsMemory()
+        {
+            using (FormHarness h = new FormHarness(new Station()))
+            {
+                h.Connect();
+                h.Click("buttonReadDate");
+                WaitIdle(h);
+                Assert.InRange((DateTime.Parse(h.Get<TextBox>("textBoxReadDate").Text) - DateTime.Now).TotalSeconds, -5, 5);
+                // Continuous reading goes on without clicks until the box is cleared.
+                TextBox agc = h.Get<TextBox>("textBoxReadAGC");
+                CheckBox continuous = h.Get<CheckBox>("checkBoxReadMicContinuous");
+                continuous.Checked = true;
+                h.Click("buttonReadAGC");
+                h.Pump(() => agc.Text == "0");
+                agc.Text = "";
+                h.Pump(() => agc.Text == "0");
+                continuous.Checked = false;
+                h.Pump(() => h.Get<Button>("buttonReadAGC").Enabled);
+                h.Click("playtone2");
+                Assert.Equal(70, h.Get<TrackBar>("trackBarPlayTone").Value);
+                WaitIdle(h);
+                h.Get<TrackBar>("trackBarPlayTone").Value = 40;
+                Assert.Equal(40m, h.Get<NumericUpDown>("numericUpDownPlayTone").Value);
+                h.Click("buttonPlayTone");
+                WaitIdle(h);
+                h.Click("buttonVibTest");
+                WaitIdle(h);
+                h.Click("buttonMemTest");
+                WaitIdle(h);
+                Assert.Equal(new[] { "Memory Check Completed Successfully." }, h.Messages);
+            }
+        }
+
+        [Fact]
+        public void FactoryFirmwareGoesUpAndFormatEmptiesTheMemory()
+        {
+            using (FormHarness h = new FormHarness(new Station("", "old.txt", "old")))
+            {
+                h.Connect();
+                h.Click("buttonUploadFactoryFirmware");
+                Assert.Equal("Firmware file not loaded, bad filename, or file does not exit.", h.Messages.Single());
+                h.Files.Enqueue(Path.Combine(h.Dir, "factory.bin"));
+                File.WriteAllText(h.Files.Peek(), "factory image");
+                h.Click("buttonFactoryFirmware");
+                Assert.Equal("factory.bin", h.Get<TextBox>("textBoxFactoryFirmware").Text);
+                h.Click("buttonUploadFactoryFirmware");
+                h.Pump(() => h.Get<ToolStripStatusLabel>("toolStripStatusLabelStatus").Text.EndsWith("DONE"));
+                Assert.Equal("factory image", File.ReadAllText(Memory(h, "factory.bin")));
+                h.Click("buttonMemFormat");
+                h.Pump(() => h.Form.Enabled && !h.Agps.is_connected);
+                Assert.False(File.Exists(Memory(h, "factory.bin")) || File.Exists(Memory(h, "old.txt")));
+            }
+        }
+
+        [Fact]
+        public void FormatMemoryOnTheAdvancedTabWithoutStationSaysSo()
+        {
+            using (FormHarness h = new FormHarness())
+            {
+                h.Click("memoryformat");
+                Assert.StartsWith("Could not connect. Check the USB cable.", h.Messages.Single());
+                Assert.True(h.Form.Enabled);
+            }
+        }
+
+        [Fact]
+        public void ProductionRunFormatsTestsAndLoadsFactoryFirmware()
+        {
+            using (FormHarness h = new FormHarness(new Station("", "old.txt", "old")))
+            {
+                h.Files.Enqueue(Path.Combine(h.Dir, "factory.bin"));
+                File.WriteAllText(h.Files.Peek(), "factory image");
+                h.Click("buttonFactoryFirmware");
+                h.Get<CheckBox>("checkBoxFormatMemWithTest").Checked = true;
+                h.Get<CheckBox>("checkBoxLoadFactoryFirmware").Checked = true;
+                h.Click("buttonRunTestMode");
+                h.Pump(() => h.Messages.Count > 0);
+                foreach (string[] r in new[] { new[] { "Flash", "Formatted" }, new[] { "Memory", "Passed" }, new[] { "RTC", "Passed" }, new[] { "Test Mode", "Activated" }, new[] { "Factory Firmware", "Uploaded" } })
+                    Assert.Contains(r[0].PadRight(20) + "\t" + r[1], h.Messages.Single());
+                Assert.False(File.Exists(Memory(h, "old.txt")));
+                Assert.Equal("factory image", File.ReadAllText(Memory(h, "factory.bin")));
+                Assert.True(File.Exists(Memory(h, "config.dat")));
+            }
+        }
+
+        [Fact]
+        public void ProductionRunOnMemoryWithoutLogsReformatsIt()
+        {
+            using (FormHarness h = new FormHarness(new Station("", "old.txt", "old")))
+            {
+                File.Delete(Memory(h, "logperm.bin"));
+                // Ctrl+Shift+F1 shows the Test tab, where the run clicks Format Memory.
+                h.Call("AGPSIIUtitlity_KeyDown", h.Form, new KeyEventArgs(Keys.F1 | Keys.Control | Keys.Shift));
+                h.Get<TabControl>("tabControl1").SelectedTab = h.Get<TabPage>("tabPageTest");
+                h.Click("buttonRunTestMode");
+                Assert.StartsWith("Corrupted Memory! Reformatting...", h.Messages.Single());
+                h.Pump(() => h.Get<ToolStripStatusLabel>("toolStripStatusLabelStatus").Text == "Formatting Memory DONE");
+                Assert.False(File.Exists(Memory(h, "old.txt")));
+            }
+        }
+
+        //! A working directory with the programmer stand-ins, one FTDI device (COM1) and firmware.
+        private static void Programmers(FormHarness h)
+        {
+            System.Diagnostics.Process.Start("sh", "\"" + Path.Combine(FormHarness.Root, "stubs", "programmers", "install.sh") + "\" \"" + h.Dir + "\"").WaitForExit();
+            File.WriteAllText(Path.Combine(h.Dir, "COM1"), "");
+            string template = "<FT_EEPROM><USB_String_Descriptors><Manufacturer>Maker</Manufacturer><Product_Description>{0}</Product_Description></USB_String_Descriptors></FT_EEPROM>";
+            foreach (string[] f in new[] {
+                new[] { "st\\guardian_bootloader", "boot_V(G)4.1.bin", "\0P\0 \u0001\u0001\0\u0008boot" },
+                new[] { "st\\guardian", "app_V(G)4.3 B2.bin", "application" },
+                new[] { "st\\guardian", "app_V(M)5.0.bin", "other board" },
+                new[] { "4evr", "msp.txt", "@F000\n31 40\nq\n" },
+                new[] { "ftdi", "station.xml", string.Format(template, "AGPSII") },
+                new[] { "ftdi\\xbee", "adapter.xml", string.Format(template, "XBee Adapter") },
+                new[] { "xbee\\apc", "apc.xpro", "apc profile" } })
+            {
+                Directory.CreateDirectory(Firmware + f[0]);
+                File.WriteAllText(Path.Combine(Firmware + f[0], f[1]), f[2]);
+            }
+        }
+
+        private static void RemoveFirmware()
+        {
+            foreach (string d in Directory.GetDirectories(AppDomain.CurrentDomain.BaseDirectory).Where(d => Path.GetFileName(d).StartsWith("Firmware\\")))
+                Directory.Delete(d, true);
+        }
+
+        private static Color[] Status(FormHarness h)
+        {
+            return Parts.SelectMany(p => new[] { h.Get<Label>("labelProgStatus" + p).BackColor, h.Get<Label>("labelProgStatus" + p + "2").BackColor }).ToArray();
+        }
+
+        private static string Output(FormHarness h)
+        {
+            return h.Get<TextBox>("textBoxProgramOutput").Text;
+        }
+
+        [Fact]
+        public void BoardChoiceFillsFirmwareAndProgramAllProgramsItsChips()
+        {
+            using (FormHarness h = new FormHarness())
+            {
+                try
+                {
+                    Programmers(h);
+                    h.Get<ListBox>("listBoxFirmwareChoice").SelectedItem = "Guardian";
+                    Assert.Equal("Guardian", h.Get<ListBox>("listBoxFirmwareChoice2").SelectedItem);
+                    Assert.NotNull(h.Get<PictureBox>("pictureBoxPCBFirmwareSelection2").Image);
+                    Assert.Equal(new[] { "boot_V(G)4.1.bin", "app_V(G)4.3 B2.bin", "msp.txt", "station.xml", "" },
+                        new[] { "STBootloader", "STApp", "MSP", "FTDI", "XBee" }.Select(p => h.Get<TextBox>("textBox" + p + "Firmware").Text));
+                    h.Click("buttonRunProgramAll");
+                    Assert.All(Status(h), c => Assert.Equal(Color.Green, c));
+                    byte[] flash = File.ReadAllBytes(Path.Combine(h.Dir, "ST-LINK", "STM32.flash"));
+                    Assert.Equal("application", System.Text.Encoding.ASCII.GetString(flash, 0x4000, flash.Length - 0x4000));
+                    Assert.Equal("@F000\n31 40\nq\n", File.ReadAllText(Path.Combine(h.Dir, "MSP430Flasher", "MSP430.flash")));
+                    Assert.Contains("Description=AGPSII", File.ReadAllLines(Path.Combine(h.Dir, "COM1.eeprom")));
+                    foreach (string check in new[] { "ST", "MSP", "FTDI" })
+                        h.Click("buttonCheck" + check + "Programmer");
+                    Assert.Equal(new[] { "ST-LINK connected\nST chip found\n", "MSP-FET Connected\nMSP Chip Found", "FTDI Device Found\nFTDI programmed as a Guardian/Mini/Beacon\n" }, h.Messages);
+                    h.Click("buttonProgramOutputClear");
+                    foreach (string reset in new[] { "ST", "MSP", "FTDI" })
+                        h.Click("buttonReset" + reset + "Chip");
+                    Assert.Contains("Running from 0x08000101", Output(h));
+                    Assert.Contains("Device reset, running its program.", Output(h));
+                    Assert.Contains("FTDI cycle port: FT_OK", Output(h));
+                }
+                finally
+                {
+                    RemoveFirmware();
+                }
+            }
+        }
+
+        [Fact]
+        public void XBeeAdapterNeedsItsPortAndAutoProgramChecksChipsFirst()
+        {
+            using (FormHarness h = new FormHarness())
+            {
+                try
+                {
+                    Programmers(h);
+                    h.Get<ListBox>("listBoxFirmwareChoice").SelectedItem = "APC XBee";
+                    Assert.Equal("XBee", h.Get<Label>("labelProgStatusMSP2").Text);
+                    ComboBox port = h.Get<ComboBox>("comboBoxXBeeCOMPort");
+                    port.DataSource = new List<string> { "/dev/ttyXB" };
+                    port.SelectedIndex = -1;
+                    // The P key runs Program All on the Program tab; without a port the XBee fails.
+                    h.Call("AGPSIIUtitlity_KeyDown", h.Form, new KeyEventArgs(Keys.F2 | Keys.Control | Keys.Shift));
+                    h.Get<TabControl>("tabControl1").SelectedTab = h.Get<TabPage>("tabPageProgram");
+                    h.Call("AGPSIIUtitlity_KeyDown", h.Form, new KeyEventArgs(Keys.P));
+                    Assert.Equal(new[] { Color.Red, Color.Red, Color.Green, Color.Green }, Status(h).Skip(4).ToArray());
+                    Assert.Contains("Description=XBee Adapter", File.ReadAllLines(Path.Combine(h.Dir, "COM1.eeprom")));
+                    // No module answers on the port: Auto Program programs nothing.
+                    port.SelectedIndex = 0;
+                    File.Delete(Path.Combine(h.Dir, "COM1.eeprom"));
+                    // A worker of an earlier test may still report; only this click's message counts.
+                    h.Messages.Clear();
+                    h.Click("buttonRunAutoProgram");
+                    Assert.Equal("Nothing programmed. Not found:\n\nXBee\n", h.Messages.Single());
+                    Assert.False(File.Exists(Path.Combine(h.Dir, "COM1.eeprom")));
+                    File.WriteAllText(Path.Combine(h.Dir, "XBee", "ttyXB.xbee"), "");
+                    h.Click("buttonRunAutoProgram2");
+                    Assert.All(Status(h).Skip(4), c => Assert.Equal(Color.Green, c));
+                    Assert.Equal("apc profile", File.ReadAllText(Path.Combine(h.Dir, "XBee", "ttyXB.xbee")));
+                }
+                finally
+                {
+                    RemoveFirmware();
+                }
+            }
+        }
+    }
+}
