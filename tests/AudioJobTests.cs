@@ -52,14 +52,9 @@ namespace Tests
             h.Pump(() => status.Text == done && h.Form.Enabled);
         }
 
-        private static string Memory(FormHarness h, string name)
-        {
-            return Path.Combine(h.Station.Dir, "memory", name);
-        }
-
         private static string Named(FormHarness h, string slot)
         {
-            return System.Xml.Linq.XDocument.Load(Memory(h, "audio.xml")).Descendants("Audio").First(a => (string)a.Attribute("name") == slot).Attribute("fullname").Value;
+            return System.Xml.Linq.XDocument.Load(h.Memory("audio.xml")).Descendants("Audio").First(a => (string)a.Attribute("name") == slot).Attribute("fullname").Value;
         }
 
         //! The harness with one tone in each of the five WAV message folders.
@@ -112,20 +107,20 @@ namespace Tests
                 Assert.Equal("walk_now.wav", Named(h, "walk.wav"));
                 Assert.Equal("loc.wav", Named(h, "locator.wav"));
                 Assert.Equal("beep.opus", Named(h, "ack.wav"));
-                Assert.Equal("count data", File.ReadAllText(Memory(h, Named(h, "cntdwn.wav"))));
-                Assert.Equal(new[] { 1, 16000, 8 }, Wav(Memory(h, "walk_now.wav")).Take(3));
+                Assert.Equal("count data", File.ReadAllText(h.Memory(Named(h, "cntdwn.wav"))));
+                Assert.Equal(new[] { 1, 16000, 8 }, Wav(h.Memory("walk_now.wav")).Take(3));
                 // Normalized, except the locator, which never is.
-                Assert.InRange(Wav(Memory(h, "walk_now.wav"))[3], 120, 128);
-                Assert.InRange(Wav(Memory(h, "loc.wav"))[3], 8, 16);
-                Assert.Equal(File.ReadAllBytes(Path.Combine(st.Dir, "Audio Files\\Acknowledgement", "beep.opus")), File.ReadAllBytes(Memory(h, "beep.opus")));
+                Assert.InRange(Wav(h.Memory("walk_now.wav"))[3], 120, 128);
+                Assert.InRange(Wav(h.Memory("loc.wav"))[3], 8, 16);
+                Assert.Equal(File.ReadAllBytes(Path.Combine(st.Dir, "Audio Files\\Acknowledgement", "beep.opus")), File.ReadAllBytes(h.Memory("beep.opus")));
 
                 Run(h, () => h.Click("buttonPlayWalk"), "DONE");
                 string saved = Path.Combine(st.Dir, "saved.wav");
                 h.Files.Enqueue(saved);
                 Run(h, () => h.Click("buttonGetWalk"), "DONE");
-                Assert.Equal(File.ReadAllBytes(Memory(h, "walk_now.wav")), File.ReadAllBytes(saved));
+                Assert.Equal(File.ReadAllBytes(h.Memory("walk_now.wav")), File.ReadAllBytes(saved));
                 h.Click("buttonDeleteAck");
-                h.Pump(() => !File.Exists(Memory(h, "beep.opus")) && h.Form.Enabled);
+                h.Pump(() => !File.Exists(h.Memory("beep.opus")) && h.Form.Enabled);
                 Assert.Equal("Delete the audio file?\n\nbeep.opus", h.Messages.Single());
             }
         }
@@ -142,18 +137,18 @@ namespace Tests
                 h.Connect();
                 Assert.True(h.Agps.is_POAS);
                 Run(h, () => h.Click("buttonPutWalk"), "DONE");
-                Assert.Equal(new[] { 1, 16000, 16 }, Wav(Memory(h, "walk.wav")).Take(3));
+                Assert.Equal(new[] { 1, 16000, 16 }, Wav(h.Memory("walk.wav")).Take(3));
                 Assert.Equal("my walk.wav", Named(h, "walk.wav"));
                 h.Click("buttonPutAck");
                 Assert.Contains(".opus audio files are not supported", h.Messages.Single());
-                Assert.False(File.Exists(Memory(h, "ack.wav")));
+                Assert.False(File.Exists(h.Memory("ack.wav")));
 
                 string saved = Path.Combine(st.Dir, "saved.wav");
                 h.Files.Enqueue(saved);
                 Run(h, () => h.Click("buttonGetWalk"), "DONE");
-                Assert.Equal(File.ReadAllBytes(Memory(h, "walk.wav")), File.ReadAllBytes(saved));
+                Assert.Equal(File.ReadAllBytes(h.Memory("walk.wav")), File.ReadAllBytes(saved));
                 h.Click("buttonDeleteWalk");
-                h.Pump(() => !File.Exists(Memory(h, "walk.wav")) && h.Form.Enabled);
+                h.Pump(() => !File.Exists(h.Memory("walk.wav")) && h.Form.Enabled);
             }
         }
 
@@ -192,7 +187,7 @@ namespace Tests
                 h.Connect();
                 Run(h, () => h.Click("buttonUploadAll"), "Uploading Audio DONE");
                 Assert.Equal(poas ? "walk tone.wav" : "walk_tone.wav", Named(h, "walk.wav"));
-                Assert.Equal(new[] { 1, 16000, 16 }, Wav(Memory(h, poas ? "fdw.wav" : "clearance_tone.wav")).Take(3));
+                Assert.Equal(new[] { 1, 16000, 16 }, Wav(h.Memory(poas ? "fdw.wav" : "clearance_tone.wav")).Take(3));
 
                 foreach (string slot in Slots)
                     File.Delete(Path.Combine(h.Dir, "Audio Files\\" + slot, slot.ToLower() + " tone.wav"));
@@ -201,7 +196,7 @@ namespace Tests
                 Assert.Equal(37, h.Get<NumericUpDown>("numericUpDownVIBIntensity").Value);
                 Assert.Equal("countdown audio     \tNot Found" + Environment.NewLine, h.Messages.Single());
                 string local = Path.Combine(h.Dir, "Audio Files\\Location", "location_tone.wav");
-                Assert.Equal(File.ReadAllBytes(Memory(h, poas ? "location.wav" : "location_tone.wav")), File.ReadAllBytes(local));
+                Assert.Equal(File.ReadAllBytes(h.Memory(poas ? "location.wav" : "location_tone.wav")), File.ReadAllBytes(local));
                 h.Pump(() => h.Get<ComboBox>("comboBoxExtendedPress").Text == "location_tone.wav");
             }
         }
@@ -242,8 +237,8 @@ namespace Tests
                 h.Connect();
                 Run(h, () => h.Click("sendprofiletostn"), poas ? "Uploading Profile DONE" : "Uploading DONE");
                 Assert.Equal("zwalk.wav", Named(h, "walk.wav"));
-                Assert.Equal(new[] { 1, 16000, 16 }, Wav(Memory(h, poas ? "walk.wav" : "zwalk.wav")).Take(3));
-                Assert.Equal(44, Configuration.Decode(new MemoryStream(File.ReadAllBytes(Memory(h, "config.dat")))).VIBIntensity_pct);
+                Assert.Equal(new[] { 1, 16000, 16 }, Wav(h.Memory(poas ? "walk.wav" : "zwalk.wav")).Take(3));
+                Assert.Equal(44, Configuration.Decode(new MemoryStream(File.ReadAllBytes(h.Memory("config.dat")))).VIBIntensity_pct);
             }
         }
 

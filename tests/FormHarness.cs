@@ -146,6 +146,18 @@ namespace Tests
             }
         }
 
+        //! A file's path in the station stand-in's memory.
+        public string Memory(string name)
+        {
+            return Path.Combine(Station.Dir, "memory", name);
+        }
+
+        //! Whether the control itself is set visible (Visible also asks the parents and the tab).
+        public static bool Shown(Control c)
+        {
+            return (bool)typeof(Control).GetField("is_visible", Any).GetValue(c);
+        }
+
         public AGPSII.AGPSII Agps
         {
             get { return Get<AGPSII.AGPSII>("agps_"); }

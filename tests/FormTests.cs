@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AGPSII;
 using Xunit;
@@ -11,11 +10,6 @@ namespace Tests
     [Collection("Station")]
     public class FormTests
     {
-        //! Whether the control itself is set visible (Visible also asks the parents and the tab).
-        private static bool Shown(Control c)
-        {
-            return (bool)typeof(Control).GetField("is_visible", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c);
-        }
 
         [Fact]
         public void FormHoldsItsTabsAndCtrlShiftF2TogglesProgramTab()
@@ -72,7 +66,7 @@ namespace Tests
                 for (int i = 0; i < 6; i++)
                 {
                     mode.SelectedIndex = i;
-                    Assert.All(h.Get<List<Control>>(lists[i]), c => Assert.False(Shown(c), lists[i] + " shows " + c.Name));
+                    Assert.All(h.Get<List<Control>>(lists[i]), c => Assert.False(FormHarness.Shown(c), lists[i] + " shows " + c.Name));
                 }
                 mode.SelectedIndex = 1;
                 h.Get<NumericUpDown>("numericUpDownEPTime").Value = 1234;

@@ -19,11 +19,6 @@ namespace Tests
         private static readonly string Firmware = AppDomain.CurrentDomain.BaseDirectory + "Firmware\\";
         private static readonly string[] Parts = { "STBoot", "STApp", "MSP", "FTDI" };
 
-        private static string Memory(FormHarness h, string file)
-        {
-            return Path.Combine(h.Station.Dir, "memory", file);
-        }
-
         private static void WaitIdle(FormHarness h)
         {
             h.Pump(() => h.Form.Enabled);
@@ -77,10 +72,10 @@ namespace Tests
                 Assert.Equal("factory.bin", h.Get<TextBox>("textBoxFactoryFirmware").Text);
                 h.Click("buttonUploadFactoryFirmware");
                 h.Pump(() => h.Get<ToolStripStatusLabel>("toolStripStatusLabelStatus").Text.EndsWith("DONE"));
-                Assert.Equal("factory image", File.ReadAllText(Memory(h, "factory.bin")));
+                Assert.Equal("factory image", File.ReadAllText(h.Memory("factory.bin")));
                 h.Click("buttonMemFormat");
                 h.Pump(() => h.Form.Enabled && !h.Agps.is_connected);
-                Assert.False(File.Exists(Memory(h, "factory.bin")) || File.Exists(Memory(h, "old.txt")));
+                Assert.False(File.Exists(h.Memory("factory.bin")) || File.Exists(h.Memory("old.txt")));
             }
         }
 
@@ -109,9 +104,9 @@ namespace Tests
                 h.Pump(() => h.Messages.Count > 0);
                 foreach (string[] r in new[] { new[] { "Flash", "Formatted" }, new[] { "Memory", "Passed" }, new[] { "RTC", "Passed" }, new[] { "Test Mode", "Activated" }, new[] { "Factory Firmware", "Uploaded" } })
                     Assert.Contains(r[0].PadRight(20) + "\t" + r[1], h.Messages.Single());
-                Assert.False(File.Exists(Memory(h, "old.txt")));
-                Assert.Equal("factory image", File.ReadAllText(Memory(h, "factory.bin")));
-                Assert.True(File.Exists(Memory(h, "config.dat")));
+                Assert.False(File.Exists(h.Memory("old.txt")));
+                Assert.Equal("factory image", File.ReadAllText(h.Memory("factory.bin")));
+                Assert.True(File.Exists(h.Memory("config.dat")));
             }
         }
 
@@ -120,14 +115,14 @@ namespace Tests
         {
             using (FormHarness h = new FormHarness(new Station("", "old.txt", "old")))
             {
-                File.Delete(Memory(h, "logperm.bin"));
+                File.Delete(h.Memory("logperm.bin"));
                 // Ctrl+Shift+F1 shows the Test tab, where the run clicks Format Memory.
                 h.Call("AGPSIIUtitlity_KeyDown", h.Form, new KeyEventArgs(Keys.F1 | Keys.Control | Keys.Shift));
                 h.Get<TabControl>("tabControl1").SelectedTab = h.Get<TabPage>("tabPageTest");
                 h.Click("buttonRunTestMode");
                 Assert.StartsWith("Corrupted Memory! Reformatting...", h.Messages.Single());
                 h.Pump(() => h.Get<ToolStripStatusLabel>("toolStripStatusLabelStatus").Text == "Formatting Memory DONE");
-                Assert.False(File.Exists(Memory(h, "old.txt")));
+                Assert.False(File.Exists(h.Memory("old.txt")));
             }
         }
 

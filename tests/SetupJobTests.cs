@@ -17,16 +17,6 @@ namespace Tests
         private static readonly System.Configuration.ApplicationSettingsBase Settings = (System.Configuration.ApplicationSettingsBase)
             typeof(AGPSIIUtitlity).Assembly.GetType("AGPSIIUtility.Properties.Settings").GetProperty("Default").GetValue(null);
 
-        private static bool Shown(Control c)
-        {
-            return (bool)typeof(Control).GetField("is_visible", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(c);
-        }
-
-        private static string Memory(FormHarness h, string name)
-        {
-            return Path.Combine(h.Station.Dir, "memory", name);
-        }
-
         //! Waits for the message box that a click ends with, and returns its text.
         private static string Message(FormHarness h, string control)
         {
@@ -118,7 +108,7 @@ namespace Tests
                 vib.Value = 33;
                 h.Click("buttonReload");
                 h.Pump(() => h.Form.Enabled && vib.Value == 60);
-                File.Delete(Memory(h, "config.dat"));
+                File.Delete(h.Memory("config.dat"));
                 Assert.StartsWith("Error getting file", Message(h, "buttonReload"));
             }
         }
@@ -133,9 +123,9 @@ namespace Tests
                 h.Get<CheckBox>("checkBoxAutoPCTime").Checked = true;
                 h.Get<TextBox>("textBoxIntersection").Text = "Main & 1st";
                 h.Click("buttonSaveToStation");
-                h.Pump(() => h.Form.Enabled && File.Exists(Memory(h, "config.dat")));
+                h.Pump(() => h.Form.Enabled && File.Exists(h.Memory("config.dat")));
                 Assert.InRange((DateTime.Now - h.Agps.GetTime()).TotalSeconds, -2, 5);
-                Assert.Equal("Main & 1st", Configuration.Decode(File.OpenRead(Memory(h, "config.dat"))).Intersection);
+                Assert.Equal("Main & 1st", Configuration.Decode(File.OpenRead(h.Memory("config.dat"))).Intersection);
                 h.Agps.DisconnectNoReboot();
                 Assert.StartsWith("Error sending configuration file", Message(h, "buttonSaveToStation"));
                 Assert.Single(h.Messages);
@@ -207,7 +197,7 @@ namespace Tests
                 Func<string, CheckBox> box = name => h.Get<CheckBox>(name);
                 Control walk_volume = h.Get<Control>("WalkVolumeControl"), fdw_volume = h.Get<Control>("FDWVolumeControl");
                 box("checkBoxepaps").Checked = true;
-                Assert.True(Shown(walk_volume));
+                Assert.True(FormHarness.Shown(walk_volume));
                 Assert.False(box("checkBoxEpcf").Enabled || box("checkBoxfreshwalk").Enabled);
                 box("checkBoxepaps").Checked = false;
                 box("checkBoxfreshwalk").Checked = true;
@@ -215,13 +205,13 @@ namespace Tests
                 box("checkBoxfreshwalk").Checked = false;
                 h.Get<ComboBox>("comboBoxClearanceMode").SelectedIndex = 2;
                 box("checkBoxEpcf").Checked = true;
-                Assert.True(Shown(walk_volume) && Shown(fdw_volume) && Shown(box("locationBox1")));
+                Assert.True(FormHarness.Shown(walk_volume) && FormHarness.Shown(fdw_volume) && FormHarness.Shown(box("locationBox1")));
                 Assert.False(box("checkBoxepaps").Enabled);
                 box("locationBox1").Checked = true;
                 h.Get<ComboBox>("comboBoxClearanceMode").SelectedIndex = 1;
-                Assert.False(Shown(walk_volume) || Shown(box("locationBox1")) || box("locationBox1").Checked);
+                Assert.False(FormHarness.Shown(walk_volume) || FormHarness.Shown(box("locationBox1")) || box("locationBox1").Checked);
                 box("checkBoxEpcf").Checked = false;
-                Assert.False(Shown(fdw_volume));
+                Assert.False(FormHarness.Shown(fdw_volume));
                 Assert.True(box("checkBoxepaps").Enabled);
                 box("checkBoxrecall").Checked = true;
                 Assert.False(box("checkBoxVto").Enabled);
@@ -244,8 +234,8 @@ namespace Tests
                 CalenderVolumes.TuesdayLocatorAGC_A = 71;
                 CalenderVolumes.off = 1;
                 h.Click("buttonSaveToStation");
-                h.Pump(() => h.Form.Enabled && File.Exists(Memory(h, "config.dat")));
-                Configuration c = Configuration.Decode(File.OpenRead(Memory(h, "config.dat")));
+                h.Pump(() => h.Form.Enabled && File.Exists(h.Memory("config.dat")));
+                Configuration c = Configuration.Decode(File.OpenRead(h.Memory("config.dat")));
                 Assert.Equal(new[] { 1, 450, 71, 1 }, new[] { c.TueModeEnabled, c.TueModeStart, c.TuesdayLocatorAGC.A, c.off });
                 h.Call("ApplyConfiguration_", new Configuration());
                 Assert.Equal(0, CalenderVolumes.TueModeEnabled);
@@ -333,8 +323,8 @@ namespace Tests
                 h.Connect();
                 h.Get<ComboBox>("comboBoxSetStationSpeed").SelectedItem = 19200;
                 h.Click("buttonSetStationSpeed");
-                h.Pump(() => h.Form.Enabled && File.Exists(Memory(h, "usbcom.txt")));
-                Assert.Equal("19200\n", File.ReadAllText(Memory(h, "usbcom.txt")));
+                h.Pump(() => h.Form.Enabled && File.Exists(h.Memory("usbcom.txt")));
+                Assert.Equal("19200\n", File.ReadAllText(h.Memory("usbcom.txt")));
             }
         }
 

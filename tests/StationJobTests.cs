@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using AGPSII;
 using AGPSIIUtility;
@@ -17,10 +16,6 @@ namespace Tests
     [Collection("Station")]
     public class StationJobTests
     {
-        private static string Mem(FormHarness h, string name)
-        {
-            return Path.Combine(h.Station.Dir, "memory", name);
-        }
 
         private static string Status(FormHarness h)
         {
@@ -30,12 +25,6 @@ namespace Tests
         private static void Key(FormHarness h, Keys keys)
         {
             h.Call("AGPSIIUtitlity_KeyDown", h.Form, new KeyEventArgs(keys));
-        }
-
-        //! Whether the control itself is set visible (Visible also asks the parents and the tab).
-        private static bool Shown(FormHarness h, string control)
-        {
-            return (bool)typeof(Control).GetField("is_visible", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(h.Get<Control>(control));
         }
 
         //! Clicks and runs the message loop until the job's worker is done (the controls enabled again).
@@ -63,17 +52,17 @@ namespace Tests
                 h.Answer = DialogResult.Yes;
                 Run(h, "buttonResetFirmware");
                 Assert.Equal("Firmware not found.", h.Messages.Last());
-                File.WriteAllText(Mem(h, "factory.bin"), "factory V(G)7.0 B1");
+                File.WriteAllText(h.Memory("factory.bin"), "factory V(G)7.0 B1");
                 Run(h, "buttonResetFirmware");
                 Assert.Equal("Firmware reset to factory default.", h.Messages.Last());
                 Assert.Contains("V(G)7.0 B1", h.Agps.SendCmd("appversion"));
 
-                File.WriteAllText(Mem(h, "config.dat"), "");
+                File.WriteAllText(h.Memory("config.dat"), "");
                 Run(h, "buttonResetConfiguration");
-                Assert.False(File.Exists(Mem(h, "config.dat")));
+                Assert.False(File.Exists(h.Memory("config.dat")));
 
                 Key(h, Keys.Control | Keys.B);
-                Assert.True(Shown(h, "boottable"));
+                Assert.True(FormHarness.Shown(h.Get<Control>("boottable")));
                 File.WriteAllText(Path.Combine(h.Dir, "boot.bin"), "boot V(B)3.1 B2");
                 h.Files.Enqueue(Path.Combine(h.Dir, "boot.bin"));
                 h.Click("button1");
@@ -112,7 +101,7 @@ namespace Tests
                 Assert.StartsWith("Error sending command:", h.Messages.Last());
                 Key(h, Keys.Control | Keys.S);
                 Key(h, Keys.Control | Keys.R);
-                Assert.True(Shown(h, "sensortablelayout") && Shown(h, "groupBoxRadio"));
+                Assert.True(FormHarness.Shown(h.Get<Control>("sensortablelayout")) && FormHarness.Shown(h.Get<Control>("groupBoxRadio")));
                 h.Get<TrackBar>("IRSensitivityBar").Value = 12;
                 h.Call("trackBar1_Scroll", h.Form, EventArgs.Empty);
                 h.Get<CheckBox>("detect2").Checked = true;
@@ -125,7 +114,7 @@ namespace Tests
                 debounce.Value = 120;
                 h.Connect();
                 Run(h, "buttonSaveToStation");
-                Configuration c = Configuration.Decode(new MemoryStream(File.ReadAllBytes(Mem(h, "config.dat"))));
+                Configuration c = Configuration.Decode(new MemoryStream(File.ReadAllBytes(h.Memory("config.dat"))));
                 Assert.Equal(new[] { 20, 80, 120, 10000, 60, 0, 1, 120 }, new[] { c.IROnTime_ms, c.IROffTime_ms, c.IRTimeout_ms, c.IRSlope, c.IRDutyOffset, c.detect2, c.detect3, c.PPBDebounceTime_ms });
 
                 TextBox hp = h.Get<TextBox>("textBoxhp"), id = h.Get<TextBox>("textBoxID");
@@ -169,10 +158,10 @@ namespace Tests
         {
             using (FormHarness h = new FormHarness(new Station()))
             {
-                File.WriteAllBytes(Mem(h, "logperm.bin"), Log(1, Enumerable.Range(1, 12).SelectMany(i => new byte[] { 0, 0, 0, (byte)i }).ToArray()));
-                File.WriteAllBytes(Mem(h, "loghour.bin"), Log(2, Entry(7, 2, 5, 2024, 3, 0, 9, 1, 8), Entry(8, 2, 5, 2024, 3, 1, 4, 0, 4)));
-                File.WriteAllBytes(Mem(h, "logday.bin"), Log(3, Entry(0, 2, 5, 2024, 3, 1, 13, 1, 12)));
-                File.WriteAllBytes(Mem(h, "logsen.bin"), Log(7, Entry(7, 2, 5, 2024, 610, 35, 6)));
+                File.WriteAllBytes(h.Memory("logperm.bin"), Log(1, Enumerable.Range(1, 12).SelectMany(i => new byte[] { 0, 0, 0, (byte)i }).ToArray()));
+                File.WriteAllBytes(h.Memory("loghour.bin"), Log(2, Entry(7, 2, 5, 2024, 3, 0, 9, 1, 8), Entry(8, 2, 5, 2024, 3, 1, 4, 0, 4)));
+                File.WriteAllBytes(h.Memory("logday.bin"), Log(3, Entry(0, 2, 5, 2024, 3, 1, 13, 1, 12)));
+                File.WriteAllBytes(h.Memory("logsen.bin"), Log(7, Entry(7, 2, 5, 2024, 610, 35, 6)));
                 h.Connect();
                 string csv = Path.Combine(h.Dir, "log.csv");
                 h.Files.Enqueue(csv);
@@ -216,21 +205,21 @@ namespace Tests
                 Assert.Equal("Bad or no filename entered.\nEnter a filename in 8.3 format.", h.Messages.Last());
                 name.Text = "notes.txt";
                 Run(h, "buttonPutFile");
-                Assert.Equal("first\nsecond\n", File.ReadAllText(Mem(h, "notes.txt")));
+                Assert.Equal("first\nsecond\n", File.ReadAllText(h.Memory("notes.txt")));
                 h.Files.Enqueue(back);
                 Run(h, "buttonGetFile");
                 Assert.Equal("first\nsecond\n", File.ReadAllText(back));
                 Run(h, "buttonRmFile");
-                Assert.False(File.Exists(Mem(h, "notes.txt")));
+                Assert.False(File.Exists(h.Memory("notes.txt")));
 
                 string list = Path.Combine(h.Dir, "list.xml");
                 File.WriteAllText(list, "<files><file><name>a.txt</name><loc>" + notes + "</loc></file><file><name>b.txt</name><loc>" + back + "</loc></file><rmfile>old.txt</rmfile></files>");
-                File.WriteAllText(Mem(h, "old.txt"), "old");
+                File.WriteAllText(h.Memory("old.txt"), "old");
                 h.Files.Enqueue(list);
                 h.Click("buttonOpenLoadAllFiles");
                 Run(h, "buttonPutLoadAllFiles");
                 Assert.Equal(new[] { "a.txt", "b.txt", "logperm.bin" }, Directory.GetFiles(Path.Combine(h.Station.Dir, "memory")).Select(Path.GetFileName).OrderBy(n => n));
-                Assert.Equal("first\nsecond\n", File.ReadAllText(Mem(h, "b.txt")));
+                Assert.Equal("first\nsecond\n", File.ReadAllText(h.Memory("b.txt")));
 
                 TextBox input = h.Get<TextBox>("textBoxCmdInput"), output = h.Get<TextBox>("textBoxCmdOutput");
                 foreach (string command in new[] { "ls", "bogus" })
