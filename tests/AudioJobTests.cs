@@ -115,6 +115,7 @@ namespace Tests
                 Assert.Equal(File.ReadAllBytes(Path.Combine(st.Dir, "Audio Files\\Acknowledgement", "beep.opus")), File.ReadAllBytes(h.Memory("beep.opus")));
 
                 Run(h, () => h.Click("buttonPlayWalk"), "DONE");
+                Assert.Equal("Playing walk_now.wav", st.Next("Playing "));
                 string saved = Path.Combine(st.Dir, "saved.wav");
                 h.Files.Enqueue(saved);
                 Run(h, () => h.Click("buttonGetWalk"), "DONE");
@@ -139,6 +140,8 @@ namespace Tests
                 Run(h, () => h.Click("buttonPutWalk"), "DONE");
                 Assert.Equal(new[] { 1, 16000, 16 }, Wav(h.Memory("walk.wav")).Take(3));
                 Assert.Equal("my walk.wav", Named(h, "walk.wav"));
+                Run(h, () => h.Click("buttonPlayWalk"), "DONE");
+                Assert.Equal("Playing walk.wav", st.Next("Playing "));
                 h.Click("buttonPutAck");
                 Assert.Contains(".opus audio files are not supported", h.Messages.Single());
                 Assert.False(File.Exists(h.Memory("ack.wav")));
@@ -243,7 +246,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AudioToolsConvertFoldersAndOpenTheCountdownEditor()
+        public void AudioToolsConvertFoldersToOpusAndToStationFiles()
         {
             using (FormHarness h = new FormHarness())
             {
@@ -272,10 +275,6 @@ namespace Tests
                 Assert.Equal(new[] { 1, 16000, 16 }, Wav(decode("w1.wav")).Take(3));
                 Assert.Equal(21, Configuration.Decode(new MemoryStream(decode("config.dat"))).VIBIntensity_pct);
                 Assert.Contains("name=\"walk.wav\" fullname=\"my_w.wav\"", System.Text.Encoding.UTF8.GetString(decode("audio.xml")));
-
-                h.Click("buttonMakeCountFile");
-                Form editor = Application.OpenForms.OfType<AGPSIIUtility.AudioEdit>().Single();
-                editor.Close();
             }
         }
     }

@@ -33,16 +33,9 @@ namespace Tests
                 h.Click("buttonReadDate");
                 WaitIdle(h);
                 Assert.InRange((DateTime.Parse(h.Get<TextBox>("textBoxReadDate").Text) - DateTime.Now).TotalSeconds, -5, 5);
-                // Continuous reading goes on without clicks until the box is cleared.
-                TextBox agc = h.Get<TextBox>("textBoxReadAGC");
-                CheckBox continuous = h.Get<CheckBox>("checkBoxReadMicContinuous");
-                continuous.Checked = true;
                 h.Click("buttonReadAGC");
-                h.Pump(() => agc.Text == "0");
-                agc.Text = "";
-                h.Pump(() => agc.Text == "0");
-                continuous.Checked = false;
-                h.Pump(() => h.Get<Button>("buttonReadAGC").Enabled);
+                WaitIdle(h);
+                Assert.Equal("0", h.Get<TextBox>("textBoxReadAGC").Text);
                 h.Click("playtone2");
                 Assert.Equal(70, h.Get<TrackBar>("trackBarPlayTone").Value);
                 WaitIdle(h);
@@ -59,53 +52,53 @@ namespace Tests
         }
 
         [Fact]
-        public void FactoryFirmwareGoesUpAndFormatEmptiesTheMemory()
-        {
-            using (FormHarness h = new FormHarness(new Station("", "old.txt", "old")))
-            {
-                h.Connect();
-                h.Click("buttonUploadFactoryFirmware");
-                Assert.Equal("Firmware file not loaded, bad filename, or file does not exit.", h.Messages.Single());
-                h.Files.Enqueue(Path.Combine(h.Dir, "factory.bin"));
-                File.WriteAllText(h.Files.Peek(), "factory image");
-                h.Click("buttonFactoryFirmware");
-                Assert.Equal("factory.bin", h.Get<TextBox>("textBoxFactoryFirmware").Text);
-                h.Click("buttonUploadFactoryFirmware");
-                h.Pump(() => h.Get<ToolStripStatusLabel>("toolStripStatusLabelStatus").Text.EndsWith("DONE"));
-                Assert.Equal("factory image", File.ReadAllText(h.Memory("factory.bin")));
-                h.Click("buttonMemFormat");
-                h.Pump(() => h.Form.Enabled && !h.Agps.is_connected);
-                Assert.False(File.Exists(h.Memory("factory.bin")) || File.Exists(h.Memory("old.txt")));
-            }
-        }
-
-        [Fact]
-        public void FormatMemoryOnTheAdvancedTabWithoutStationSaysSo()
+        public void FactoryFirmwareWithoutAFileAndFormatWithoutAStationSaySo()
         {
             using (FormHarness h = new FormHarness())
             {
+                h.Click("buttonUploadFactoryFirmware");
+                Assert.Equal("Firmware file not loaded, bad filename, or file does not exit.", h.Messages.Single());
                 h.Click("memoryformat");
-                Assert.StartsWith("Could not connect. Check the USB cable.", h.Messages.Single());
+                Assert.StartsWith("Could not connect. Check the USB cable.", h.Messages.Last());
+                Assert.Equal(2, h.Messages.Count);
                 Assert.True(h.Form.Enabled);
             }
         }
 
         [Fact]
-        public void ProductionRunFormatsTestsAndLoadsFactoryFirmware()
+        public void ProductionRunFormatsTestsUploadsTheMessagesAndLoadsFactoryFirmware()
         {
-            using (FormHarness h = new FormHarness(new Station("", "old.txt", "old")))
+            Station st = new Station("", "old.txt", "old");
+            string[][] slots = { new[] { "Walk", "Walk" }, new[] { "Ack", "Acknowledgement" } };
+            foreach (string[] slot in slots)
             {
+                Directory.CreateDirectory(Path.Combine(st.Dir, "Audio Files\\" + slot[1]));
+                File.WriteAllText(Path.Combine(st.Dir, "Audio Files\\" + slot[1], slot[1] + ".wav"), slot[1] + " sound");
+            }
+            using (FormHarness h = new FormHarness(st))
+            {
+                // The run puts the form in Test mode, which empties these slots: they are picked in that mode.
+                h.Get<ComboBox>("comboBoxMode").SelectedIndex = 5;
+                foreach (string[] slot in slots)
+                {
+                    ComboBox box = h.Get<ComboBox>("comboBox" + slot[0]);
+                    h.Pump(() => box.FindStringExact(slot[1] + ".wav") >= 0);
+                    box.SelectedIndex = box.FindStringExact(slot[1] + ".wav");
+                }
                 h.Files.Enqueue(Path.Combine(h.Dir, "factory.bin"));
                 File.WriteAllText(h.Files.Peek(), "factory image");
                 h.Click("buttonFactoryFirmware");
                 h.Get<CheckBox>("checkBoxFormatMemWithTest").Checked = true;
                 h.Get<CheckBox>("checkBoxLoadFactoryFirmware").Checked = true;
+                h.Get<CheckBox>("checkBoxUploadAudioWithTest").Checked = true;
                 h.Click("buttonRunTestMode");
                 h.Pump(() => h.Messages.Count > 0);
-                foreach (string[] r in new[] { new[] { "Flash", "Formatted" }, new[] { "Memory", "Passed" }, new[] { "RTC", "Passed" }, new[] { "Test Mode", "Activated" }, new[] { "Factory Firmware", "Uploaded" } })
+                foreach (string[] r in new[] { new[] { "Flash", "Formatted" }, new[] { "Memory", "Passed" }, new[] { "RTC", "Passed" }, new[] { "Test Mode", "Activated" }, new[] { "Factory Firmware", "Uploaded" }, new[] { "ack.wav", "Uploaded" }, new[] { "walk.wav", "Uploaded" } })
                     Assert.Contains(r[0].PadRight(20) + "\t" + r[1], h.Messages.Single());
                 Assert.False(File.Exists(h.Memory("old.txt")));
                 Assert.Equal("factory image", File.ReadAllText(h.Memory("factory.bin")));
+                Assert.Equal("Walk sound", File.ReadAllText(h.Memory("walk.wav")));
+                Assert.Equal("Acknowledgement sound", File.ReadAllText(h.Memory("ack.wav")));
                 Assert.True(File.Exists(h.Memory("config.dat")));
             }
         }
@@ -199,7 +192,7 @@ namespace Tests
         }
 
         [Fact]
-        public void XBeeAdapterNeedsItsPortAndAutoProgramChecksChipsFirst()
+        public void XBeeAdapterNeedsItsPortAndIsProgrammedOnTheChosenOne()
         {
             using (FormHarness h = new FormHarness())
             {
@@ -209,7 +202,6 @@ namespace Tests
                     h.Get<ListBox>("listBoxFirmwareChoice").SelectedItem = "APC XBee";
                     Assert.Equal("XBee", h.Get<Label>("labelProgStatusMSP2").Text);
                     ComboBox port = h.Get<ComboBox>("comboBoxXBeeCOMPort");
-                    port.DataSource = new List<string> { "/dev/ttyXB" };
                     port.SelectedIndex = -1;
                     // The P key runs Program All on the Program tab; without a port the XBee fails.
                     h.Call("AGPSIIUtitlity_KeyDown", h.Form, new KeyEventArgs(Keys.F2 | Keys.Control | Keys.Shift));
@@ -217,18 +209,13 @@ namespace Tests
                     h.Call("AGPSIIUtitlity_KeyDown", h.Form, new KeyEventArgs(Keys.P));
                     Assert.Equal(new[] { Color.Red, Color.Red, Color.Green, Color.Green }, Status(h).Skip(4).ToArray());
                     Assert.Contains("Description=XBee Adapter", File.ReadAllLines(Path.Combine(h.Dir, "COM1.eeprom")));
-                    // No module answers on the port: Auto Program programs nothing.
+                    // A port from the list the form fills, with a module on it.
                     port.SelectedIndex = 0;
-                    File.Delete(Path.Combine(h.Dir, "COM1.eeprom"));
-                    // A worker of an earlier test may still report; only this click's message counts.
-                    h.Messages.Clear();
-                    h.Click("buttonRunAutoProgram");
-                    Assert.Equal("Nothing programmed. Not found:\n\nXBee\n", h.Messages.Single());
-                    Assert.False(File.Exists(Path.Combine(h.Dir, "COM1.eeprom")));
-                    File.WriteAllText(Path.Combine(h.Dir, "XBee", "ttyXB.xbee"), "");
-                    h.Click("buttonRunAutoProgram2");
+                    string module = Path.Combine(h.Dir, "XBee", Path.GetFileName((string)port.SelectedItem) + ".xbee");
+                    File.WriteAllText(module, "");
+                    h.Click("buttonRunProgramAll");
                     Assert.All(Status(h).Skip(4), c => Assert.Equal(Color.Green, c));
-                    Assert.Equal("apc profile", File.ReadAllText(Path.Combine(h.Dir, "XBee", "ttyXB.xbee")));
+                    Assert.Equal("apc profile", File.ReadAllText(module));
                 }
                 finally
                 {

@@ -162,30 +162,42 @@ namespace Tests
         }
 
         [Fact]
-        public void EachModeHasItsFirstVisitDefaultsGreyLabelsAndClearanceList()
+        public void EachModeHidesItsControlsHasItsFirstVisitDefaultsGreyLabelsAndClearanceListAndKeepsItsValues()
         {
             using (FormHarness h = new FormHarness())
             {
                 ComboBox mode = h.Get<ComboBox>("comboBoxMode");
                 ComboBox clearance = h.Get<ComboBox>("comboBoxClearanceMode");
                 Func<string, decimal> value = name => h.Get<NumericUpDown>(name).Value;
-                mode.SelectedIndex = 2;
+                string[] hidden = { "hidden_in_mode_off_", "hidden_in_mode_mutcd_", "hidden_in_mode_rrfb_", "hidden_in_mode_beacon_", "hidden_in_mode_tac_", "hidden_in_mode_test_" };
+                Action<int> select = i =>
+                {
+                    mode.SelectedIndex = i;
+                    Assert.All(h.Get<System.Collections.Generic.List<Control>>(hidden[i]), c => Assert.False(FormHarness.Shown(c), hidden[i] + " shows " + c.Name));
+                };
+                select(2);
                 Assert.Equal(new decimal[] { 4, 0, 1000 }, new[] { value("numericUpDownWalkTimeout"), value("numericUpDownVIBIntensity"), value("numericUpDownConflictResolution") });
                 Assert.Equal(System.Drawing.Color.Silver, h.Get<Label>("label22").ForeColor);
                 Assert.Equal(4, clearance.Items.Count);
-                mode.SelectedIndex = 4;
+                select(4);
                 Assert.Equal(new decimal[] { 3000, 350 }, new[] { value("numericUpDownEPTime"), value("numericUpDownConflictResolution") });
                 Assert.True(h.Get<CheckBox>("checkBoxSyncCall").Checked && h.Get<CheckBox>("checkBoxfreshwalk").Checked);
                 Assert.Equal(System.Drawing.Color.Black, h.Get<Label>("label22").ForeColor);
                 Assert.Equal(-1, clearance.FindStringExact("DestinationBeacon"));
-                mode.SelectedIndex = 3;
+                select(3);
                 Assert.Equal(3, clearance.Items.Count);
                 Assert.Equal(System.Drawing.Color.Silver, h.Get<Label>("label7").ForeColor);
-                mode.SelectedIndex = 0;
+                select(0);
                 Assert.Equal(new[] { 60, 70 }, new[] { h.Get<AGPS.VolumeControl>("volumeControlDayLocator").A, h.Get<AGPS.VolumeControl>("volumeControlDayLocator").Max });
-                mode.SelectedIndex = 1;
+                select(1);
                 Assert.Equal(System.Drawing.Color.Black, h.Get<Label>("label8").ForeColor);
                 Assert.Equal(4, clearance.Items.Count);
+                select(5);
+                select(1);
+                h.Get<NumericUpDown>("numericUpDownEPTime").Value = 1234;
+                select(2);
+                select(1);
+                Assert.Equal(1234, value("numericUpDownEPTime"));
             }
         }
 
@@ -272,13 +284,13 @@ namespace Tests
                         Action connect = () => typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(get("buttonConnect"), new object[] { EventArgs.Empty });
                         Assert.Equal("abc", get("textBoxSetPassword").Text);
                         Assert.True(((CheckBox)get("checkBoxRemeberPassword")).Checked);
-                        System.Threading.Thread.Sleep(2000); // the station restarts after the disconnect
+                        h.Station.Next("Starting application"); // the station restarts after the disconnect
                         connect();
                         h.Pump(() => h.Messages.Count == 3);
                         Assert.Contains("Wrong Password!", h.Messages.Last());
                         get("textBoxSetPassword").Text = "n3w";
                         connect();
-                        h.Pump(() => restarted.agps_.is_connected);
+                        h.Pump(() => restarted.agps_.is_connected && get("buttonDisconnect").Enabled);
                         restarted.Close();
                     }
                 }

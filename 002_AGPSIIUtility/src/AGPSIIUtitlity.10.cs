@@ -399,6 +399,37 @@ namespace AGPSIIUtility
                         return;
                     }
 
+                    if (upload_audio_ == true)
+                    {
+                        foreach (var audio in AUDIO_PATHS)
+                        {
+                            mi = new MethodInvoker(() =>
+                            {
+                                toolStripStatusLabelStatus.Text = "Uploading " + audio.Item1;
+                            });
+                            if (this.InvokeRequired)
+                            {
+                                this.Invoke(mi);
+                            }
+                            using (FileStream fis = audio.Item2.OpenRead())
+                            {
+                                agps_.PutFile(audio.Item1, fis, (progress) =>
+                                {
+                                    bgw_g.ReportProgress(progress);
+                                });
+                            }
+                            results.Add(audio.Item1, "Uploaded");
+
+                            if (bgw_g.CancellationPending == true)
+                            {
+                                args.Result = results;
+                                agps_.Disconnect();
+                                args.Cancel = true;
+                                return;
+                            }
+                        }
+                    }
+
                     mi = new MethodInvoker(() =>
                     {
                         toolStripStatusLabelStatus.Text = "Changing into Test Mode";
@@ -639,14 +670,6 @@ namespace AGPSIIUtility
             };
             if (checkBoxReadMicContinuous.Checked == true)
             {
-                // Reads again after each value until the box is cleared; the form stays usable for
-                // that, with only this button off while the readings go on.
-                bgw.RunWorkerCompleted += (_, args) =>
-                {
-                    buttonReadAGC.Enabled = !checkBoxReadMicContinuous.Checked || args.Error != null;
-                    if (!buttonReadAGC.Enabled)
-                        bgw.RunWorkerAsync();
-                };
                 bgw.RunWorkerAsync();
             }
             else

@@ -500,13 +500,10 @@ namespace AGPSIIUtility
                     args.Result = ConnectStatus.CS_FTDI_SERIAL_FAILURE;
                 }
 
-                // Only a connected station is asked, so a failed connect keeps its own message.
-                if (!agps_.is_connected)
-                    return;
-
                 //Download audio.xml to a local file
                 try {
-                    // Any exception falls back to InitAudiofullnamexml.
+                    // The download is tried even after a failed connect. Any exception falls back
+                    // to InitAudiofullnamexml, so this step never fails the connect.
                     using (FileStream fs = new FileStream(FILE_AUDIO_XML, FileMode.OpenOrCreate)) {
                          agps_.GetFile("audio.xml", fs, null, 100);                        
                     }

@@ -4133,7 +4133,6 @@ namespace AGPSIIUtility
             this.buttonRunAutoProgram2.TabIndex = 2;
             this.buttonRunAutoProgram2.Text = "Auto Program";
             this.buttonRunAutoProgram2.UseVisualStyleBackColor = true;
-            this.buttonRunAutoProgram2.Click += new System.EventHandler(this.buttonRunAutoProgram_Click);
             // 
             // groupBox3
             // 
@@ -4720,7 +4719,6 @@ namespace AGPSIIUtility
             this.buttonRunAutoProgram.TabIndex = 2;
             this.buttonRunAutoProgram.Text = "Auto Program";
             this.buttonRunAutoProgram.UseVisualStyleBackColor = true;
-            this.buttonRunAutoProgram.Click += new System.EventHandler(this.buttonRunAutoProgram_Click);
             // 
             // groupBox4
             // 

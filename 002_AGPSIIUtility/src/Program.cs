@@ -174,29 +174,6 @@ namespace AGPSIIUtility
             label.BackColor = label2.BackColor = status == 0 ? Color.Green : Color.Red;
         }
 
-        /// <summary>
-        /// Checks that the programmer and chip of every checked part answer, then programs them
-        /// all; when one does not, nothing is programmed and the missing parts are named.
-        /// </summary>
-        private void buttonRunAutoProgram_Click(object sender, EventArgs e)
-        {
-            string output = "";
-            string missing = "";
-            if ((checkBoxProgSTBootFirmware.Checked || checkBoxProgSTAppFirmware.Checked) && !(check_for_st_programmer(ref output) && check_for_st_chip(ref output)))
-                missing += "ST\n";
-            if (checkBoxMSPFirmware.Checked && !check_for_msp(ref output))
-                missing += "MSP\n";
-            if (checkBoxXBeeFirmware.Checked && !check_for_xbee_chip(ref output, (string)comboBoxXBeeCOMPort.SelectedItem, (int)comboBoxXBeeCOMSpeed.SelectedValue))
-                missing += "XBee\n";
-            if (checkBoxFTDIFirmware.Checked && !check_for_ftdi(ref output))
-                missing += "FTDI\n";
-            textBoxProgramOutput.AppendText(output);
-            if (missing != "")
-                MessageBox.Show("Nothing programmed. Not found:\n\n" + missing);
-            else
-                buttonRunProgramAll_Click(sender, e);
-        }
-
         private void listBoxFirmwareChoice2_SelectedIndexChanged(object sender, EventArgs e)
         {
             listBoxFirmwareChoice.SelectedIndex = listBoxFirmwareChoice2.SelectedIndex;

@@ -12,7 +12,8 @@ log logperm.bin in the memory, starting a new one when it is missing at start an
   python3 stubs/station/station.py --dir MEMORY [--link-dir DIR] [--port COM5]
       [--appversion "V(G)7.3 B12"] [--password PW] [--files STARTING_FOLDER]
 
-The link path is printed on stdout once the line is ready. Mono opens the link only with
+The link path is printed on stdout once the line is ready, then "Playing NAME" for each file played
+and "Starting application" each time the application starts after a reboot. Mono opens the link only with
 LD_PRELOAD=stubs/station/ptyioctl.so (see ptyioctl.c).
 """
 import argparse
@@ -220,6 +221,7 @@ class Station:
 
     def autoboot(self):
         self.state = "cmd"
+        print("Starting application", flush=True)
         self.send("Starting application\n" + PROMPT)
 
     def cmd_password(self, password=""):
@@ -250,15 +252,17 @@ class Station:
         if name == "tone":  # "play tone N": a half-second test tone at level N
             float(volume.replace(",", "."))
             return self.playing(0.5, "Playing tone " + volume)
-        try:
-            name = self.catalogue().get(name) or name
-        except (OSError, ET.ParseError):
-            pass
+        if not os.path.isfile(self.path(name)):  # a stored file plays as it is, a slot name through audio.xml
+            try:
+                name = self.catalogue().get(name) or name
+            except (OSError, ET.ParseError):
+                pass
         try:
             with wave.open(self.path(name)) as w:
                 seconds = min(w.getnframes() / w.getframerate(), 10)
         except (wave.Error, EOFError):
             seconds = 0.5  # not a WAV file: no length to read
+        print("Playing " + name, flush=True)  # the speaker: what it plays goes to stdout
         if volume is None:
             return self.playing(seconds, "Playing " + name)
         float(volume.replace(",", "."))
@@ -274,9 +278,7 @@ class Station:
     def cmd_vib(self):
         return ok()
 
-    def cmd_mode(self, value=None):
-        if value is None:
-            return ok("Mode %d" % self.mode)
+    def cmd_mode(self, value):
         self.mode = int(value)
         return ok("OK")
 
