@@ -163,11 +163,13 @@ namespace Tests
             get { return Get<AGPSII.AGPSII>("agps_"); }
         }
 
-        //! Connect as the user does: port Auto, the speed and password in the form.
+        //! Connect as the user does: port Auto, the speed and password in the form; waits for the versions in the status bar.
         public void Connect()
         {
+            ToolStripStatusLabel versions = Get<ToolStripStatusLabel>("toolStripStatusLabel1");
+            versions.Text = "";
             Click("buttonConnect");
-            Pump(() => Agps.is_connected && Get<Button>("buttonDisconnect").Enabled);
+            Pump(() => Agps.is_connected && versions.Text.StartsWith("BL:"));
         }
 
         public void Dispose()

@@ -64,7 +64,7 @@ namespace Tests
         }
 
         [Fact]
-        public void ConnectReportsWrongPasswordNoAnswerAndRefusedPortAndCtrlSpaceToggles()
+        public void ConnectReportsWrongPasswordNoAnswerAndRefusedPortShowsVersionsAndCtrlSpaceToggles()
         {
             using (FormHarness h = new FormHarness(new Station("--password abc")))
             {
@@ -77,11 +77,14 @@ namespace Tests
                 try { Assert.Contains("could not communicate with station", Message(h, "buttonConnect")); }
                 finally { Process.Start("kill", "-CONT " + station).WaitForExit(); }
                 KeyEventArgs ctrl_space = new KeyEventArgs(Keys.Space | Keys.Control);
+                ToolStripStatusLabel versions = h.Get<ToolStripStatusLabel>("toolStripStatusLabel1");
+                versions.Text = "";
                 h.Call("AGPSIIUtitlity_KeyDown", h.Form, ctrl_space);
-                h.Pump(() => h.Agps.is_connected && h.Get<Button>("buttonDisconnect").Enabled);
+                h.Pump(() => h.Agps.is_connected && versions.Text != "");
+                Assert.Equal("BL: V2.0 A: V(G)7.3 B12", versions.Text.Trim());
                 h.Call("AGPSIIUtitlity_KeyDown", h.Form, ctrl_space);
                 Assert.False(h.Agps.is_connected);
-                Assert.Equal("Not connected...", h.Get<ToolStripStatusLabel>("toolStripStatusLabel1").Text);
+                Assert.Equal("Not connected...", versions.Text);
                 File.Delete(Path.Combine(h.Station.Dir, "COM5"));
                 Assert.Contains("Could not connect to station.", Message(h, "buttonConnect"));
             }
