@@ -12,9 +12,9 @@ log logperm.bin in the memory, starting a new one when it is missing at start an
   python3 stubs/station/station.py --dir MEMORY [--link-dir DIR] [--port COM5]
       [--appversion "V(G)7.3 B12"] [--password PW] [--files STARTING_FOLDER]
 
-The link path is printed on stdout once the line is ready, then "Playing NAME" for each file played
-and "Starting application" each time the application starts after a reboot. Mono opens the link only with
-LD_PRELOAD=stubs/station/ptyioctl.so (see ptyioctl.c).
+The link path is printed on stdout once the line is ready, then "Playing NAME" for each file
+played and "Starting application" each time the application starts by itself after a reboot.
+Mono opens the link only with LD_PRELOAD=stubs/station/ptyioctl.so (see ptyioctl.c).
 """
 import argparse
 import binascii
@@ -63,7 +63,6 @@ class Station:
         self.clock = datetime.timedelta()  # RTC minus host clock
         self.saved = {"hp": "0", "id": "0"}  # written by "rset wr", back after a reboot
         self.settings = dict(self.saved)
-        self.mode = 0
         self.state = "cmd"  # cmd, put, reset, key (bootloader waits for a key), pass
         self.line = b""
         self.put = None  # (name, data) while a file comes in
@@ -279,7 +278,7 @@ class Station:
         return ok()
 
     def cmd_mode(self, value):
-        self.mode = int(value)
+        int(value)
         return ok("OK")
 
     def cmd_parsexml(self, name):
