@@ -235,13 +235,15 @@ namespace AGPSIIUtility
 
             // The list holds anonymous Key/Value pairs, so DisplayMember and ValueMember must name
             // exactly those properties.
+            comboBoxMode.DisplayMember = "Value";
+            comboBoxMode.ValueMember = "Key";
+            comboBoxClearanceMode.DisplayMember = "Value";
+            comboBoxClearanceMode.ValueMember = "Key";
             comboBoxMode.DataSource = Enum.GetValues(typeof(Configuration.APSMode))
                 .Cast<Configuration.APSMode>()
                 .Select(p => new { Key = (int)p, Value= p.ToString() })
                 .ToList();
 
-            comboBoxMode.DisplayMember = "Value";
-            comboBoxMode.ValueMember = "Key";
             // The index is a position in the order Enum.GetValues returns, which is sorted by
             // value. It is not an APSMode value itself.
             comboBoxMode.SelectedIndex = 1;
@@ -251,8 +253,6 @@ namespace AGPSIIUtility
                 .Select(p => new { Key = (int)p, Value = p.ToString() })
                 .ToList();
 
-            comboBoxClearanceMode.DisplayMember = "Value";
-            comboBoxClearanceMode.ValueMember = "Key";
             comboBoxClearanceMode.SelectedIndex = 0;
 
             // Rates in baud. The PC and station lists hold the same two rates, and the XBee list

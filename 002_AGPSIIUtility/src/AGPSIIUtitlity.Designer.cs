@@ -724,13 +724,11 @@ namespace AGPSIIUtility
             // comboBoxMode
             // 
             this.comboBoxMode.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.comboBoxMode.DisplayMember = "Value";
             this.comboBoxMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxMode.FormattingEnabled = true;
             this.comboBoxMode.Name = "comboBoxMode";
             this.comboBoxMode.Size = new System.Drawing.Size(160, 21);
             this.comboBoxMode.TabIndex = 1;
-            this.comboBoxMode.ValueMember = "Key";
             this.comboBoxMode.SelectedIndexChanged += new System.EventHandler(this.comboBoxMode_SelectedIndexChanged);
             // 
             // label4
@@ -1028,13 +1026,11 @@ namespace AGPSIIUtility
             // comboBoxClearanceMode
             // 
             this.comboBoxClearanceMode.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right)));
-            this.comboBoxClearanceMode.DisplayMember = "Value";
             this.comboBoxClearanceMode.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.comboBoxClearanceMode.FormattingEnabled = true;
             this.comboBoxClearanceMode.Name = "comboBoxClearanceMode";
             this.comboBoxClearanceMode.Size = new System.Drawing.Size(160, 21);
             this.comboBoxClearanceMode.TabIndex = 1;
-            this.comboBoxClearanceMode.ValueMember = "Key";
             this.comboBoxClearanceMode.SelectedIndexChanged += new System.EventHandler(this.comboBoxClearanceMode_SelectedIndexChanged);
             // 
             // tableLayoutPanel46
