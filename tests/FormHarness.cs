@@ -24,6 +24,8 @@ namespace Tests
         public readonly Station Station;
         public readonly AGPSIIUtitlity Form;
         public readonly List<string> Messages = new List<string>();
+        //! Runs as each message box is answered, to look at the form while it shows.
+        public Action AtMessage = () => { };
         public DialogResult Answer = DialogResult.OK;
         public readonly Queue<string> Files = new Queue<string>();
         public readonly Queue<string> Folders = new Queue<string>();
@@ -81,6 +83,7 @@ namespace Tests
                 if (text != null)
                 {
                     Messages.Add((string)text.GetValue(dialog));
+                    AtMessage();
                     dialog.DialogResult = Answer;
                 }
                 else if (owner != null && owner.GetValue(dialog) is FolderBrowserDialog)

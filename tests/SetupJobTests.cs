@@ -130,8 +130,13 @@ namespace Tests
                 Assert.InRange((DateTime.Now - h.Agps.GetTime()).TotalSeconds, -2, 5);
                 Assert.Equal("Main & 1st", Configuration.Decode(File.OpenRead(h.Memory("config.dat"))).Intersection);
                 h.Agps.DisconnectNoReboot();
+                ToolStripStatusLabel status = h.Get<ToolStripStatusLabel>("toolStripStatusLabelStatus");
+                status.Text = "";
+                string shown = null;
+                h.AtMessage = () => shown = status.Text;
                 Assert.StartsWith("Error sending configuration file", Message(h, "buttonSaveToStation"));
                 Assert.Single(h.Messages);
+                Assert.Equal("", shown); // no DONE while the retry ran
             }
         }
 
@@ -361,7 +366,7 @@ namespace Tests
                     long length = new FileInfo(log).Length;
                     h.Call("AGPSIIUtitlity_FormClosing", h.Form, new FormClosingEventArgs(CloseReason.UserClosing, false));
                     Assert.False(h.Agps.is_connected);
-                    Assert.Equal("k33p", File.ReadAllText(saved).Trim());
+                    Assert.NotEqual("k33p", File.ReadAllText(saved).Trim()); // kept protected, not as text
                     Assert.Contains("Program Shutdown.", File.ReadAllText(log).Substring((int)length));
                     Assert.Contains("clean_close=" + h.Get<System.Collections.Generic.Dictionary<string, int>>("log_data_")["clean_close"], File.ReadAllLines(h.Get<string>("log_data_file_")));
                     Settings.Reload();

@@ -8,6 +8,8 @@ using System.Threading;
 using System.Windows.Forms;
 using System.Timers;
 using System.IO;
+using System.Security.Cryptography;
+using System.Text;
 using System.Xml;
 
 using AGPSII;
@@ -587,13 +589,18 @@ namespace AGPSIIUtility
             }
 
             // Only the first line of the file is read. An empty file gives null, which the TextBox
-            // shows as empty text. The remember box is checked whenever the file exists, whatever
-            // it holds.
+            // shows as empty text, and so does a line this user's key does not unprotect. The
+            // remember box is checked whenever the file exists, whatever it holds.
             if (File.Exists(password_file_))
             {
                 StreamReader sr = new StreamReader(password_file_);
 
-                textBoxSetPassword.Text = sr.ReadLine();
+                string saved = sr.ReadLine();
+                try
+                {
+                    textBoxSetPassword.Text = saved == null ? null : Encoding.UTF8.GetString(ProtectedData.Unprotect(Convert.FromBase64String(saved), null, DataProtectionScope.CurrentUser));
+                }
+                catch (Exception e) when (e is FormatException || e is CryptographicException) { }
 
                 sr.Close();
 

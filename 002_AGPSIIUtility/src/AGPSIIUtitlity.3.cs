@@ -90,13 +90,13 @@ namespace AGPSIIUtility
                 string pw = this.textBoxSetPassword.Text;
 
                 // The password is saved only when agps_.CheckPassword accepts it. The StreamWriter
-                // overwrites password_file_ with the single line.
+                // overwrites password_file_ with the single line, protected for this user.
                 if (agps_.CheckPassword(pw))
                 {
                     StreamWriter sw = new StreamWriter(
                         this.password_file_);
 
-                    sw.WriteLine(pw);
+                    sw.WriteLine(Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(pw), null, DataProtectionScope.CurrentUser)));
 
                     sw.Close();
                 }
@@ -296,10 +296,8 @@ namespace AGPSIIUtility
                     }
                     if (resources.GetString(c.Name + ".ToolTip") != null)
                     {
-                        // Each call creates a new ToolTip for every control that has a tooltip
-                        // resource.
-                        ToolTip toolTip = new ToolTip();
-                        toolTip.SetToolTip(c, resources.GetString(c.Name + ".ToolTip"));
+                        // The form's one ToolTip takes the text, so repeated calls replace it.
+                        toolTip1.SetToolTip(c, resources.GetString(c.Name + ".ToolTip"));
                     }
                     loopallcontrols(c, resources);
                 }
@@ -384,7 +382,7 @@ namespace AGPSIIUtility
                 SetState_(false);
 
             // This applies the same two-wire restriction as SetState_. All other combinations get
-            // the six buttons back.
+            // the two profile buttons back, and the four station buttons while connected.
             if (hw_profile == HW_NAME_FIRMWARE_APBII_V3 && (product_type == ProdcutType.PT_Normal)) {
                 //special case. APB II V3 will only let you upload new audio files
                 //all other options are disabled
@@ -397,10 +395,10 @@ namespace AGPSIIUtility
                 this.buttonprofile.Enabled = false;
 
             } else {
-                this.buttonSaveToStation.Enabled = true;
-                this.buttonReload.Enabled = true;
-                this.buttonDownloadAll.Enabled = true;
-                this.sendprofiletostn.Enabled = true;
+                this.buttonSaveToStation.Enabled = this.agps_.is_connected;
+                this.buttonReload.Enabled = this.agps_.is_connected;
+                this.buttonDownloadAll.Enabled = this.agps_.is_connected;
+                this.sendprofiletostn.Enabled = this.agps_.is_connected;
                 this.loadbuttonprofile.Enabled = true;
                 this.buttonprofile.Enabled = true;
             }
@@ -480,8 +478,6 @@ namespace AGPSIIUtility
             this.Cursor = Cursors.WaitCursor;
 
 
-            this.Cursor = Cursors.Default;
-
             worker.DoWork += (_,args) => {
                 // The argument order is port, speed, password, matching the array built in
                 // RunWorkerAsync at the end of this method. The speed must parse as an int.
@@ -504,7 +500,7 @@ namespace AGPSIIUtility
                 try {
                     // The download is tried even after a failed connect. Any exception falls back
                     // to InitAudiofullnamexml, so this step never fails the connect.
-                    using (FileStream fs = new FileStream(FILE_AUDIO_XML, FileMode.OpenOrCreate)) {
+                    using (FileStream fs = new FileStream(FILE_AUDIO_XML, FileMode.Create)) {
                          agps_.GetFile("audio.xml", fs, null, 100);                        
                     }
                 } catch (Exception) {
@@ -518,6 +514,7 @@ namespace AGPSIIUtility
 
             // This runs on the UI thread, so the controls can be touched here but not in DoWork.
             worker.RunWorkerCompleted += (_, args) => {
+                this.Cursor = Cursors.Default;
                 //Re-enable utility buttons
                 buttonRunTestMode.Enabled = true;
                 buttonMemFormat.Enabled = true;
@@ -746,8 +743,8 @@ namespace AGPSIIUtility
                 }, true);
 
                 // The PC clock is pushed only after the configuration is sent, and only when the
-                // checkbox is ticked.
-                if (checkBoxAutoPCTime.Checked) 
+                // checkbox was ticked at the click.
+                if ((bool)args_[2]) 
                     agps_.SetTime(DateTime.Now);
                 
                 
@@ -774,6 +771,7 @@ namespace AGPSIIUtility
                     if (resend == 1)
                     {
                         this.buttonSaveToStation_Click(sender, e);
+                        return;
                     }
                 }
                 else
@@ -788,7 +786,7 @@ namespace AGPSIIUtility
             // The configuration is built from the controls on the UI thread before the worker
             // starts, because DoWork must not read controls.
             AGPSII.Configuration conf = GetConfiguration_();
-            bgw.RunWorkerAsync(new object[] {conf, checkBoxEditStationInfo.Checked});
+            bgw.RunWorkerAsync(new object[] {conf, checkBoxEditStationInfo.Checked, checkBoxAutoPCTime.Checked});
         }
 
         private void buttonSaveToComputer_Click(object sender, EventArgs e)

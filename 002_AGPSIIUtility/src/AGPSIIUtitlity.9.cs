@@ -1,6 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.IO;
+using System.Security.Cryptography;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -36,7 +38,7 @@ public partial class AGPSIIUtitlity : Form {
                 if (agps_.CheckPassword(pw))
                 {
                     StreamWriter sw = new StreamWriter(password_file_);
-                    sw.WriteLine(pw);
+                    sw.WriteLine(Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(pw), null, DataProtectionScope.CurrentUser)));
                     sw.Close();
                 }
             }
@@ -54,7 +56,7 @@ public partial class AGPSIIUtitlity : Form {
             string pw = textBoxSetPassword.Text;
             if (agps_.CheckPassword(pw)) {
                 StreamWriter sw = new StreamWriter(password_file_);
-                sw.WriteLine(pw);
+                sw.WriteLine(Convert.ToBase64String(ProtectedData.Protect(Encoding.UTF8.GetBytes(pw), null, DataProtectionScope.CurrentUser)));
                 sw.Close();
             } else {
                 textBoxSetPassword.Clear();
