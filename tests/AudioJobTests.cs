@@ -13,7 +13,7 @@ namespace Tests
     [Collection("Station")]
     public class AudioJobTests
     {
-        private const string Catalogue = "<Audios><Audio name=\"locator.wav\" fullname=\"locator.wav\" /><Audio name=\"ack.wav\" fullname=\"ack.wav\" />"
+        internal const string Catalogue = "<Audios><Audio name=\"locator.wav\" fullname=\"locator.wav\" /><Audio name=\"ack.wav\" fullname=\"ack.wav\" />"
             + "<Audio name=\"location.wav\" fullname=\"location.wav\" /><Audio name=\"walk.wav\" fullname=\"walk.wav\" />"
             + "<Audio name=\"fdw.wav\" fullname=\"fdw.wav\" /><Audio name=\"cntdwn.wav\" fullname=\"countdown.advcount\" /></Audios>";
         private static readonly string[] Slots = { "Locator", "Acknowledgement", "Location", "Walk", "Clearance" };
@@ -181,7 +181,8 @@ namespace Tests
         [InlineData(true)]
         public void UploadAllThenDownloadAllBackIntoTheMessageFolders(bool poas)
         {
-            Station st = poas ? new Station() : new Station("", "audio.xml", Catalogue);
+            // A station file whose name holds another's does not count as that file.
+            Station st = poas ? new Station() : new Station("", "audio.xml", Catalogue, "old_clearance_tone.wav", "old");
             MemoryStream config = new MemoryStream();
             new Configuration { VIBIntensity_pct = 37 }.Encode(config);
             File.WriteAllBytes(Path.Combine(st.Dir, "memory", "config.dat"), config.ToArray());
@@ -201,6 +202,15 @@ namespace Tests
                 string local = Path.Combine(h.Dir, "Audio Files\\Location", "location_tone.wav");
                 Assert.Equal(File.ReadAllBytes(h.Memory(poas ? "location.wav" : "location_tone.wav")), File.ReadAllBytes(local));
                 h.Pump(() => h.Get<ComboBox>("comboBoxExtendedPress").Text == "location_tone.wav");
+
+                // A dropped link fails the upload and its one retry; DONE comes after the error only.
+                h.Agps.DisconnectNoReboot();
+                ToolStripStatusLabel status = h.Get<ToolStripStatusLabel>("toolStripStatusLabelStatus");
+                string shown = null;
+                h.AtMessage = () => shown = status.Text;
+                Run(h, () => h.Click("buttonUploadAll"), "Uploading Audio DONE");
+                Assert.StartsWith("Error putting all files", h.Messages.Last());
+                Assert.NotEqual("Uploading Audio DONE", shown);
             }
         }
 
@@ -221,7 +231,7 @@ namespace Tests
         [InlineData(true)]
         public void ZippedProfileLoadsSettingsAndMessagesThenGoesToTheStation(bool poas)
         {
-            Station st = poas ? new Station() : new Station("", "audio.xml", Catalogue);
+            Station st = poas ? new Station() : new Station("", "audio.xml", Catalogue, "old_zwalk.wav", "old");
             string zip = Path.Combine(st.Dir, "profile.zip"), tone = Tone(Path.Combine(st.Dir, "z.wav"));
             using (ZipArchive z = ZipFile.Open(zip, ZipArchiveMode.Create))
             {

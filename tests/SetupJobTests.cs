@@ -104,13 +104,18 @@ namespace Tests
         [Fact]
         public void ReloadAppliesDefaultsForATinyConfigAndReportsAMissingOne()
         {
-            using (FormHarness h = new FormHarness(new Station("", "config.dat", "tiny")))
+            using (FormHarness h = new FormHarness(new Station("", "config.dat", "tiny", "audio.xml", AudioJobTests.Catalogue)))
             {
                 h.Connect();
                 NumericUpDown vib = h.Get<NumericUpDown>("numericUpDownVIBIntensity");
                 vib.Value = 33;
                 h.Click("buttonReload");
                 h.Pump(() => h.Form.Enabled && vib.Value == 60);
+                // Download all applies the same defaults.
+                vib.Value = 33;
+                h.Click("buttonDownloadAll");
+                h.Pump(() => h.Form.Enabled && h.Get<ToolStripStatusLabel>("toolStripStatusLabelStatus").Text == "Downloading Profile DONE");
+                Assert.Equal(60, vib.Value);
                 File.Delete(h.Memory("config.dat"));
                 Assert.StartsWith("Error getting file", Message(h, "buttonReload"));
             }

@@ -52,7 +52,11 @@ namespace Tests
                 h.Answer = DialogResult.Yes;
                 Run(h, "buttonResetFirmware");
                 Assert.Equal("Firmware not found.", h.Messages.Last());
-                File.WriteAllText(h.Memory("factory.bin"), "factory V(G)7.0 B1");
+                // With the factory box ticked, the update only stores the image as factory.bin.
+                File.WriteAllText(Path.Combine(h.Dir, "app.bin"), "factory V(G)7.0 B1");
+                h.Get<CheckBox>("checkBoxLoadFactoryFirmware").Checked = true;
+                Run(h, "buttonUpdateFirmware");
+                Assert.Equal("factory V(G)7.0 B1", File.ReadAllText(h.Memory("factory.bin")));
                 Run(h, "buttonResetFirmware");
                 Assert.Equal("Firmware reset to factory default.", h.Messages.Last());
                 Assert.Contains("V(G)7.0 B1", h.Agps.SendCmd("appversion"));
@@ -70,7 +74,8 @@ namespace Tests
                 Assert.Equal("Bootloader UPDATED!", Status(h));
 
                 // Not connected any more: the format connects by itself, then disconnects.
-                Run(h, "buttonMemFormat");
+                h.Click("buttonMemFormat");
+                h.Pump(() => Status(h) == "Formatting Memory DONE");
                 Assert.Equal(new[] { "logperm.bin" }, Directory.GetFiles(Path.Combine(h.Station.Dir, "memory")).Select(Path.GetFileName));
                 h.Connect();
                 Assert.StartsWith("BL: V(B)3.1 B2 ", h.Get<ToolStripStatusLabel>("toolStripStatusLabel1").Text);

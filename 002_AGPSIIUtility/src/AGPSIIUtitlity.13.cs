@@ -103,12 +103,12 @@ namespace AGPSIIUtility
                 // per line.
                 var listString = agps_.SendCmd("ls").ToString().Replace("\n", "*").Split('*');
                 // The first five entries of the listing are never examined. Each later entry is
-                // split on '|' with the size in the second field. When several entries match, the
-                // last one wins, and a non-numeric size throws.
+                // split on '|' with the name in the first field and the size in the second, and a
+                // non-numeric size throws.
                 for (int i = 5; i < listString.Length; i++)
                 {
                     var x = listString[i];
-                    if (x.ToLower().Contains("config.dat"))
+                    if (x.Split('|')[0].ToLower() == "config.dat")
                     {
                         var n = x.Split('|');
                         cfgfilesize = Int32.Parse(n[1]);
@@ -145,6 +145,7 @@ namespace AGPSIIUtility
                 {
                     toolStripStatusLabelStatus.Text = "Downloading audio.xml ";
                 });
+                if (this.InvokeRequired) this.Invoke(mi);
                 try
                 {
                     using (var output = new FileStream(FILE_AUDIO_XML, FileMode.OpenOrCreate))
@@ -171,7 +172,7 @@ namespace AGPSIIUtility
                     for (int i = 5; i < listString.Length; i++)
                     {
                         var x = listString[i];
-                        if (x.ToLower().Contains(item.Item1))
+                        if (x.Split('|')[0].ToLower() == item.Item1)
                         {
                             var n = x.Split('|');
                             filesize = Int32.Parse(n[1]);
@@ -185,27 +186,27 @@ namespace AGPSIIUtility
 
                     if (item.Item1.Equals("locator.wav"))
                     {
-                        audiofiless_["Locator"] = AppDomain.CurrentDomain.BaseDirectory + desname;
+                        audiofiless_["Locator"] = Path.GetFullPath(desname);
                     }
                     if (item.Item1.Equals("ack.wav"))
                     {
-                        audiofiless_["Acknowledgement"] = AppDomain.CurrentDomain.BaseDirectory + desname;
+                        audiofiless_["Acknowledgement"] = Path.GetFullPath(desname);
                     }
                     if (item.Item1.Equals("location.wav"))
                     {
-                        audiofiless_["Location"] = AppDomain.CurrentDomain.BaseDirectory + desname;
+                        audiofiless_["Location"] = Path.GetFullPath(desname);
                     }
                     if (item.Item1.Equals("walk.wav"))
                     {
-                        audiofiless_["Walk"] = AppDomain.CurrentDomain.BaseDirectory + desname;
+                        audiofiless_["Walk"] = Path.GetFullPath(desname);
                     }
                     if (item.Item1.Equals("fdw.wav"))
                     {
-                        audiofiless_["Clearance"] = AppDomain.CurrentDomain.BaseDirectory + desname;
+                        audiofiless_["Clearance"] = Path.GetFullPath(desname);
                     }
                     if (item.Item1.Equals("cntdwn.wav"))
                     {
-                        audiofiless_["Countdown"] = AppDomain.CurrentDomain.BaseDirectory + desname;
+                        audiofiless_["Countdown"] = Path.GetFullPath(desname);
                     }
 
                     using (var output = new FileStream(desname, FileMode.OpenOrCreate))
@@ -269,7 +270,7 @@ namespace AGPSIIUtility
                 for (int i = 5; i < listString.Length; i++)
                 {
                     var x = listString[i];
-                    if (x.ToLower().Contains("config.dat"))
+                    if (x.Split('|')[0].ToLower() == "config.dat")
                     {
                         var n = x.Split('|');
                         cfgfilesize = Int32.Parse(n[1]);
@@ -606,6 +607,7 @@ namespace AGPSIIUtility
                 {
                     toolStripStatusLabelStatus.Text = "Uploading audio.xml";
                 });
+                if (this.InvokeRequired) this.Invoke(mi);
                 // audio.xml goes last, after every name in the loop has been updated.
                 using (var input = new System.IO.FileStream(FILE_AUDIO_XML, System.IO.FileMode.Open))
                 {
@@ -626,8 +628,9 @@ namespace AGPSIIUtility
 
             bgw_g.RunWorkerCompleted += (_, args) =>
             {
-                // The first failure calls buttonUploadAll_Click once. A second consecutive failure
-                // resets resend and shows the error, and any success resets resend to zero.
+                // The first failure calls buttonUploadAll_Click once and leaves the rest to its
+                // run. A second consecutive failure resets resend and shows the error, and any
+                // success resets resend to zero.
                 if (args.Error != null)
                 {
                     resend++;
@@ -639,6 +642,7 @@ namespace AGPSIIUtility
                     else if (resend == 1)
                     {
                         buttonUploadAll_Click(sender, e);
+                        return;
                     }
                 }
                 else

@@ -58,7 +58,7 @@ namespace AGPSIIUtility
                 bgw.WorkerReportsProgress = true;
                 bgw.DoWork += delegate(Object _, DoWorkEventArgs args)
                 {
-                    using (FileStream s = new FileStream(firmware_file_st_bootloader_full_name_, FileMode.Open))
+                    using (FileStream s = new FileStream(firmware_file_st_bootloader_full_name_, FileMode.Open, FileAccess.Read))
                     {
                         agps_.UpdateBoot(s, delegate(int progress)
                         {
@@ -80,7 +80,8 @@ namespace AGPSIIUtility
                     // or not an error was reported.
                     agps_.DisconnectNoReboot();
                     toolStripStatusLabel1.Text = "Not connected...";
-                    toolStripStatusLabelStatus.Text = "Bootloader UPDATED!";
+                    if (args.Error == null)
+                        toolStripStatusLabelStatus.Text = "Bootloader UPDATED!";
                     toolStripProgressBar1.Value = toolStripProgressBar1.Maximum;
                     SetState_(false);
                     this.Enabled = true;
@@ -475,7 +476,14 @@ namespace AGPSIIUtility
                 // Offers one retry after the first failure to open the link.
                 if (MessageBox.Show("Unable to open link that was clicked. \nPlease Check the Network Connection and Try Again", "Error", MessageBoxButtons.RetryCancel, MessageBoxIcon.Error) == DialogResult.Retry)
                 {
-                    System.Diagnostics.Process.Start("http://www.vendor.example");
+                    try
+                    {
+                        System.Diagnostics.Process.Start("http://www.vendor.example");
+                    }
+                    catch (Exception)
+                    {
+                        MessageBox.Show("Failed to Connect");
+                    }
                 }
                 else {
                     MessageBox.Show("Failed to Connect");
@@ -519,7 +527,7 @@ namespace AGPSIIUtility
 
 
                 toolStripStatusLabelStatus.Text = tag_data.Item1;
-                if (!(tag_data.Item2.SelectedItem is NullFile) && !(tag_data.Item2.SelectedItem is AddFile))
+                if (tag_data.Item2.SelectedItem != null && !(tag_data.Item2.SelectedItem is NullFile) && !(tag_data.Item2.SelectedItem is AddFile))
                 {
 
 
@@ -643,13 +651,12 @@ namespace AGPSIIUtility
                                 {
                                    
                                     // filenames[5] onwards contains the details of store files in stn
-                                    if (filelist[k].ToLower().Contains(audname.ToLower()))
+                                    if (filelist[k].Split('|')[0].ToLower() == audname.ToLower())
                                     {
                                         // The flag is inverted from its name: true means no
-                                        // listing entry contains audname, so the file is uploaded.
-                                        // Any match, case-insensitive and as a substring, skips
-                                        // the upload. For example, an entry "fastwalk.wav" also
-                                        // counts as present for "walk.wav".
+                                        // listing entry is named audname, so the file is uploaded.
+                                        // A match of the whole name, case-insensitive, skips the
+                                        // upload; "fastwalk.wav" does not count for "walk.wav".
                                         found_matching_file_name_ = false;
                                         break;
                                     }
@@ -783,6 +790,10 @@ namespace AGPSIIUtility
                             {
                                 toolStripStatusLabelStatus.Text = "Uploading audio.xml";
                             };
+                            if (InvokeRequired)
+                            {
+                                Invoke(mi);
+                            }
 
                             // audio.xml is uploaded after the audio files, so the names it
                             // references have already been sent. Parsexml then runs on the station
@@ -800,6 +811,10 @@ namespace AGPSIIUtility
                             {
                                 toolStripStatusLabelStatus.Text = "Parsing audio.xml";
                             };
+                            if (InvokeRequired)
+                            {
+                                Invoke(mi);
+                            }
 
                             agps_.Parsexml("audio.xml").ToString();
                             

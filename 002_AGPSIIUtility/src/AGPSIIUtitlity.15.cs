@@ -48,7 +48,7 @@ namespace AGPSIIUtility
 
                 // NullFile and AddFile are placeholder entries. Only FileInfo_FileName selections
                 // are queued for upload.
-                if (!(t.Item2.SelectedItem is NullFile) && !(t.Item2.SelectedItem is AddFile))
+                if (t.Item2.SelectedItem != null && !(t.Item2.SelectedItem is NullFile) && !(t.Item2.SelectedItem is AddFile))
                 {
                     System.IO.FileInfo fileinfo_ = ((FileInfo_FileName)t.Item2.SelectedItem).file_info;
                     Tuple<string, FileInfo> tt = new Tuple<string, FileInfo>(t.Item1, fileinfo_);
@@ -126,18 +126,20 @@ namespace AGPSIIUtility
                     bool not_already_uploaded = true;
 
                     // The audio.xml entry is written before the "already uploaded" check. A slot
-                    // whose file is already on the station still gets its name recorded.
+                    // whose file is already on the station still gets its name recorded; one whose
+                    // file fails to convert or send gets its previous name back.
+                    string previous = Getaudiofullnamebyxml(t.Item1);
                     UpdatesingleAudiofullnamexml(t.Item1, audname); 
 
 
 
 
-                    // The first five lines of the ls output are skipped. The match is a
-                    // case-insensitive substring test, so any listed name containing audname
-                    // counts as already uploaded, and the file is not sent again.
+                    // The first five lines of the ls output are skipped. A listed name equal to
+                    // audname, ignoring case, counts as already uploaded, and the file is not sent
+                    // again.
                     for (int j = 5; j < lsreultStrArray.Length; j++)
                     {
-                        if (lsreultStrArray[j].ToLower().Contains(audname.ToLower()))
+                        if (lsreultStrArray[j].Split('|')[0].ToLower() == audname.ToLower())
                         {
                             not_already_uploaded = false;
                             break;
@@ -191,6 +193,10 @@ namespace AGPSIIUtility
                                         agps_.PutFile(audname, fs, progress => bgw_g.ReportProgress(progress));
                                     }  
                                 }
+                                else
+                                {
+                                    UpdatesingleAudiofullnamexml(t.Item1, previous);
+                                }
                             }
                             else
                             {
@@ -223,6 +229,7 @@ namespace AGPSIIUtility
                                             }
                                         }
                                         else MessageBox.Show(ex.Message);
+                                        UpdatesingleAudiofullnamexml(t.Item1, previous);
                                     }
                                 }
                             }
@@ -279,6 +286,10 @@ namespace AGPSIIUtility
                 {
                     toolStripStatusLabelStatus.Text = "Parsing audio.xml";
                 };
+                if (this.InvokeRequired)
+                {
+                    this.Invoke(mi);
+                }
 
                 string response = agps_.Parsexml("audio.xml").ToString();
             };
@@ -289,8 +300,9 @@ namespace AGPSIIUtility
                 Progress.Text = "Progress:" + args.ProgressPercentage.ToString() + "%";
             };
 
-            // The first error reruns the whole upload once, with resend at 1. A second consecutive
-            // error shows the message and resets the counter. Success also resets it.
+            // The first error reruns the whole upload once, with resend at 1, and leaves the rest to
+            // that run. A second consecutive error shows the message and resets the counter.
+            // Success also resets it.
             bgw_g.RunWorkerCompleted += delegate (object _, RunWorkerCompletedEventArgs args)
             {
                 if (args.Error != null)
@@ -307,6 +319,7 @@ namespace AGPSIIUtility
                     if (resend == 1)
                     {
                         Uploadallaudio_Click(sender, e);
+                        return;
                     }
                 }
                 else
@@ -416,7 +429,7 @@ namespace AGPSIIUtility
 
                 for (int i = 5; i < lsreultStrArray.Length; i++)
                 {
-                    if (lsreultStrArray[i].ToLower().Contains("config.dat"))
+                    if (lsreultStrArray[i].Split('|')[0].ToLower() == "config.dat")
                     {
 
                         // A listing line is split on '|', and its second field is read as the file
@@ -432,10 +445,14 @@ namespace AGPSIIUtility
                 {
                     agps_.GetFile("config.dat", ms, progress => bgw1.ReportProgress(progress), cfgfilesize);
                     ms.Seek(0, SeekOrigin.Begin);
-                    // Only streams longer than 5 bytes are decoded.
+                    // Only streams longer than 5 bytes are decoded; a shorter one gives the defaults.
                     if (ms.Length > 5)
                     {
                         arg.Result = Configuration.Decode(ms);
+                    }
+                    else
+                    {
+                        arg.Result = new Configuration();
                     }
                 }
                 catch (Exception ex)
@@ -488,7 +505,7 @@ namespace AGPSIIUtility
                     // for the first file.
                     for (int i = 5; i < lsreultStrArray.Length; i++)
                     {
-                        if (lsreultStrArray[i].ToLower().Contains(Getaudiofullnamebyxml(ss.Item1).ToLower()))
+                        if (lsreultStrArray[i].Split('|')[0].ToLower() == Getaudiofullnamebyxml(ss.Item1).ToLower())
                         {
 
                             string[] audioinfo = lsreultStrArray[i].Split('|');
@@ -504,30 +521,30 @@ namespace AGPSIIUtility
                     if (ss.Item1.Equals("locator.wav"))
                     {
 
-                        audiofiless_["Locator"] = AppDomain.CurrentDomain.BaseDirectory + Localaudiofilename;
+                        audiofiless_["Locator"] = Path.GetFullPath(Localaudiofilename);
                     }
                     if (ss.Item1.Equals("ack.wav"))
                     {
 
-                        audiofiless_["Acknowledgement"] = AppDomain.CurrentDomain.BaseDirectory + Localaudiofilename;
+                        audiofiless_["Acknowledgement"] = Path.GetFullPath(Localaudiofilename);
                     }
                     if (ss.Item1.Equals("location.wav"))
                     {
-                        audiofiless_["Location"] = AppDomain.CurrentDomain.BaseDirectory + Localaudiofilename;
+                        audiofiless_["Location"] = Path.GetFullPath(Localaudiofilename);
                     }
                     if (ss.Item1.Equals("walk.wav"))
                     {
 
-                        audiofiless_["Walk"] = AppDomain.CurrentDomain.BaseDirectory + Localaudiofilename;
+                        audiofiless_["Walk"] = Path.GetFullPath(Localaudiofilename);
                     }
                     if (ss.Item1.Equals("fdw.wav"))
                     {
 
-                        audiofiless_["Clearance"] = AppDomain.CurrentDomain.BaseDirectory + Localaudiofilename;
+                        audiofiless_["Clearance"] = Path.GetFullPath(Localaudiofilename);
                     }
                     if (ss.Item1.Equals("cntdwn.wav"))
                     {
-                        audiofiless_["Countdown"] = AppDomain.CurrentDomain.BaseDirectory + Localaudiofilename;
+                        audiofiless_["Countdown"] = Path.GetFullPath(Localaudiofilename);
                     }
 
 

@@ -500,7 +500,7 @@ namespace AGPSIIUtility
                 try {
                     // The download is tried even after a failed connect. Any exception falls back
                     // to InitAudiofullnamexml, so this step never fails the connect.
-                    using (FileStream fs = new FileStream(FILE_AUDIO_XML, FileMode.Create)) {
+                    using (FileStream fs = new FileStream(FILE_AUDIO_XML, FileMode.OpenOrCreate)) {
                          agps_.GetFile("audio.xml", fs, null, 100);                        
                     }
                 } catch (Exception) {
@@ -670,7 +670,7 @@ namespace AGPSIIUtility
                 // 5.
                 for (int i = 5; i < _result.Length; i++)
                 {
-                    if (_result[i].ToLower().Contains("config.dat"))
+                    if (_result[i].Split('|')[0].ToLower() == "config.dat")
                     {
                         string[] file_details = _result[i].Split('|');
                         // A size field that does not parse as an int throws here and reaches

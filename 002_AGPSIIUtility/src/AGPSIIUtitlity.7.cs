@@ -51,7 +51,7 @@ namespace AGPSIIUtility {
             else{
                 FDWVolumeControl.Visible=false;
                 WalkVolumeControl.Visible=false;
-                checkBoxepaps.Enabled=true;
+                checkBoxepaps.Enabled=!checkBoxfreshwalk.Checked;
              }
             return;
         }
@@ -62,7 +62,7 @@ namespace AGPSIIUtility {
                 checkBoxepaps.Checked = false;
                 return;
             }
-            checkBoxepaps.Enabled = true;
+            checkBoxepaps.Enabled = !checkBoxEpcf.Checked;
             return;
         }
 
@@ -534,10 +534,9 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
                             // rebuilds the list from the folder and drops it unless it lives
                             // there.
                             cb.Items.Add(fn);
-                            // FindString matches by prefix and returns the first hit, so an
-                            // existing item with the same leading text is selected instead of the
-                            // new one.
-                            cb.SelectedIndex = cb.FindString(fn.ToString());
+                            // The new item itself is selected, even when a listed file has the
+                            // same name.
+                            cb.SelectedItem = fn;
                         } else {
                             MessageBox.Show("Cannot add audio file to the selection list: " + fn.ToString() + "\nMake sure the audio filename has less than 110 valid characters!", "Invalid Filename!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         }
@@ -684,7 +683,7 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
             string shortname = string.Empty;
             bool isopusfile = false;
 
-            if (!(details.Item2.SelectedItem is NullFile) && !(details.Item2.SelectedItem is AddFile)) {
+            if (details.Item2.SelectedItem != null && !(details.Item2.SelectedItem is NullFile) && !(details.Item2.SelectedItem is AddFile)) {
                 filename = ((FileInfo_FileName)details.Item2.SelectedItem).FullName();
                 shortname = ((FileInfo_FileName)details.Item2.SelectedItem).Name();
                 isopusfile = ((FileInfo_FileName)details.Item2.SelectedItem).Name().ToString().EndsWith(".opus", StringComparison.CurrentCultureIgnoreCase);
@@ -754,6 +753,9 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
                                 // whether or not conversion succeeded.
                                 File.Delete(tempfile);
                             }
+                            // Nothing was sent, so the station keeps its audio.xml.
+                            if (ret_val != 0)
+                                return;
                         }
                         else {
                             using (FileStream file = new FileStream(filename, FileMode.Open)) {

@@ -18,7 +18,7 @@ namespace AGPSIIUtility
             string audname = string.Empty;
        
             bool endswithwavextension = false;
-            if (!(details.Item2.SelectedItem is NullFile) && !(details.Item2.SelectedItem is AddFile))
+            if (details.Item2.SelectedItem != null && !(details.Item2.SelectedItem is NullFile) && !(details.Item2.SelectedItem is AddFile))
             {
                 filename = ((FileInfo_FileName)details.Item2.SelectedItem).FullName();
                 // Spaces become underscores in the name the file gets on the device and in the
@@ -67,8 +67,8 @@ namespace AGPSIIUtility
                 {
                     string tmp_wav_ = "tmp.wav";
                     // This stays -2 unless conversion returns 0, so a conversion that throws or
-                    // reports non-zero uploads nothing for this slot. audio.xml is still sent
-                    // afterwards.
+                    // reports non-zero uploads nothing for this slot, and audio.xml is not sent
+                    // either.
                     int resnum = -2;
                         // The countdown slot is always sent as the raw selected file, whatever its
                         // extension. Every other slot is converted only when its file ends in
@@ -122,7 +122,7 @@ namespace AGPSIIUtility
                                     {
                                         if (MessageBox.Show("opus file maybe corrupted!\n\n" + err.Message, "Codec Error...deleting file", MessageBoxButtons.OK, MessageBoxIcon.Error) == DialogResult.OK)
                                         {
-                                            toolStripStatusLabelStatus.Text = "Deleting " + audname;
+                                            this.Invoke(new MethodInvoker(() => toolStripStatusLabelStatus.Text = "Deleting " + audname));
                                                 agps_.DeleteFile(audname);
                                                 System.Threading.Thread.Sleep(500);
                                                 agps_.DeleteFile(Path.ChangeExtension(audname, ".wav"));
@@ -131,6 +131,8 @@ namespace AGPSIIUtility
                                     }
                                     else
                                         MessageBox.Show(err.Message);
+                                    // The catalogue is not sent for a file that did not arrive.
+                                    return;
                                 }
                             }
 
@@ -142,6 +144,8 @@ namespace AGPSIIUtility
                             {
                                 File.Delete(tmp_wav_);
                             }
+                            if (endswithwavextension && resnum != 0)
+                                return;
                         }
                         else
                         {
@@ -362,7 +366,7 @@ namespace AGPSIIUtility
                         // The listing is lowercased before the search but the Tag is not, so a Tag
                         // containing upper-case letters never matches and the default size is
                         // used.
-                        if (ss[i].ToLower().Contains((string)((Button)sender).Tag))
+                        if (ss[i].Split('|')[0].ToLower() == (string)((Button)sender).Tag)
                         {
                             string[] sss = ss[i].Split(new[] { '|' });
                             filesize = int.Parse(sss[1]);
@@ -457,7 +461,7 @@ namespace AGPSIIUtility
                     for (int i = 5; i < ss.Length; i++)
                     {
                         // Matching here ignores case on both sides, unlike the slot-name variant.
-                        if (ss[i].ToLower().Contains(Getaudiofullnamebyxml(filename).ToLower()))
+                        if (ss[i].Split('|')[0].ToLower() == Getaudiofullnamebyxml(filename).ToLower())
                         {
                             string[] sss = ss[i].Split(new[] { '|' });
                             filesize = int.Parse(sss[1]);
@@ -542,7 +546,7 @@ namespace AGPSIIUtility
             {
                 Tuple<string, ComboBox> details = (Tuple<string, ComboBox>)b.Tag;
                 toolStripStatusLabelStatus.Text = details.Item1;
-                if (!(details.Item2.SelectedItem is NullFile) && !(details.Item2.SelectedItem is AddFile))
+                if (details.Item2.SelectedItem != null && !(details.Item2.SelectedItem is NullFile) && !(details.Item2.SelectedItem is AddFile))
                 {
                     FileInfo file_info = ((FileInfo_FileName)details.Item2.SelectedItem).file_info;
                    
@@ -687,9 +691,9 @@ namespace AGPSIIUtility
             };
             bgw_g.RunWorkerCompleted += (_, args) =>
             {
-                // The first failed run re-runs the whole upload once through this same handler; a
-                // second consecutive failure shows the error and resets the counter to 0. Any
-                // successful run also resets it, so each new click gets one retry.
+                // The first failed run re-runs the whole upload once and leaves the rest to that
+                // run's handler; a second consecutive failure shows the error and resets the
+                // counter to 0. Any successful run also resets it, so each new click gets one retry.
                 if (args.Error != null)
                 {
                     resend++;
@@ -701,6 +705,7 @@ namespace AGPSIIUtility
                     if (resend == 1)
                     {
                         buttonUploadAll_Click(sender, e);
+                        return;
                     }
                    
                 }
@@ -758,12 +763,12 @@ namespace AGPSIIUtility
                 bgw.WorkerReportsProgress = true;
                 bgw.DoWork += (_, args) =>
                 {
-                    using (FileStream m = new FileStream(firmware_file_full_name_, FileMode.Open))
+                    using (FileStream m = new FileStream(firmware_file_full_name_, FileMode.Open, FileAccess.Read))
                     {
                         agps_.UpdateFirmware(m, (progress) =>
                         {
                             bgw.ReportProgress(progress);
-                        });
+                        }, (bool)args.Argument);
                     }
                 };
 
