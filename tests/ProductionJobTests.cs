@@ -164,6 +164,8 @@ namespace Tests
                 {
                     Programmers(h);
                     h.Get<ListBox>("listBoxFirmwareChoice").SelectedItem = "Guardian";
+                new[] { "st\\guardian", "readme.txt", "no version" },
+                new[] { "st\\guardian_bootloader", "readme.txt", "no version" },
                     Assert.Equal("Guardian", h.Get<ListBox>("listBoxFirmwareChoice2").SelectedItem);
                     Assert.NotNull(h.Get<PictureBox>("pictureBoxPCBFirmwareSelection2").Image);
                     Assert.Equal(new[] { "boot_V(G)4.1.bin", "app_V(G)4.3 B2.bin", "msp.txt", "station.xml", "" },

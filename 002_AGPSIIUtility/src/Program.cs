@@ -382,11 +382,11 @@ namespace AGPSIIUtility
                         if (!string.IsNullOrEmpty(firmware_files[i]))
                         {
                             // Matching starts at the first capital V anywhere in the full path,
-                            // directory names included, so each path in this folder must contain a
-                            // V. With an empty firmware_version, as for "APC XBee", Contains("")
-                            // is true and every file matches. For example, "V(G)5" matches a name
+                            // directory names included; a path without a V, such as a readme, is
+                            // skipped. With an empty firmware_version, as for "APC XBee",
+                            // Contains("") is true and every file with a V matches. For example, "V(G)5" matches a name
                             // holding "V(G)5", and also one holding "V(G)50".
-                            if (firmware_files[i].Substring(firmware_files[i].IndexOf('V')).Contains(firmware_version) == true)
+                            if (firmware_files[i].IndexOf('V') >= 0 && firmware_files[i].Substring(firmware_files[i].IndexOf('V')).Contains(firmware_version) == true)
                             {
                                 // No sorting is done: the last match in the order
                                 // Directory.GetFiles returns wins. That order is the only thing
@@ -419,8 +419,8 @@ namespace AGPSIIUtility
                         if (!string.IsNullOrEmpty(firmware_files[i]))
                         {
                             // This uses the same matching rule as the application search above, so
-                            // the bootloader file name needs a V and the same version token.
-                            if (firmware_files[i].Substring(firmware_files[i].IndexOf('V')).Contains(firmware_version) == true)
+                            // only a bootloader path with a V and the same version token is taken.
+                            if (firmware_files[i].IndexOf('V') >= 0 && firmware_files[i].Substring(firmware_files[i].IndexOf('V')).Contains(firmware_version) == true)
                             {
                                 sorted_firmware_file_latest = firmware_files[i];
                             }
