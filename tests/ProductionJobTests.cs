@@ -24,6 +24,30 @@ namespace Tests
             h.Pump(() => h.Form.Enabled);
         }
 
+        //! A file that cannot be opened for writing, by root too (immutable where chattr works), until disposed.
+        internal sealed class ReadOnlyFile : IDisposable
+        {
+            public readonly string Path;
+
+            public ReadOnlyFile(string path, string text)
+            {
+                Path = path;
+                File.WriteAllText(path, text);
+                File.SetAttributes(path, FileAttributes.ReadOnly);
+                Chattr("+i");
+            }
+
+            private void Chattr(string flag)
+            {
+                System.Diagnostics.Process.Start("chattr", flag + " \"" + Path + "\"").WaitForExit();
+            }
+
+            public void Dispose()
+            {
+                Chattr("-i");
+            }
+        }
+
         [Fact]
         public void TestTabReadsDateAndMicPlaysTonesVibratesAndTestsMemory()
         {
@@ -48,6 +72,17 @@ namespace Tests
                 h.Click("buttonMemTest");
                 WaitIdle(h);
                 Assert.Equal(new[] { "Memory Check Completed Successfully." }, h.Messages);
+
+                // A read-only factory image is uploaded all the same.
+                using (ReadOnlyFile image = new ReadOnlyFile(Path.Combine(h.Dir, "factory.bin"), "factory image"))
+                {
+                    h.Files.Enqueue(image.Path);
+                    h.Click("buttonFactoryFirmware");
+                    h.Click("buttonUploadFactoryFirmware");
+                    h.Pump(() => h.Get<ToolStripStatusLabel>("toolStripStatusLabelStatus").Text == "Uploading Factory Default Firmware DONE");
+                    Assert.Single(h.Messages);
+                    Assert.Equal("factory image", File.ReadAllText(h.Memory("factory.bin")));
+                }
             }
         }
 
@@ -76,6 +111,7 @@ namespace Tests
                 File.WriteAllText(Path.Combine(st.Dir, "Audio Files\\" + slot[1], slot[1] + ".wav"), slot[1] + " sound");
             }
             using (FormHarness h = new FormHarness(st))
+            using (ReadOnlyFile image = new ReadOnlyFile(Path.Combine(h.Dir, "factory.bin"), "factory image"))
             {
                 // The run puts the form in Test mode, which empties these slots: they are picked in that mode.
                 h.Get<ComboBox>("comboBoxMode").SelectedIndex = 5;
@@ -85,8 +121,7 @@ namespace Tests
                     h.Pump(() => box.FindStringExact(slot[1] + ".wav") >= 0);
                     box.SelectedIndex = box.FindStringExact(slot[1] + ".wav");
                 }
-                h.Files.Enqueue(Path.Combine(h.Dir, "factory.bin"));
-                File.WriteAllText(h.Files.Peek(), "factory image");
+                h.Files.Enqueue(image.Path);
                 h.Click("buttonFactoryFirmware");
                 h.Get<CheckBox>("checkBoxFormatMemWithTest").Checked = true;
                 h.Get<CheckBox>("checkBoxLoadFactoryFirmware").Checked = true;
@@ -129,6 +164,8 @@ namespace Tests
                 new[] { "st\\guardian_bootloader", "boot_V(G)4.1.bin", "\0P\0 \u0001\u0001\0\u0008boot" },
                 new[] { "st\\guardian", "app_V(G)4.3 B2.bin", "application" },
                 new[] { "st\\guardian", "app_V(M)5.0.bin", "other board" },
+                new[] { "st\\guardian", "readme.txt", "no version" },
+                new[] { "st\\guardian_bootloader", "readme.txt", "no version" },
                 new[] { "4evr", "msp.txt", "@F000\n31 40\nq\n" },
                 new[] { "ftdi", "station.xml", string.Format(template, "AGPSII") },
                 new[] { "ftdi\\xbee", "adapter.xml", string.Format(template, "XBee Adapter") },
@@ -164,8 +201,6 @@ namespace Tests
                 {
                     Programmers(h);
                     h.Get<ListBox>("listBoxFirmwareChoice").SelectedItem = "Guardian";
-                new[] { "st\\guardian", "readme.txt", "no version" },
-                new[] { "st\\guardian_bootloader", "readme.txt", "no version" },
                     Assert.Equal("Guardian", h.Get<ListBox>("listBoxFirmwareChoice2").SelectedItem);
                     Assert.NotNull(h.Get<PictureBox>("pictureBoxPCBFirmwareSelection2").Image);
                     Assert.Equal(new[] { "boot_V(G)4.1.bin", "app_V(G)4.3 B2.bin", "msp.txt", "station.xml", "" },

@@ -114,7 +114,7 @@ namespace AGPSIIUtility
                 {
                     // The file is opened on the worker thread. If it disappears after the
                     // File.Exists check, the exception comes back through args.Error.
-                    using (FileStream fis_fw = new FileStream(factory_firmware_file_full_name_, FileMode.Open))
+                    using (FileStream fis_fw = new FileStream(factory_firmware_file_full_name_, FileMode.Open, FileAccess.Read))
                     {
                         agps_.UpdateFirmware(fis_fw, (progress) =>
                         {
@@ -377,7 +377,7 @@ namespace AGPSIIUtility
                         {
                             this.Invoke(mi);
                         }
-                        using (FileStream fis = new FileStream(filename, FileMode.Open))
+                        using (FileStream fis = new FileStream(filename, FileMode.Open, FileAccess.Read))
                         {
                             agps_.PutFile(details.Item1, fis, (progress) =>
                             {
@@ -551,7 +551,7 @@ namespace AGPSIIUtility
                             {
                                 this.Invoke(mi);
                             }
-                            using (FileStream fis_fw = new FileStream(factory_firmware_file_full_name_, FileMode.Open))
+                            using (FileStream fis_fw = new FileStream(factory_firmware_file_full_name_, FileMode.Open, FileAccess.Read))
                             {
                                 agps_.UpdateFirmware(fis_fw, (progress) =>
                                 {
@@ -906,7 +906,7 @@ namespace AGPSIIUtility
                 bgw.WorkerReportsProgress = true;
                 bgw.DoWork += (_, args) =>
                 {
-                    using (FileStream fis = new FileStream(temp_file_full_name_, FileMode.Open))
+                    using (FileStream fis = new FileStream(temp_file_full_name_, FileMode.Open, FileAccess.Read))
                     {
                         var size = fis.Length;
                         agps_.PutFile(file_name, fis, (progress) =>

@@ -374,7 +374,7 @@ namespace AGPSIIUtility
                             {
                                 // FileMode.Open throws if the loc path does not exist. That ends
                                 // the whole batch and reports through args.Error.
-                                using (FileStream stream = new FileStream(srcFile, FileMode.Open))
+                                using (FileStream stream = new FileStream(srcFile, FileMode.Open, FileAccess.Read))
                                 {
                                     agps_.PutFile(destFile, stream, ((progress) =>
                                     {
