@@ -236,6 +236,8 @@ namespace Tests
                 Assert.Equal(44, h.Get<NumericUpDown>("numericUpDownVIBIntensity").Value);
                 h.Pump(() => h.Get<ComboBox>("comboBoxWalk").Text == "zwalk.wav");
                 Assert.Equal("No file", h.Get<ComboBox>("comboBoxAck").Text);
+                // The working directory is not the program's folder: the message is recorded where it was unpacked.
+                Assert.Equal(File.ReadAllBytes(tone), File.ReadAllBytes(h.Get<System.Collections.Generic.Dictionary<string, string>>("audiofiless_")["Walk"]));
 
                 h.Connect();
                 Run(h, () => h.Click("sendprofiletostn"), poas ? "Uploading Profile DONE" : "Uploading DONE");

@@ -77,32 +77,32 @@ namespace AGPSIIUtility
                                 // key replaces an earlier one.
                                 if (entry.FullName.Contains("Acknowledgement"))
                                 {
-                                    audiofiless_["Acknowledgement"] = AppDomain.CurrentDomain.BaseDirectory + entry.FullName;
+                                    audiofiless_["Acknowledgement"] = target;
                                     ack = true;
                                 }
                                 if (entry.FullName.Contains("Clearance"))
                                 {
-                                    audiofiless_["Clearance"] = AppDomain.CurrentDomain.BaseDirectory + entry.FullName;
+                                    audiofiless_["Clearance"] = target;
                                     cls = true;
                                 }
                                 if (entry.FullName.Contains("Countdown"))
                                 {
-                                    audiofiless_["Countdown"] = AppDomain.CurrentDomain.BaseDirectory + entry.FullName;
+                                    audiofiless_["Countdown"] = target;
                                     cnt = true;
                                 }
                                 if (entry.FullName.Contains("Location"))
                                 {
-                                    audiofiless_["Location"] = AppDomain.CurrentDomain.BaseDirectory + entry.FullName;
+                                    audiofiless_["Location"] = target;
                                     loct = true;
                                 }
                                 if (entry.FullName.Contains("Locator"))
                                 {
-                                    audiofiless_["Locator"] = AppDomain.CurrentDomain.BaseDirectory + entry.FullName;
+                                    audiofiless_["Locator"] = target;
                                     loc = true;
                                 }
                                 if (entry.FullName.Contains("Walk"))
                                 {
-                                    audiofiless_["Walk"] = AppDomain.CurrentDomain.BaseDirectory + entry.FullName;
+                                    audiofiless_["Walk"] = target;
                                     wlk = true;
                                 }
                             }
