@@ -171,6 +171,9 @@ namespace Tests
             {
                 ComboBox mode = h.Get<ComboBox>("comboBoxMode");
                 ComboBox clearance = h.Get<ComboBox>("comboBoxClearanceMode");
+                ComboBox locator = h.Get<ComboBox>("comboBoxLocator");
+                foreach (string f in new[] { "Tone_880Hz_100ms_quiet.opus", "beep.opus" })
+                    File.WriteAllText(Path.Combine(h.Dir, "Audio Files\\Locator", f), "");
                 Func<string, decimal> value = name => h.Get<NumericUpDown>(name).Value;
                 string[] hidden = { "hidden_in_mode_off_", "hidden_in_mode_mutcd_", "hidden_in_mode_rrfb_", "hidden_in_mode_beacon_", "hidden_in_mode_tac_", "hidden_in_mode_test_" };
                 Action<int> select = i =>
@@ -195,7 +198,11 @@ namespace Tests
                 select(1);
                 Assert.Equal(System.Drawing.Color.Black, h.Get<Label>("label8").ForeColor);
                 Assert.Equal(4, clearance.Items.Count);
+                // Another locator picked in MUTCD: test mode takes its own tone.
+                locator.SelectedIndex = locator.FindStringExact("beep.opus");
+                h.Call("audio_combobox_SelectionChangeCommitted", locator, EventArgs.Empty);
                 select(5);
+                Assert.Equal("Tone_880Hz_100ms_quiet.opus", locator.Text);
                 select(1);
                 h.Get<NumericUpDown>("numericUpDownEPTime").Value = 1234;
                 select(2);

@@ -587,7 +587,7 @@ namespace AGPSIIUtility
                     foreach (var file in Directory.GetFiles(DIRECTORY_MESSAGE_LOCATOR, "*"))
                     {
                         var finfo_ = new FileInfo_FileName(file);
-                        if (string.Equals(finfo_.Name(), "Tone_880Hz_100ms_quiet.wav", StringComparison.OrdinalIgnoreCase))
+                        if (string.Equals(finfo_.Name(), "Tone_880Hz_100ms_quiet.opus", StringComparison.OrdinalIgnoreCase))
                         {
                             audiofiless_["Locator"] = finfo_.FullName();
                             break;
