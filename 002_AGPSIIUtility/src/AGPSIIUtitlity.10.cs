@@ -724,9 +724,8 @@ namespace AGPSIIUtility
 
                 toolStripProgressBar1.Value = toolStripProgressBar1.Maximum;
             };
-            // "N1" uses the current culture, so the decimal separator follows the Windows regional
-            // settings.
-            bgw.RunWorkerAsync(numericUpDownPlayTone.Value.ToString("N1"));
+            // "N1" with the invariant culture, so the decimal separator is always a dot.
+            bgw.RunWorkerAsync(numericUpDownPlayTone.Value.ToString("N1", System.Globalization.CultureInfo.InvariantCulture));
         }
 
         private void trackBar1_ValueChanged(object sender, EventArgs e)
