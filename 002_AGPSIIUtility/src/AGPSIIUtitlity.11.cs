@@ -54,10 +54,10 @@ namespace AGPSIIUtility
                     // bytes.
                     for (int i = 5; i < tmp.Length; i++)
                     {
-                        // The match is a case-insensitive substring test, and a later matching
-                        // line overwrites the size from an earlier one. If nothing matches,
+                        // The name field must equal the name, ignoring case, so another file
+                        // whose name only contains it is not taken. If nothing matches,
                         // filesize keeps its default of 100.
-                        if (tmp[i].ToLower().Contains(file_name.ToLower()))
+                        if (tmp[i].Split('|')[0].Trim().ToLower() == file_name.ToLower())
                         {
                             string[] files = tmp[i].Split('|');
                             // Int32.Parse throws on a non-numeric field. The exception reaches
