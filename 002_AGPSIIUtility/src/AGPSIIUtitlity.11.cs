@@ -86,6 +86,10 @@ namespace AGPSIIUtility
                 });
                 bw.RunWorkerCompleted += ((_, args) =>
                 {
+                    // Re-enabled before a retry starts, so the retry's own worker keeps the form
+                    // disabled until it completes.
+                    this.Enabled = true;
+                    toolStripProgressBar1.Value = toolStripProgressBar1.Maximum;
                     if (args.Error != null)
                     {
                         // A failed download is retried once by re-entering this handler, which
@@ -107,8 +111,6 @@ namespace AGPSIIUtility
                     {
                         resend = 0;
                     }
-                    this.Enabled = true;
-                    toolStripProgressBar1.Value = toolStripProgressBar1.Maximum;
                 });
 
                 bw.RunWorkerAsync();
