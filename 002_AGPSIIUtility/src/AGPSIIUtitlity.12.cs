@@ -65,12 +65,14 @@ namespace AGPSIIUtility
                             else
                             {
                                 // Returns null when an entry name such as "..\x.wav" would resolve
-                                // outside the current directory. Such entries are skipped.
+                                // outside the current directory. Such entries are skipped, and so
+                                // are folder entries, which have no file name.
                                 string target = ResolveInsideFolder(Directory.GetCurrentDirectory(), entry.FullName);
-                                if (target == null)
+                                if (target == null || entry.Name.Length == 0)
                                 {
                                     continue;
                                 }
+                                Directory.CreateDirectory(Path.GetDirectoryName(target));
                                 entry.ExtractToFile(target, true);
                                 // These matches are case-sensitive substring tests, not exclusive.
                                 // One name can fill several keys, and a later entry with the same
