@@ -59,6 +59,7 @@ namespace AGPSIIUtility
               // converted one after another.
               string tmpwavfile = "tmp.wav";
               Int32 result_c = -2;
+              int done = 0;
               foreach (FileInfo item in (List<FileInfo>)(args.Argument))
               {
                 MethodInvoker invoker1 = () => { toolStripStatusLabelStatus.Text = "Converting " + item.Name; };
@@ -112,6 +113,7 @@ namespace AGPSIIUtility
                 // Removed after each file so the next one never encodes a leftover temp file.
                 if (File.Exists(tmpwavfile))
                   File.Delete(tmpwavfile);
+                bgw_g.ReportProgress(++done * 100 / ((List<FileInfo>)(args.Argument)).Count);
               }
             };
             bgw_g.ProgressChanged += delegate (object _s, ProgressChangedEventArgs args)
