@@ -629,8 +629,12 @@ namespace AGPSIIUtility
                 idx = comboBoxExtendedPress.FindString("No file");
                 comboBoxExtendedPress.SelectedIndex = idx;
                 
-                // Test mode removes the location, walk, clearance and countdown slots and keeps
-                // the locator and acknowledgement slots.
+                // Test mode removes the acknowledgement, location, walk, clearance and countdown
+                // slots and keeps the locator slot.
+                if (audiofiless_.ContainsKey("Acknowledgement"))
+                {
+                    audiofiless_.Remove("Acknowledgement");
+                }
                 if (audiofiless_.ContainsKey("Location"))
                 {
                     audiofiless_.Remove("Location");
