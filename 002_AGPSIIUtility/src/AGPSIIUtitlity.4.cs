@@ -436,8 +436,10 @@ namespace AGPSIIUtility
 		/// </summary>
 		void volumeconfig_Click(object sender, EventArgs e)
 		{
-			CalenderVolumes volconfig = new CalenderVolumes();
-			volconfig.ShowDialog();
+			using (CalenderVolumes volconfig = new CalenderVolumes())
+			{
+				volconfig.ShowDialog();
+			}
 		}
 	
 	}
