@@ -731,8 +731,10 @@ namespace AGPSIIUtility
         private void trackBar1_ValueChanged(object sender, EventArgs e)
         {
             // The two handlers mirror each other. Setting an equal value raises no ValueChanged,
-            // so they do not loop.
-            numericUpDownPlayTone.Value = trackBarPlayTone.Value;
+            // so they do not loop. A fractional tone whose whole part the bar already shows is
+            // kept.
+            if ((int)numericUpDownPlayTone.Value != trackBarPlayTone.Value)
+                numericUpDownPlayTone.Value = trackBarPlayTone.Value;
         }
 
         private void numericUpDownPlayTone_ValueChanged(object sender, EventArgs e)
