@@ -468,17 +468,19 @@ namespace AGPSIIUtility
                 UseShellExecute = false,
                 CreateNoWindow = true
             };
-            System.Diagnostics.Process p = System.Diagnostics.Process.Start(pStartInfo);
-            p.WaitForExit();
-            int return_code = p.ExitCode;
-            // A non-zero exit always throws, so a caller only ever sees a return of 0 or an
-            // InvalidOperationException carrying SoX's stderr.
-            if (p.ExitCode != 0)
+            using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(pStartInfo))
             {
-                string errorMessage = p.StandardError.ReadToEnd();
-                throw new System.InvalidOperationException("sox returned with status code: " + p.ExitCode.ToString() + "\n\n" + errorMessage);
+                p.WaitForExit();
+                int return_code = p.ExitCode;
+                // A non-zero exit always throws, so a caller only ever sees a return of 0 or an
+                // InvalidOperationException carrying SoX's stderr.
+                if (p.ExitCode != 0)
+                {
+                    string errorMessage = p.StandardError.ReadToEnd();
+                    throw new System.InvalidOperationException("sox returned with status code: " + p.ExitCode.ToString() + "\n\n" + errorMessage);
+                }
+                return return_code;
             }
-            return return_code;
         }
 
         // Command Tab

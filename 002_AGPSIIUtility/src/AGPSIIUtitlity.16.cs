@@ -170,20 +170,22 @@ namespace AGPSIIUtility
       cmdStartInfo.UseShellExecute = false;
       cmdStartInfo.CreateNoWindow = true;
 
-      Process cmdProcess = Process.Start(cmdStartInfo);
-      // Stdout is drained and discarded asynchronously while stderr is read to the end. This keeps
-      // either pipe from filling up and stalling the encoder.
-      cmdProcess.OutputDataReceived += (s, a) => { };
-      cmdProcess.BeginOutputReadLine();
-      string err_str = cmdProcess.StandardError.ReadToEnd();
-      cmdProcess.WaitForExit();
-      var opus_ret = cmdProcess.ExitCode;
-      if (cmdProcess.ExitCode != 0)
+      using (Process cmdProcess = Process.Start(cmdStartInfo))
       {
-        throw new InvalidOperationException(
-            "opusenc returned with status code: " + cmdProcess.ExitCode + "\n\n" + err_str);
+        // Stdout is drained and discarded asynchronously while stderr is read to the end. This
+        // keeps either pipe from filling up and stalling the encoder.
+        cmdProcess.OutputDataReceived += (s, a) => { };
+        cmdProcess.BeginOutputReadLine();
+        string err_str = cmdProcess.StandardError.ReadToEnd();
+        cmdProcess.WaitForExit();
+        var opus_ret = cmdProcess.ExitCode;
+        if (cmdProcess.ExitCode != 0)
+        {
+          throw new InvalidOperationException(
+              "opusenc returned with status code: " + cmdProcess.ExitCode + "\n\n" + err_str);
+        }
+        return opus_ret;
       }
-      return opus_ret;
     }
 
     private void locationBox1_CheckedChanged(object sender, EventArgs e)
