@@ -114,7 +114,7 @@ namespace AGPSIIUtility
                 {
                     // The file is opened on the worker thread. If it disappears after the
                     // File.Exists check, the exception comes back through args.Error.
-                    using (FileStream fis_fw = new FileStream(factory_firmware_file_full_name_, FileMode.Open))
+                    using (FileStream fis_fw = new FileStream(factory_firmware_file_full_name_, FileMode.Open, FileAccess.Read))
                     {
                         agps_.UpdateFirmware(fis_fw, (progress) =>
                         {
@@ -377,7 +377,7 @@ namespace AGPSIIUtility
                         {
                             this.Invoke(mi);
                         }
-                        using (FileStream fis = new FileStream(filename, FileMode.Open))
+                        using (FileStream fis = new FileStream(filename, FileMode.Open, FileAccess.Read))
                         {
                             agps_.PutFile(details.Item1, fis, (progress) =>
                             {
@@ -551,7 +551,7 @@ namespace AGPSIIUtility
                             {
                                 this.Invoke(mi);
                             }
-                            using (FileStream fis_fw = new FileStream(factory_firmware_file_full_name_, FileMode.Open))
+                            using (FileStream fis_fw = new FileStream(factory_firmware_file_full_name_, FileMode.Open, FileAccess.Read))
                             {
                                 agps_.UpdateFirmware(fis_fw, (progress) =>
                                 {
@@ -724,16 +724,17 @@ namespace AGPSIIUtility
 
                 toolStripProgressBar1.Value = toolStripProgressBar1.Maximum;
             };
-            // "N1" uses the current culture, so the decimal separator follows the Windows regional
-            // settings.
-            bgw.RunWorkerAsync(numericUpDownPlayTone.Value.ToString("N1"));
+            // "N1" with the invariant culture, so the decimal separator is always a dot.
+            bgw.RunWorkerAsync(numericUpDownPlayTone.Value.ToString("N1", System.Globalization.CultureInfo.InvariantCulture));
         }
 
         private void trackBar1_ValueChanged(object sender, EventArgs e)
         {
             // The two handlers mirror each other. Setting an equal value raises no ValueChanged,
-            // so they do not loop.
-            numericUpDownPlayTone.Value = trackBarPlayTone.Value;
+            // so they do not loop. A fractional tone whose whole part the bar already shows is
+            // kept.
+            if ((int)numericUpDownPlayTone.Value != trackBarPlayTone.Value)
+                numericUpDownPlayTone.Value = trackBarPlayTone.Value;
         }
 
         private void numericUpDownPlayTone_ValueChanged(object sender, EventArgs e)
@@ -906,7 +907,7 @@ namespace AGPSIIUtility
                 bgw.WorkerReportsProgress = true;
                 bgw.DoWork += (_, args) =>
                 {
-                    using (FileStream fis = new FileStream(temp_file_full_name_, FileMode.Open))
+                    using (FileStream fis = new FileStream(temp_file_full_name_, FileMode.Open, FileAccess.Read))
                     {
                         var size = fis.Length;
                         agps_.PutFile(file_name, fis, (progress) =>

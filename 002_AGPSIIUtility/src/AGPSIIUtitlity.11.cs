@@ -54,10 +54,10 @@ namespace AGPSIIUtility
                     // bytes.
                     for (int i = 5; i < tmp.Length; i++)
                     {
-                        // The match is a case-insensitive substring test, and a later matching
-                        // line overwrites the size from an earlier one. If nothing matches,
+                        // The name field must equal the name, ignoring case, so another file
+                        // whose name only contains it is not taken. If nothing matches,
                         // filesize keeps its default of 100.
-                        if (tmp[i].ToLower().Contains(file_name.ToLower()))
+                        if (tmp[i].Split('|')[0].Trim().ToLower() == file_name.ToLower())
                         {
                             string[] files = tmp[i].Split('|');
                             // Int32.Parse throws on a non-numeric field. The exception reaches
@@ -86,6 +86,10 @@ namespace AGPSIIUtility
                 });
                 bw.RunWorkerCompleted += ((_, args) =>
                 {
+                    // Re-enabled before a retry starts, so the retry's own worker keeps the form
+                    // disabled until it completes.
+                    this.Enabled = true;
+                    toolStripProgressBar1.Value = toolStripProgressBar1.Maximum;
                     if (args.Error != null)
                     {
                         // A failed download is retried once by re-entering this handler, which
@@ -107,8 +111,6 @@ namespace AGPSIIUtility
                     {
                         resend = 0;
                     }
-                    this.Enabled = true;
-                    toolStripProgressBar1.Value = toolStripProgressBar1.Maximum;
                 });
 
                 bw.RunWorkerAsync();
@@ -374,7 +376,7 @@ namespace AGPSIIUtility
                             {
                                 // FileMode.Open throws if the loc path does not exist. That ends
                                 // the whole batch and reports through args.Error.
-                                using (FileStream stream = new FileStream(srcFile, FileMode.Open))
+                                using (FileStream stream = new FileStream(srcFile, FileMode.Open, FileAccess.Read))
                                 {
                                     agps_.PutFile(destFile, stream, ((progress) =>
                                     {
@@ -466,17 +468,19 @@ namespace AGPSIIUtility
                 UseShellExecute = false,
                 CreateNoWindow = true
             };
-            System.Diagnostics.Process p = System.Diagnostics.Process.Start(pStartInfo);
-            p.WaitForExit();
-            int return_code = p.ExitCode;
-            // A non-zero exit always throws, so a caller only ever sees a return of 0 or an
-            // InvalidOperationException carrying SoX's stderr.
-            if (p.ExitCode != 0)
+            using (System.Diagnostics.Process p = System.Diagnostics.Process.Start(pStartInfo))
             {
-                string errorMessage = p.StandardError.ReadToEnd();
-                throw new System.InvalidOperationException("sox returned with status code: " + p.ExitCode.ToString() + "\n\n" + errorMessage);
+                p.WaitForExit();
+                int return_code = p.ExitCode;
+                // A non-zero exit always throws, so a caller only ever sees a return of 0 or an
+                // InvalidOperationException carrying SoX's stderr.
+                if (p.ExitCode != 0)
+                {
+                    string errorMessage = p.StandardError.ReadToEnd();
+                    throw new System.InvalidOperationException("sox returned with status code: " + p.ExitCode.ToString() + "\n\n" + errorMessage);
+                }
+                return return_code;
             }
-            return return_code;
         }
 
         // Command Tab

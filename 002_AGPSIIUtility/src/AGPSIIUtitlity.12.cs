@@ -65,44 +65,46 @@ namespace AGPSIIUtility
                             else
                             {
                                 // Returns null when an entry name such as "..\x.wav" would resolve
-                                // outside the current directory. Such entries are skipped.
+                                // outside the current directory. Such entries are skipped, and so
+                                // are folder entries, which have no file name.
                                 string target = ResolveInsideFolder(Directory.GetCurrentDirectory(), entry.FullName);
-                                if (target == null)
+                                if (target == null || entry.Name.Length == 0)
                                 {
                                     continue;
                                 }
+                                Directory.CreateDirectory(Path.GetDirectoryName(target));
                                 entry.ExtractToFile(target, true);
                                 // These matches are case-sensitive substring tests, not exclusive.
                                 // One name can fill several keys, and a later entry with the same
                                 // key replaces an earlier one.
                                 if (entry.FullName.Contains("Acknowledgement"))
                                 {
-                                    audiofiless_["Acknowledgement"] = AppDomain.CurrentDomain.BaseDirectory + entry.FullName;
+                                    audiofiless_["Acknowledgement"] = target;
                                     ack = true;
                                 }
                                 if (entry.FullName.Contains("Clearance"))
                                 {
-                                    audiofiless_["Clearance"] = AppDomain.CurrentDomain.BaseDirectory + entry.FullName;
+                                    audiofiless_["Clearance"] = target;
                                     cls = true;
                                 }
                                 if (entry.FullName.Contains("Countdown"))
                                 {
-                                    audiofiless_["Countdown"] = AppDomain.CurrentDomain.BaseDirectory + entry.FullName;
+                                    audiofiless_["Countdown"] = target;
                                     cnt = true;
                                 }
                                 if (entry.FullName.Contains("Location"))
                                 {
-                                    audiofiless_["Location"] = AppDomain.CurrentDomain.BaseDirectory + entry.FullName;
+                                    audiofiless_["Location"] = target;
                                     loct = true;
                                 }
                                 if (entry.FullName.Contains("Locator"))
                                 {
-                                    audiofiless_["Locator"] = AppDomain.CurrentDomain.BaseDirectory + entry.FullName;
+                                    audiofiless_["Locator"] = target;
                                     loc = true;
                                 }
                                 if (entry.FullName.Contains("Walk"))
                                 {
-                                    audiofiless_["Walk"] = AppDomain.CurrentDomain.BaseDirectory + entry.FullName;
+                                    audiofiless_["Walk"] = target;
                                     wlk = true;
                                 }
                             }

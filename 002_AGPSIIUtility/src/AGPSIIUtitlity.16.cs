@@ -59,6 +59,7 @@ namespace AGPSIIUtility
               // converted one after another.
               string tmpwavfile = "tmp.wav";
               Int32 result_c = -2;
+              int done = 0;
               foreach (FileInfo item in (List<FileInfo>)(args.Argument))
               {
                 MethodInvoker invoker1 = () => { toolStripStatusLabelStatus.Text = "Converting " + item.Name; };
@@ -112,6 +113,7 @@ namespace AGPSIIUtility
                 // Removed after each file so the next one never encodes a leftover temp file.
                 if (File.Exists(tmpwavfile))
                   File.Delete(tmpwavfile);
+                bgw_g.ReportProgress(++done * 100 / ((List<FileInfo>)(args.Argument)).Count);
               }
             };
             bgw_g.ProgressChanged += delegate (object _s, ProgressChangedEventArgs args)
@@ -168,20 +170,22 @@ namespace AGPSIIUtility
       cmdStartInfo.UseShellExecute = false;
       cmdStartInfo.CreateNoWindow = true;
 
-      Process cmdProcess = Process.Start(cmdStartInfo);
-      // Stdout is drained and discarded asynchronously while stderr is read to the end. This keeps
-      // either pipe from filling up and stalling the encoder.
-      cmdProcess.OutputDataReceived += (s, a) => { };
-      cmdProcess.BeginOutputReadLine();
-      string err_str = cmdProcess.StandardError.ReadToEnd();
-      cmdProcess.WaitForExit();
-      var opus_ret = cmdProcess.ExitCode;
-      if (cmdProcess.ExitCode != 0)
+      using (Process cmdProcess = Process.Start(cmdStartInfo))
       {
-        throw new InvalidOperationException(
-            "opusenc returned with status code: " + cmdProcess.ExitCode + "\n\n" + err_str);
+        // Stdout is drained and discarded asynchronously while stderr is read to the end. This
+        // keeps either pipe from filling up and stalling the encoder.
+        cmdProcess.OutputDataReceived += (s, a) => { };
+        cmdProcess.BeginOutputReadLine();
+        string err_str = cmdProcess.StandardError.ReadToEnd();
+        cmdProcess.WaitForExit();
+        var opus_ret = cmdProcess.ExitCode;
+        if (cmdProcess.ExitCode != 0)
+        {
+          throw new InvalidOperationException(
+              "opusenc returned with status code: " + cmdProcess.ExitCode + "\n\n" + err_str);
+        }
+        return opus_ret;
       }
-      return opus_ret;
     }
 
     private void locationBox1_CheckedChanged(object sender, EventArgs e)

@@ -587,7 +587,7 @@ namespace AGPSIIUtility
                     foreach (var file in Directory.GetFiles(DIRECTORY_MESSAGE_LOCATOR, "*"))
                     {
                         var finfo_ = new FileInfo_FileName(file);
-                        if (string.Equals(finfo_.Name(), "Tone_880Hz_100ms_quiet.wav", StringComparison.OrdinalIgnoreCase))
+                        if (string.Equals(finfo_.Name(), "Tone_880Hz_100ms_quiet.opus", StringComparison.OrdinalIgnoreCase))
                         {
                             audiofiless_["Locator"] = finfo_.FullName();
                             break;
@@ -629,8 +629,12 @@ namespace AGPSIIUtility
                 idx = comboBoxExtendedPress.FindString("No file");
                 comboBoxExtendedPress.SelectedIndex = idx;
                 
-                // Test mode removes the location, walk, clearance and countdown slots and keeps
-                // the locator and acknowledgement slots.
+                // Test mode removes the acknowledgement, location, walk, clearance and countdown
+                // slots and keeps the locator slot.
+                if (audiofiless_.ContainsKey("Acknowledgement"))
+                {
+                    audiofiless_.Remove("Acknowledgement");
+                }
                 if (audiofiless_.ContainsKey("Location"))
                 {
                     audiofiless_.Remove("Location");
