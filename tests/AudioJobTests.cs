@@ -133,17 +133,27 @@ namespace Tests
             Tone(Path.Combine(st.Dir, "Audio Files\\Walk", "my walk.wav"));
             Directory.CreateDirectory(Path.Combine(st.Dir, "Audio Files\\Acknowledgement"));
             File.WriteAllText(Path.Combine(st.Dir, "Audio Files\\Acknowledgement", "beep.opus"), "opus");
+            Directory.CreateDirectory(Path.Combine(st.Dir, "Audio Files\\Location"));
+            File.WriteAllText(Path.Combine(st.Dir, "Audio Files\\Location", "bad.wav"), "not audio");
             using (FormHarness h = new FormHarness(st))
             {
                 h.Connect();
                 Assert.True(h.Agps.is_POAS);
+                // A file sox cannot read is not sent, and neither is a catalogue naming it; no selection sends nothing.
+                ComboBox location = h.Get<ComboBox>("comboBoxExtendedPress");
+                location.SelectedIndex = location.FindStringExact("bad.wav");
+                Run(h, () => h.Click("buttonPutExtendedPress"), "DONE");
+                Assert.StartsWith("Error converting audio file", h.Messages.Single());
+                Assert.False(File.Exists(h.Memory("audio.xml")));
+                location.SelectedIndex = -1;
+                h.Click("buttonPutExtendedPress");
                 Run(h, () => h.Click("buttonPutWalk"), "DONE");
                 Assert.Equal(new[] { 1, 16000, 16 }, Wav(h.Memory("walk.wav")).Take(3));
                 Assert.Equal("my walk.wav", Named(h, "walk.wav"));
                 Run(h, () => h.Click("buttonPlayWalk"), "DONE");
                 Assert.Equal("Playing walk.wav", st.Next("Playing "));
                 h.Click("buttonPutAck");
-                Assert.Contains(".opus audio files are not supported", h.Messages.Single());
+                Assert.Contains(".opus audio files are not supported", h.Messages.Last());
                 Assert.False(File.Exists(h.Memory("ack.wav")));
 
                 string saved = Path.Combine(st.Dir, "saved.wav");

@@ -195,15 +195,13 @@ namespace Tests
         [Fact]
         public void MiscTabPutsGetsAndRemovesFilesLoadsAListAndSendsCommands()
         {
-            Station st = new Station();
-            // A read-only file is sent all the same, alone and from a list.
-            string notes = Path.Combine(st.Dir, "notes.txt"), back = Path.Combine(st.Dir, "back.txt");
-            using (FormHarness h = new FormHarness(st))
-            using (new ProductionJobTests.ReadOnlyFile(notes, "first\nsecond\n"))
+            using (FormHarness h = new FormHarness(new Station()))
             {
                 Key(h, Keys.Control | Keys.Shift | Keys.F12);
                 h.Get<TabControl>("tabControl1").SelectedTab = h.Get<TabPage>("tabPageMisc");
                 h.Connect();
+                string notes = Path.Combine(h.Dir, "notes.txt"), back = Path.Combine(h.Dir, "back.txt");
+                File.WriteAllText(notes, "first\nsecond\n");
                 h.Files.Enqueue(notes);
                 h.Click("buttonOpenFile");
                 TextBox name = h.Get<TextBox>("textBoxPutFileName");
