@@ -111,5 +111,22 @@ namespace Tests
                 Assert.InRange((a.GetTime() - t).TotalSeconds, 0, 2);
             }
         }
+
+        [Fact]
+        public void SilentBootloaderOrOneWithoutThePromptGivesAStatus()
+        {
+            foreach (Tuple<string, ConnectStatus> c in new[] {
+                Tuple.Create("--hang-after reboot", ConnectStatus.CS_BOOTLOADER_NO_RESPONSE),
+                Tuple.Create("--boot-prompt \"#> \"", ConnectStatus.CS_BOOTLOADER_NO_PROMPT),
+                Tuple.Create("--boot-prompt \"#> \" --password pw", ConnectStatus.CS_BOOTLOADER_NO_PROMPT) })
+            using (Station st = new Station(c.Item1))
+            {
+                AGPSII.AGPSII a = new AGPSII.AGPSII();
+                System.Threading.Tasks.Task<ConnectStatus> connect = System.Threading.Tasks.Task.Run(() => st.Connect(a, "pw"));
+                Assert.True(connect.Wait(15000), "Connect did not return with " + c.Item1);
+                Assert.Equal(c.Item2, connect.Result);
+                Assert.False(a.is_connected);
+            }
+        }
     }
 }

@@ -66,6 +66,8 @@ namespace AGPSII
             int bl_baud_rate = 115200;
             int connect_baud_rate = baud_rate;
             string response = "";
+            // Times the waits for the bootloader, which end after the read timeout.
+            System.Diagnostics.Stopwatch waited = new System.Diagnostics.Stopwatch();
             //Find COM port.
             try
             {
@@ -125,6 +127,7 @@ namespace AGPSII
                         break;
                     case ConnectFSM.CONN_ENTER_BOOTLOADER:
                         WriteLineAndVerify_("reboot");
+                        waited.Restart();
                         // Change baud speed if needed
                         if (connect_baud_rate != baud_rate)
                         {
@@ -137,8 +140,9 @@ namespace AGPSII
                         current_state = ConnectFSM.CONN_GET_VERSION;
                         break;
                     // Polls every 50 ms. With no input, or with an empty line, the state stays the
-                    // same and the loop tries again, so this state ends only when a non-empty line
-                    // arrives.
+                    // same and the loop tries again until a non-empty line arrives. No input for the
+                    // read timeout after the reboot ends the connection with
+                    // CS_BOOTLOADER_NO_RESPONSE.
                     case ConnectFSM.CONN_GET_VERSION:
                         System.Threading.Thread.Sleep(50);
                         if (sp_.BytesToRead > 0)
@@ -162,6 +166,7 @@ namespace AGPSII
                                 if (response.StartsWith("Enter Password"))
                                 {
                                     current_state = ConnectFSM.CONN_ENTER_PASSWORD;
+                                    waited.Restart();
                                 }
                             }
                             // Bootloader but bad header
@@ -174,16 +179,20 @@ namespace AGPSII
                                 cs = ConnectStatus.CS_BOOTLOADER_BAD_HEADER;
                             }
                         }
-                        else
+                        else if (waited.ElapsedMilliseconds > sp_.ReadTimeout)
                         {
+                            current_state = ConnectFSM.CONN_ERROR;
                             cs = ConnectStatus.CS_BOOTLOADER_NO_RESPONSE;
+                            Disconnect();
                         }
                         break;
                     case ConnectFSM.CONN_ENTER_PASSWORD:
                         // The password is sent only once the prompt has been read. If the prompt
                         // is not there, the state stays the same and the check runs again on the
-                        // next pass.
-                        if (IsAtPrompt_())
+                        // next pass, every 50 ms for at most the read timeout. Pending input is
+                        // read only when there is some: under Mono ReadExisting waits for input.
+                        System.Threading.Thread.Sleep(50);
+                        if (sp_.BytesToRead > 0 && IsAtPrompt_())
                         {
                             // The password goes out as it was given, and an empty string sends an
                             // empty line. Only a reply starting with "OK" counts as success.
@@ -202,12 +211,18 @@ namespace AGPSII
                                 this.DisconnectNoReboot();
                             }
                         }
+                        else if (waited.ElapsedMilliseconds > sp_.ReadTimeout)
+                        {
+                            current_state = ConnectFSM.CONN_ERROR;
+                            cs = ConnectStatus.CS_BOOTLOADER_NO_PROMPT;
+                            Disconnect();
+                        }
                         break;
                     case ConnectFSM.CONN_CHECK_RESPONSE_BOOTLOADER:
                         System.Threading.Thread.Sleep(50);
                         if (!IsAtPrompt_())
                         {
-                            current_state = ConnectFSM.CONN_GOOD; // the firmware after the fact asserts the prompt, so ignore this
+                            current_state = ConnectFSM.CONN_ERROR;
                             cs = ConnectStatus.CS_BOOTLOADER_NO_PROMPT;
                             Disconnect();
                         }

@@ -11,6 +11,10 @@ log logperm.bin in the memory, starting a new one when it is missing at start an
 
   python3 stubs/station/station.py --dir MEMORY [--link-dir DIR] [--port COM5]
       [--appversion "V(G)7.3 B12"] [--password PW] [--files STARTING_FOLDER]
+      [--boot-prompt TEXT] [--hang-after LINE]
+
+--boot-prompt is the prompt the bootloader gives (default "# > "); --hang-after makes the unit
+hang once it has answered that line: it sends nothing more.
 
 The link path is printed on stdout once the line is ready, then "Playing NAME" for each file
 played and "Starting application" each time the application starts by itself after a reboot.
@@ -57,8 +61,9 @@ def keep_permanent_log(memory):
 
 
 class Station:
-    def __init__(self, fd, memory, appversion, password):
+    def __init__(self, fd, memory, appversion, password, boot_prompt=PROMPT, hang_after=None):
         self.fd, self.memory = fd, memory
+        self.boot_prompt, self.hang_after, self.hung = boot_prompt, hang_after, False
         self.app, self.boot, self.password = appversion, "V2.0", password
         self.clock = datetime.timedelta()  # RTC minus host clock
         self.saved = {"hp": "0", "id": "0"}  # written by "rset wr", back after a reboot
@@ -69,6 +74,8 @@ class Station:
         self.timer = None  # (when, what) for output that follows after a pause
 
     def send(self, text):
+        if self.hung:
+            return
         # Gives up on what the other end does not read within 5 s, like a port nobody has open.
         data, end = text.encode("latin-1", "replace"), time.monotonic() + 5
         while data and time.monotonic() < end:
@@ -88,10 +95,11 @@ class Station:
             elif self.state == "key":
                 self.timer = None
                 self.state = "pass" if self.password else "cmd"
-                self.send("Autoboot stopped\n" + ("Enter Password\n" if self.password else "Bootloader ready\n") + PROMPT)
+                self.send("Autoboot stopped\n" + ("Enter Password\n" if self.password else "Bootloader ready\n") + self.boot_prompt)
             elif b == 10:
                 line, self.line = self.line.decode("latin-1"), b""
                 self.send(line + "\n" + self.answer(line))
+                self.hung = self.hung or line == self.hang_after
             elif b != 13:
                 self.line += bytes([b])
 
@@ -111,7 +119,7 @@ class Station:
             return ok()
         if self.state == "pass":
             self.state = "cmd"
-            return "OK\nBootloader ready\n" + PROMPT if line == self.password else "Wrong password\nStarting application\n" + PROMPT
+            return "OK\nBootloader ready\n" + self.boot_prompt if line == self.password else "Wrong password\nStarting application\n" + PROMPT
         words = line.split()
         if not words:
             return PROMPT
@@ -295,6 +303,8 @@ def main():
     p.add_argument("--appversion", default="V(G)7.3 B12")
     p.add_argument("--password", default="", help="bootloader password")
     p.add_argument("--files", help="folder of starting files copied into the memory")
+    p.add_argument("--boot-prompt", default=PROMPT, help="the prompt the bootloader gives")
+    p.add_argument("--hang-after", help="after answering this line the unit sends nothing more")
     args = p.parse_args()
     os.makedirs(args.dir, exist_ok=True)
     if args.files:
@@ -310,7 +320,7 @@ def main():
         os.remove(link)
     os.symlink(os.ttyname(slave), link)
     signal.signal(signal.SIGTERM, lambda *_: sys.exit(0))
-    station = Station(master, args.dir, args.appversion, args.password)
+    station = Station(master, args.dir, args.appversion, args.password, args.boot_prompt, args.hang_after)
     print(os.path.abspath(link), flush=True)
     try:
         while True:
