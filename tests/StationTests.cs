@@ -128,5 +128,16 @@ namespace Tests
                 Assert.False(a.is_connected);
             }
         }
+
+        [Fact]
+        public void CommandWithoutEchoThrowsInvalidOperation()
+        {
+            using (Station st = new Station("--hang-after \"cat audio.xml\""))
+            using (AGPSII.AGPSII a = st.Connect())
+            {
+                Assert.Throws<InvalidOperationException>(() => a.GetTime());
+                Assert.False(a.is_connected);
+            }
+        }
     }
 }

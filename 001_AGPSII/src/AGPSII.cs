@@ -79,7 +79,8 @@ namespace AGPSII
             sp_ = new SerialPort(com_port_name, connect_baud_rate, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One);
 
             // A 2 s read timeout bounds every ReadLine below. On expiry ReadLine throws
-            // TimeoutException, and only WriteLineAndVerify_ catches it.
+            // TimeoutException, and only WriteLineAndVerify_ catches it, closing the port and
+            // throwing InvalidOperationException instead.
             sp_.ReadTimeout = 2000;
             sp_.Handshake = Handshake.XOnXOff;
             // The device ends lines with "\n" alone, so ReadLine splits on that character.
@@ -499,15 +500,15 @@ namespace AGPSII
             }
             catch (TimeoutException) {
                 this.Disconnect();
-                return false;
+                throw new System.InvalidOperationException("The station did not echo a command within the read timeout.");
             }
             return true;
         }
         //! Reads a line from the serial port if needed.
         public void SkipLine_()
         {
-            // Skips the read when the port is gone, for example after a timeout in
-            // WriteLineAndVerify_, instead of touching a null port.
+            // Skips the read when the port is gone, for example after Disconnect, instead of
+            // touching a null port.
             if(is_connected)
                 this.sp_.ReadLine();
         }
