@@ -139,5 +139,19 @@ namespace Tests
                 Assert.False(a.is_connected);
             }
         }
+
+        [Fact]
+        public void CheckMemLeavesNothingForTheNextCommand()
+        {
+            using (Station st = new Station("", "radiocom.txt", "radio"))
+            using (AGPSII.AGPSII a = st.Connect())
+            {
+                Assert.True(a.Check_Mem());
+                Assert.Equal("0", a.ReadMic());
+                a.DeleteFile("logperm.bin");
+                Assert.True(a.Check_Mem());
+                Assert.Equal("0", a.ReadMic());
+            }
+        }
     }
 }

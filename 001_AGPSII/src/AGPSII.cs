@@ -294,8 +294,8 @@ namespace AGPSII
             bool mem_found = true;
             //Check for July 11 logperm.bin file & latest radiocom file
             WriteLineAndVerify_("cat logperm.bin");
-            // The reply line is read right after the echo. Output from a file that is found is not
-            // drained here, so it stays in the buffer for the next reader.
+            // The reply line is read right after the echo. The rest of the last reply is read up
+            // to the prompt before returning, so the next command's echo comes first.
             if (sp_.ReadLine().StartsWith("File not found"))
             {
                 SkipLine_();
@@ -307,6 +307,7 @@ namespace AGPSII
                 }
 
             }
+            ReadToPrompt_();
             return mem_found;
         }
         /// <summary>
