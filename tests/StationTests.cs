@@ -153,5 +153,19 @@ namespace Tests
                 Assert.Equal("0", a.ReadMic());
             }
         }
+
+        [Fact]
+        public void PlayVolumeGoesWithAPointInAnyCulture()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            using (Station st = new Station("", "a.wav", "not a wave"))
+            using (AGPSII.AGPSII a = st.Connect())
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                Assert.True(a.PlayMessage("a.wav", 55.5f));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
     }
 }

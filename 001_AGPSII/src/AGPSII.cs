@@ -1035,9 +1035,9 @@ namespace AGPSII
             {
                 throw new System.InvalidOperationException();
             }
-            // The float is formatted with the current culture, so the decimal separator follows
-            // the machine's settings.
-            WriteLineAndVerify_("play " + filename + " " + volume.ToString());
+            // The float is formatted with the invariant culture, so the decimal separator is always
+            // a point, whatever the machine's settings.
+            WriteLineAndVerify_("play " + filename + " " + volume.ToString(CultureInfo.InvariantCulture));
             SkipLine_();
             // can't hang forever on this command
             //   wait either for 15 sec or until data is present

@@ -272,7 +272,7 @@ class Station:
         print("Playing " + name, flush=True)  # the speaker: what it plays goes to stdout
         if volume is None:
             return self.playing(seconds, "Playing " + name)
-        float(volume.replace(",", "."))
+        float(volume)  # the unit reads a point only
         return self.playing(seconds, "Volume " + volume, "OK Playing " + name)
 
     def playing(self, seconds, *lines):
