@@ -102,7 +102,9 @@ namespace Tests
         [Fact]
         public void SetTimeThenGetTime()
         {
-            using (Station st = new Station())
+            // The second station answers appversion with no version in the line.
+            foreach (string options in new[] { "", "--appversion \"Command not found\"" })
+            using (Station st = new Station(options))
             using (AGPSII.AGPSII a = st.Connect())
             {
                 // A Sunday, which the firmware counts as day 7.

@@ -772,9 +772,9 @@ namespace AGPSII
                 throw new System.InvalidOperationException();
             }
             //If firmware version is very old V(G)4.1 Build 0 does not want day of the week so we have to do this different for each!  Backwards compatibility doesn't really exist for firmware.
-            if (this.ApplicationInfo.Substring(this.ApplicationInfo.IndexOf('V')) == "V(G)4.1 B0" 
-                || this.ApplicationInfo.Substring(this.ApplicationInfo.IndexOf('V')) == "V(M)4.1 B0"
-                || this.ApplicationInfo.Substring(this.ApplicationInfo.IndexOf('V')).Contains("V(Wi)"))
+            if (this.ApplicationInfo.Substring(Math.Max(0, this.ApplicationInfo.IndexOf('V'))) == "V(G)4.1 B0" 
+                || this.ApplicationInfo.Substring(Math.Max(0, this.ApplicationInfo.IndexOf('V'))) == "V(M)4.1 B0"
+                || this.ApplicationInfo.Substring(Math.Max(0, this.ApplicationInfo.IndexOf('V'))).Contains("V(Wi)"))
             {
                 WriteLineAndVerify_(string.Format("date {0} {1} {2} {3} {4} {5}", t.Month, t.Day, t.Year - 2000, t.Hour, t.Minute, t.Second));
             }   //If day is Sunday we have an issue with setting the date it counts from sunday = 0 but the firmware wants 7.  It counts sunday as the last day.
