@@ -22,7 +22,7 @@ namespace AGPSII
 
 			// Length header, for example 3 bytes gives 35, which is '#'.
 			string ret = System.Text.Encoding.ASCII.GetString(new byte[]{(byte)(length + 32)});
-			int padded = length + (length % 3);
+			int padded = (length + 2) / 3 * 3;
             if (padded > 45)
                 padded = 45;
 
