@@ -797,9 +797,11 @@ namespace AGPSII
             CultureInfo en_provider = new CultureInfo("en-US", true);
             WriteLineAndVerify_("date");
             String response = sp_.ReadLine();
-            DateTime.TryParse(response, en_provider, DateTimeStyles.AssumeLocal, out d);
+            bool parsed = DateTime.TryParse(response, en_provider, DateTimeStyles.AssumeLocal, out d);
             SkipLine_();
             IsAtPrompt_();
+            if (!parsed)
+                throw new FormatException("The station's date was not understood: " + response);
             return d;
 
         }
