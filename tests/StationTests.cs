@@ -102,7 +102,9 @@ namespace Tests
         [Fact]
         public void SetTimeThenGetTime()
         {
-            using (Station st = new Station())
+            // The second station answers appversion with no version in the line.
+            foreach (string options in new[] { "", "--appversion \"Command not found\"" })
+            using (Station st = new Station(options))
             using (AGPSII.AGPSII a = st.Connect())
             {
                 // A Sunday, which the firmware counts as day 7.
@@ -110,6 +112,62 @@ namespace Tests
                 a.SetTime(t);
                 Assert.InRange((a.GetTime() - t).TotalSeconds, 0, 2);
             }
+        }
+
+        [Fact]
+        public void SilentBootloaderOrOneWithoutThePromptGivesAStatus()
+        {
+            foreach (Tuple<string, ConnectStatus> c in new[] {
+                Tuple.Create("--hang-after reboot", ConnectStatus.CS_BOOTLOADER_NO_RESPONSE),
+                Tuple.Create("--boot-prompt \"#> \"", ConnectStatus.CS_BOOTLOADER_NO_PROMPT),
+                Tuple.Create("--boot-prompt \"#> \" --password pw", ConnectStatus.CS_BOOTLOADER_NO_PROMPT) })
+            using (Station st = new Station(c.Item1))
+            {
+                AGPSII.AGPSII a = new AGPSII.AGPSII();
+                System.Threading.Tasks.Task<ConnectStatus> connect = System.Threading.Tasks.Task.Run(() => st.Connect(a, "pw"));
+                Assert.True(connect.Wait(15000), "Connect did not return with " + c.Item1);
+                Assert.Equal(c.Item2, connect.Result);
+                Assert.False(a.is_connected);
+            }
+        }
+
+        [Fact]
+        public void CommandWithoutEchoThrowsInvalidOperation()
+        {
+            using (Station st = new Station("--hang-after \"cat audio.xml\""))
+            using (AGPSII.AGPSII a = st.Connect())
+            {
+                Assert.Throws<InvalidOperationException>(() => a.GetTime());
+                Assert.False(a.is_connected);
+            }
+        }
+
+        [Fact]
+        public void CheckMemLeavesNothingForTheNextCommand()
+        {
+            using (Station st = new Station("", "radiocom.txt", "radio"))
+            using (AGPSII.AGPSII a = st.Connect())
+            {
+                Assert.True(a.Check_Mem());
+                Assert.Equal("0", a.ReadMic());
+                a.DeleteFile("logperm.bin");
+                Assert.True(a.Check_Mem());
+                Assert.Equal("0", a.ReadMic());
+            }
+        }
+
+        [Fact]
+        public void PlayVolumeGoesWithAPointInAnyCulture()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            using (Station st = new Station("", "a.wav", "not a wave"))
+            using (AGPSII.AGPSII a = st.Connect())
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                Assert.True(a.PlayMessage("a.wav", 55.5f));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
         }
     }
 }

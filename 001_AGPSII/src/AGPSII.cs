@@ -66,6 +66,8 @@ namespace AGPSII
             int bl_baud_rate = 115200;
             int connect_baud_rate = baud_rate;
             string response = "";
+            // Times the waits for the bootloader, which end after the read timeout.
+            System.Diagnostics.Stopwatch waited = new System.Diagnostics.Stopwatch();
             //Find COM port.
             try
             {
@@ -77,7 +79,8 @@ namespace AGPSII
             sp_ = new SerialPort(com_port_name, connect_baud_rate, System.IO.Ports.Parity.None, 8, System.IO.Ports.StopBits.One);
 
             // A 2 s read timeout bounds every ReadLine below. On expiry ReadLine throws
-            // TimeoutException, and only WriteLineAndVerify_ catches it.
+            // TimeoutException, and only WriteLineAndVerify_ catches it, closing the port and
+            // throwing InvalidOperationException instead.
             sp_.ReadTimeout = 2000;
             sp_.Handshake = Handshake.XOnXOff;
             // The device ends lines with "\n" alone, so ReadLine splits on that character.
@@ -125,6 +128,7 @@ namespace AGPSII
                         break;
                     case ConnectFSM.CONN_ENTER_BOOTLOADER:
                         WriteLineAndVerify_("reboot");
+                        waited.Restart();
                         // Change baud speed if needed
                         if (connect_baud_rate != baud_rate)
                         {
@@ -137,8 +141,9 @@ namespace AGPSII
                         current_state = ConnectFSM.CONN_GET_VERSION;
                         break;
                     // Polls every 50 ms. With no input, or with an empty line, the state stays the
-                    // same and the loop tries again, so this state ends only when a non-empty line
-                    // arrives.
+                    // same and the loop tries again until a non-empty line arrives. No input for the
+                    // read timeout after the reboot ends the connection with
+                    // CS_BOOTLOADER_NO_RESPONSE.
                     case ConnectFSM.CONN_GET_VERSION:
                         System.Threading.Thread.Sleep(50);
                         if (sp_.BytesToRead > 0)
@@ -162,6 +167,7 @@ namespace AGPSII
                                 if (response.StartsWith("Enter Password"))
                                 {
                                     current_state = ConnectFSM.CONN_ENTER_PASSWORD;
+                                    waited.Restart();
                                 }
                             }
                             // Bootloader but bad header
@@ -174,16 +180,20 @@ namespace AGPSII
                                 cs = ConnectStatus.CS_BOOTLOADER_BAD_HEADER;
                             }
                         }
-                        else
+                        else if (waited.ElapsedMilliseconds > sp_.ReadTimeout)
                         {
+                            current_state = ConnectFSM.CONN_ERROR;
                             cs = ConnectStatus.CS_BOOTLOADER_NO_RESPONSE;
+                            Disconnect();
                         }
                         break;
                     case ConnectFSM.CONN_ENTER_PASSWORD:
                         // The password is sent only once the prompt has been read. If the prompt
                         // is not there, the state stays the same and the check runs again on the
-                        // next pass.
-                        if (IsAtPrompt_())
+                        // next pass, every 50 ms for at most the read timeout. Pending input is
+                        // read only when there is some: under Mono ReadExisting waits for input.
+                        System.Threading.Thread.Sleep(50);
+                        if (sp_.BytesToRead > 0 && IsAtPrompt_())
                         {
                             // The password goes out as it was given, and an empty string sends an
                             // empty line. Only a reply starting with "OK" counts as success.
@@ -202,12 +212,18 @@ namespace AGPSII
                                 this.DisconnectNoReboot();
                             }
                         }
+                        else if (waited.ElapsedMilliseconds > sp_.ReadTimeout)
+                        {
+                            current_state = ConnectFSM.CONN_ERROR;
+                            cs = ConnectStatus.CS_BOOTLOADER_NO_PROMPT;
+                            Disconnect();
+                        }
                         break;
                     case ConnectFSM.CONN_CHECK_RESPONSE_BOOTLOADER:
                         System.Threading.Thread.Sleep(50);
                         if (!IsAtPrompt_())
                         {
-                            current_state = ConnectFSM.CONN_GOOD; // the firmware after the fact asserts the prompt, so ignore this
+                            current_state = ConnectFSM.CONN_ERROR;
                             cs = ConnectStatus.CS_BOOTLOADER_NO_PROMPT;
                             Disconnect();
                         }
@@ -278,8 +294,8 @@ namespace AGPSII
             bool mem_found = true;
             //Check for July 11 logperm.bin file & latest radiocom file
             WriteLineAndVerify_("cat logperm.bin");
-            // The reply line is read right after the echo. Output from a file that is found is not
-            // drained here, so it stays in the buffer for the next reader.
+            // The reply line is read right after the echo. The rest of the last reply is read up
+            // to the prompt before returning, so the next command's echo comes first.
             if (sp_.ReadLine().StartsWith("File not found"))
             {
                 SkipLine_();
@@ -291,6 +307,7 @@ namespace AGPSII
                 }
 
             }
+            ReadToPrompt_();
             return mem_found;
         }
         /// <summary>
@@ -484,15 +501,15 @@ namespace AGPSII
             }
             catch (TimeoutException) {
                 this.Disconnect();
-                return false;
+                throw new System.InvalidOperationException("The station did not echo a command within the read timeout.");
             }
             return true;
         }
         //! Reads a line from the serial port if needed.
         public void SkipLine_()
         {
-            // Skips the read when the port is gone, for example after a timeout in
-            // WriteLineAndVerify_, instead of touching a null port.
+            // Skips the read when the port is gone, for example after Disconnect, instead of
+            // touching a null port.
             if(is_connected)
                 this.sp_.ReadLine();
         }
@@ -755,9 +772,9 @@ namespace AGPSII
                 throw new System.InvalidOperationException();
             }
             //If firmware version is very old V(G)4.1 Build 0 does not want day of the week so we have to do this different for each!  Backwards compatibility doesn't really exist for firmware.
-            if (this.ApplicationInfo.Substring(this.ApplicationInfo.IndexOf('V')) == "V(G)4.1 B0" 
-                || this.ApplicationInfo.Substring(this.ApplicationInfo.IndexOf('V')) == "V(M)4.1 B0"
-                || this.ApplicationInfo.Substring(this.ApplicationInfo.IndexOf('V')).Contains("V(Wi)"))
+            if (this.ApplicationInfo.Substring(Math.Max(0, this.ApplicationInfo.IndexOf('V'))) == "V(G)4.1 B0" 
+                || this.ApplicationInfo.Substring(Math.Max(0, this.ApplicationInfo.IndexOf('V'))) == "V(M)4.1 B0"
+                || this.ApplicationInfo.Substring(Math.Max(0, this.ApplicationInfo.IndexOf('V'))).Contains("V(Wi)"))
             {
                 WriteLineAndVerify_(string.Format("date {0} {1} {2} {3} {4} {5}", t.Month, t.Day, t.Year - 2000, t.Hour, t.Minute, t.Second));
             }   //If day is Sunday we have an issue with setting the date it counts from sunday = 0 but the firmware wants 7.  It counts sunday as the last day.
@@ -780,9 +797,11 @@ namespace AGPSII
             CultureInfo en_provider = new CultureInfo("en-US", true);
             WriteLineAndVerify_("date");
             String response = sp_.ReadLine();
-            DateTime.TryParse(response, en_provider, DateTimeStyles.AssumeLocal, out d);
+            bool parsed = DateTime.TryParse(response, en_provider, DateTimeStyles.AssumeLocal, out d);
             SkipLine_();
             IsAtPrompt_();
+            if (!parsed)
+                throw new FormatException("The station's date was not understood: " + response);
             return d;
 
         }
@@ -1018,9 +1037,9 @@ namespace AGPSII
             {
                 throw new System.InvalidOperationException();
             }
-            // The float is formatted with the current culture, so the decimal separator follows
-            // the machine's settings.
-            WriteLineAndVerify_("play " + filename + " " + volume.ToString());
+            // The float is formatted with the invariant culture, so the decimal separator is always
+            // a point, whatever the machine's settings.
+            WriteLineAndVerify_("play " + filename + " " + volume.ToString(CultureInfo.InvariantCulture));
             SkipLine_();
             // can't hang forever on this command
             //   wait either for 15 sec or until data is present
