@@ -63,10 +63,22 @@ namespace Tests
                 h.Click("playtone2");
                 Assert.Equal(70, h.Get<TrackBar>("trackBarPlayTone").Value);
                 WaitIdle(h);
+                Assert.Equal("Playing tone 70.0", h.Station.Next("Playing tone"));
                 h.Get<TrackBar>("trackBarPlayTone").Value = 40;
                 Assert.Equal(40m, h.Get<NumericUpDown>("numericUpDownPlayTone").Value);
-                h.Click("buttonPlayTone");
-                WaitIdle(h);
+                // The tone goes with a point under a culture that writes a comma.
+                System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                try
+                {
+                    h.Click("buttonPlayTone");
+                    WaitIdle(h);
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                }
+                Assert.Equal("Playing tone 40.0", h.Station.Next("Playing tone"));
                 h.Click("buttonVibTest");
                 WaitIdle(h);
                 h.Click("buttonMemTest");

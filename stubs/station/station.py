@@ -17,7 +17,7 @@ log logperm.bin in the memory, starting a new one when it is missing at start an
 hang once it has answered that line: it sends nothing more.
 
 The link path is printed on stdout once the line is ready, then "Playing NAME" for each file
-played and "Starting application" each time the application starts by itself after a reboot.
+played ("Playing tone N" for a test tone) and "Starting application" each time the application starts by itself after a reboot.
 Mono opens the link only with LD_PRELOAD=stubs/station/ptyioctl.so (see ptyioctl.c).
 """
 import argparse
@@ -256,8 +256,9 @@ class Station:
         return self.flash(name, "boot")
 
     def cmd_play(self, name, volume=None):
-        if name == "tone":  # "play tone N": a half-second test tone at level N
-            float(volume.replace(",", "."))
+        if name == "tone":  # "play tone N": a half-second test tone at level N, read with a point only
+            float(volume)
+            print("Playing tone " + volume, flush=True)
             return self.playing(0.5, "Playing tone " + volume)
         if not os.path.isfile(self.path(name)):  # a stored file plays as it is, a slot name through audio.xml
             try:
