@@ -216,11 +216,12 @@ namespace Tests
                 // A dropped link fails the upload and its one retry; DONE comes after the error only.
                 h.Agps.DisconnectNoReboot();
                 ToolStripStatusLabel status = h.Get<ToolStripStatusLabel>("toolStripStatusLabelStatus");
-                string shown = null;
-                h.AtMessage = () => shown = status.Text;
+                System.Collections.Generic.List<string> seen = new System.Collections.Generic.List<string>();
+                status.TextChanged += (s, e) => seen.Add(status.Text);
+                h.AtMessage = () => seen.Add("error shown");
                 Run(h, () => h.Click("buttonUploadAll"), "Uploading Audio DONE");
                 Assert.StartsWith("Error putting all files", h.Messages.Last());
-                Assert.NotEqual("Uploading Audio DONE", shown);
+                Assert.True(seen.IndexOf("error shown") < seen.IndexOf("Uploading Audio DONE"), string.Join(" | ", seen));
             }
         }
 
