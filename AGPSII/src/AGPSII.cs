@@ -519,12 +519,12 @@ namespace AGPSII
         {
             return (this.sp_.ReadExisting() == AGPSII.prompt_str);
         } 
-        //! Reads whatever is pending up to and including the prompt, for at most 2 s.
+        //! Reads whatever is pending up to and including the prompt, for at most the read timeout.
         private void ReadToPrompt_()
         {
             string rest = "";
             System.Diagnostics.Stopwatch sw = System.Diagnostics.Stopwatch.StartNew();
-            while (is_connected && !rest.EndsWith(prompt_str) && sw.ElapsedMilliseconds < 2000)
+            while (is_connected && !rest.EndsWith(prompt_str) && sw.ElapsedMilliseconds < sp_.ReadTimeout)
             {
                 System.Threading.Thread.Sleep(20);
                 if (sp_.BytesToRead > 0)
@@ -1192,7 +1192,7 @@ namespace AGPSII
             log_type = (LogFileType)in_br.ReadUInt16();
             UInt16 entry_offset = in_br.ReadUInt16();
             in_br.ReadUInt16(); //temporary incase other versions of logs don't have log offset 0
-            UInt16 num_log_entries1 = in_br.ReadUInt16();
+            UInt16 num_log_entries = in_br.ReadUInt16();
             in_br.ReadUInt16(); //read in chnum
             // Index of the oldest entry in the ring. The decoders start reading there and wrap
             // around.
@@ -1210,11 +1210,10 @@ namespace AGPSII
                         entry_size = perm_stats;
                         start_log_num = 0;
                         entry_num = 0;
-                        while (entry_num < num_log_entries1)
+                        while (entry_num < num_log_entries)
                         {
-                            byte[] data2 = new byte[4];
-                            data2 = in_br.ReadBytes(4);
-                            uint loremized_reboot_count = arrayToUint32(data2);
+                            byte[] data2 = in_br.ReadBytes(4);
+                            uint reboot_count = arrayToUint32(data2);
                             data2 = in_br.ReadBytes(4);
                             uint conflict_count = arrayToUint32(data2);
                             data2 = in_br.ReadBytes(4);
@@ -1237,11 +1236,11 @@ namespace AGPSII
                             uint sensor_count = arrayToUint32(data2);
                             data2 = in_br.ReadBytes(4);
                             uint extsensor_count = arrayToUint32(data2);
-                            string sperm = loremized_reboot_count.ToString() + "," + conflict_count.ToString() + "," + ppbpress_count.ToString() + ",";
-                            sperm += sync_count.ToString() + "," + service_count.ToString() + "," + short_button_press_count.ToString() + ",";
-                            sperm += extended_button_press_count.ToString() + "," + uptime_count.ToString() + "," + i2c_error_count.ToString() + ",";
-                            sperm += audio_amp_count.ToString() + "," + sensor_count.ToString() + "," + extsensor_count.ToString();
-                            sw_.WriteLine(sperm);
+                            string perm = reboot_count.ToString() + "," + conflict_count.ToString() + "," + ppbpress_count.ToString() + ",";
+                            perm += sync_count.ToString() + "," + service_count.ToString() + "," + short_button_press_count.ToString() + ",";
+                            perm += extended_button_press_count.ToString() + "," + uptime_count.ToString() + "," + i2c_error_count.ToString() + ",";
+                            perm += audio_amp_count.ToString() + "," + sensor_count.ToString() + "," + extsensor_count.ToString();
+                            sw_.WriteLine(perm);
                             entry_num++;
                         }
                         break;
@@ -1251,14 +1250,14 @@ namespace AGPSII
                         sw_.WriteLine(header_other);
                         entry_size = log_size;
                         entry_num = 0;
-                        while (entry_num < num_log_entries1)
+                        while (entry_num < num_log_entries)
                         {
                             // For example, entry_offset 12, start 3 and size 15 give byte 12 + 45
                             // = 57.
                             current_log_offset = entry_offset + start_log_num * entry_size;
                             in_br.BaseStream.Seek(current_log_offset, SeekOrigin.Begin);
                             // continue reading into ODS
-                            byte[] data1 = new byte[2];
+                            byte[] data1;
                             byte file_hours, file_day, file_month;
                             UInt16 file_year;
 
@@ -1290,7 +1289,7 @@ namespace AGPSII
                             #endregion
                             // Wraps after the last slot. With 24 entries and start 20, the order
                             // is 20 to 23, then 0 to 19, so each slot is read once.
-                            if (start_log_num < num_log_entries1 - 1)
+                            if (start_log_num < num_log_entries - 1)
                             {
                                 // Advance to next log number (or rollover)
                                 start_log_num++;
@@ -1309,14 +1308,14 @@ namespace AGPSII
                         sw_.WriteLine(header_daily);
                         entry_size = log_size;
                         entry_num = 0;
-                        while (entry_num < num_log_entries1)
+                        while (entry_num < num_log_entries)
                         {
                             // Same layout and wrap-around as the hourly log. Only the header text
                             // differs.
                             current_log_offset = entry_offset + start_log_num * entry_size;
                             in_br.BaseStream.Seek(current_log_offset, SeekOrigin.Begin);
                             // continue reading into ODS
-                            byte[] data1 = new byte[2];
+                            byte[] data1;
                             byte file_hours, file_day, file_month;
                             UInt16 file_year;
 
@@ -1345,7 +1344,7 @@ namespace AGPSII
                             }
                             #endregion
 
-                            if (start_log_num < num_log_entries1 - 1)
+                            if (start_log_num < num_log_entries - 1)
                             {
                                 // Advance to next log number (or rollover)
                                 start_log_num++;
@@ -1364,14 +1363,14 @@ namespace AGPSII
                         sw_.WriteLine(header_sensor);//write out header
                         entry_size = sensor_log_size;
                         entry_num = 0;
-                        while (entry_num < num_log_entries1)
+                        while (entry_num < num_log_entries)
                         {
                             // Same ring walk as the hourly log with 11-byte entries. For example,
                             // offset 12 and start 2 give byte 34.
                             current_log_offset = entry_offset + start_log_num * entry_size;
                             in_br.BaseStream.Seek(current_log_offset, SeekOrigin.Begin);
                             // Log record entry, continue reading into ODS
-                            byte[] data1 = new byte[2];
+                            byte[] data1;
                             byte file_hours, file_day, file_month;
                             UInt16 file_year;
 
@@ -1395,7 +1394,7 @@ namespace AGPSII
                                 sw_.WriteLine(sensor);
                             }
                             #endregion
-                            if (start_log_num < num_log_entries1 - 1)
+                            if (start_log_num < num_log_entries - 1)
                             {
                                 // Advance to next log number (or rollover)
                                 start_log_num++;
