@@ -22,7 +22,7 @@ namespace AGPSIIUtility
         public AGPSII.AGPSII agps_ = new AGPSII.AGPSII();
         private AGPSIIProgram.Program prog_ = new AGPSIIProgram.Program();
 
-        private int prevapsmode = 1;
+        private int prevapsmode = (int)APSMODE_TYPE.APS_MUTCD;
 
         /// <summary>
         /// Groups of controls switched together: by connection state, by APS mode (hidden or

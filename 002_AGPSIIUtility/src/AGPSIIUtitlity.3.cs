@@ -664,7 +664,7 @@ namespace AGPSIIUtility
             {
                 // Newlines are turned into '*' and then split, so each listing row becomes one
                 // entry.
-                string[] _result = agps_.SendCmd("ls").ToString().Replace("\n", "*").Split('*');
+                string[] _result = agps_.SendCmd("ls").Replace("\n", "*").Split('*');
 
                 // The first five entries of the listing are skipped, and scanning starts at index
                 // 5.

@@ -42,7 +42,7 @@ namespace AGPSIIUtility
 			cfg.detect1 = (detect1.Checked) ? 1 : 0;
 			cfg.detect2 = (detect2.Checked) ? 1 : 0;
 			cfg.detect3 = (detect3.Checked) ? 1 : 0;
-			cfg.sensitivity = (int)(this.IRSensitivityBar.Value);
+			cfg.sensitivity = this.IRSensitivityBar.Value;
 			
 			// The form shows these two in seconds, and the configuration holds milliseconds. For
 			// example, 12 s becomes 12000 ms. ApplyConfiguration_ must divide by the same 1000.
@@ -272,7 +272,7 @@ namespace AGPSIIUtility
 			this.IRofftime.Value = (decimal)cfg.IROffTime_ms;
 			this.numericUpDownDelay.Value = (decimal)cfg.IRTimeout_ms;
 			
-			this.IRSensitivityBar.Value = (int)cfg.sensitivity;			
+			this.IRSensitivityBar.Value = cfg.sensitivity;			
 			this.detect1.Checked = Convert.ToBoolean(cfg.detect1);
 			this.detect2.Checked = Convert.ToBoolean(cfg.detect2);
 			this.detect3.Checked = Convert.ToBoolean(cfg.detect3);

@@ -24,7 +24,7 @@ namespace AGPSIIUtility
 				// 0 to 5 matches no case, so nothing is saved.
 				switch (prevapsmode)
 				{
-				case 3:
+				case (int)APSMODE_TYPE.APS_BEACON:
 					// A mode whose struct was never set up keeps none of the on-screen values. The
 					// same rule holds for every case.
 					if (!beacon_init)
@@ -48,7 +48,7 @@ namespace AGPSIIUtility
 					break;
 				// Off mode keeps only the two day volume curves. The other controls are not
 				// written for this mode.
-				case 0:
+				case (int)APSMODE_TYPE.APS_OFF:
 					if (off_init)
 					{
 						soff.DayLocatorAGC.A = volumeControlDayLocator.A;
@@ -61,7 +61,7 @@ namespace AGPSIIUtility
 						soff.DayNonLocatorAGC.Min = volumeControlDayNonLocator.Min;
 					}
 					break;
-				case 1:
+				case (int)APSMODE_TYPE.APS_MUTCD:
 					if (mutcd_init)
 					{
 						smutcd.ExtendedPressTime_ms = (int)numericUpDownEPTime.Value;
@@ -104,16 +104,16 @@ namespace AGPSIIUtility
 						smutcd.irconfig.slopeInv = (int)numericUpDownslope.Value;
 						smutcd.irconfig.delay = (int)numericUpDownDelay.Value;
 						smutcd.irconfig.sensitivity = IRSensitivityBar.Value;
-						smutcd.irconfig.detect1 = ((detect1.Checked ? true : false) ? 1 : 0);
-						smutcd.irconfig.detect2 = ((detect2.Checked ? true : false) ? 1 : 0);
-						smutcd.irconfig.detect3 = ((detect3.Checked ? true : false) ? 1 : 0);
+						smutcd.irconfig.detect1 = (detect1.Checked ? 1 : 0);
+						smutcd.irconfig.detect2 = (detect2.Checked ? 1 : 0);
+						smutcd.irconfig.detect3 = (detect3.Checked ? 1 : 0);
 						smutcd.irconfig.iron = (int)IRontime.Value;
 						smutcd.irconfig.iroff = (int)IRofftime.Value;
 					}
 					break;
 				// This mode writes no acknowledge repeat, fresh walk, recall or walk and
 				// don't-walk message volumes, so those struct fields keep their earlier values.
-				case 2:
+				case (int)APSMODE_TYPE.APS_RRFB:
 					if (rrfb_init)
 					{
 						srrfb.ExtendedPressTime_ms = (int)numericUpDownEPTime.Value;
@@ -135,14 +135,14 @@ namespace AGPSIIUtility
 						srrfb.irconfig.slopeInv = (int)numericUpDownslope.Value;
 						srrfb.irconfig.delay = (int)numericUpDownDelay.Value;
 						srrfb.irconfig.sensitivity = IRSensitivityBar.Value;
-						srrfb.irconfig.detect1 = ((detect1.Checked ? true : false) ? 1 : 0);
-						srrfb.irconfig.detect2 = ((detect2.Checked ? true : false) ? 1 : 0);
-						srrfb.irconfig.detect3 = ((detect3.Checked ? true : false) ? 1 : 0);
+						srrfb.irconfig.detect1 = (detect1.Checked ? 1 : 0);
+						srrfb.irconfig.detect2 = (detect2.Checked ? 1 : 0);
+						srrfb.irconfig.detect3 = (detect3.Checked ? 1 : 0);
 						srrfb.irconfig.iron = (int)IRontime.Value;
 						srrfb.irconfig.iroff = (int)IRofftime.Value;
 					}
 					break;
-				case 4:
+				case (int)APSMODE_TYPE.APS_TAC:
 					if (tac_init)
 					{
 						stac.ExtendedPressTime_ms = (int)numericUpDownEPTime.Value;
@@ -165,16 +165,16 @@ namespace AGPSIIUtility
 						stac.irconfig.slopeInv = (int)numericUpDownslope.Value;
 						stac.irconfig.delay = (int)numericUpDownDelay.Value;
 						stac.irconfig.sensitivity = IRSensitivityBar.Value;
-						stac.irconfig.detect1 = ((detect1.Checked ? true : false) ? 1 : 0);
-						stac.irconfig.detect2 = ((detect2.Checked ? true : false) ? 1 : 0);
-						stac.irconfig.detect3 = ((detect3.Checked ? true : false) ? 1 : 0);
+						stac.irconfig.detect1 = (detect1.Checked ? 1 : 0);
+						stac.irconfig.detect2 = (detect2.Checked ? 1 : 0);
+						stac.irconfig.detect3 = (detect3.Checked ? 1 : 0);
 						stac.irconfig.iron = (int)IRontime.Value;
 						stac.irconfig.iroff = (int)IRofftime.Value;
 					}
 					break;
 				// This mode keeps only timing and vibration values. It stores no volume, flag or
 				// infrared settings.
-				case 5:
+				case (int)APSMODE_TYPE.APS_TEST:
 					if (test_init)
 					{
 						stest.ExtendedPressTime_ms = (int)numericUpDownEPTime.Value;

@@ -51,11 +51,9 @@ namespace AGPSIIUtility
             // An index that matches no case skips the switch entirely. Every control then stays
             // shown and black, the full clearance list remains, and the switch does not change the
             // configuration or the message map.
-            var ApsMode = comboBoxMode.SelectedIndex;
-
-            switch (ApsMode)
+            switch (comboBoxMode.SelectedIndex)
             {
-                case 0:
+                case (int)APSMODE_TYPE.APS_OFF:
                     hidden_in_mode_off_.ForEach(a => a.Visible = false);
                     grey_in_mode_off_.ForEach(a => a.ForeColor = Color.Silver);
                     // The message map is emptied before this mode's default is chosen, so only the
@@ -63,7 +61,7 @@ namespace AGPSIIUtility
                     // empty it. In those modes, slots from the previously picked mode stay unless
                     // a search overwrites them or a reset block below removes them.
                     audiofiless_.Clear();
-                    prevapsmode = 0;
+                    prevapsmode = (int)APSMODE_TYPE.APS_OFF;
                     // Directory.GetFiles throws if the folder is missing. The name match ignores
                     // case and stops at the first hit. If no file matches, the slot is left unset.
                     foreach (var file in Directory.GetFiles(DIRECTORY_MESSAGE_ACK, "*"))
