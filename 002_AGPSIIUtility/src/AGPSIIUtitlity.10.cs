@@ -91,9 +91,8 @@ namespace AGPSIIUtility
             {
                 // Kept as the full path. Both the standalone upload and the test run with factory
                 // firmware read this field.
-                factory_firmware_file_full_name_ = ofd.FileName.ToString();
-                var filename = Path.GetFileName(factory_firmware_file_full_name_);
-                textBoxFactoryFirmware.Text = filename;
+                factory_firmware_file_full_name_ = ofd.FileName;
+                textBoxFactoryFirmware.Text = Path.GetFileName(factory_firmware_file_full_name_);
             }
         }
 
@@ -127,7 +126,7 @@ namespace AGPSIIUtility
                 };
                 bgw.ProgressChanged += (_, args) =>
                 {
-                    toolStripProgressBar1.Value = (int)args.ProgressPercentage;
+                    toolStripProgressBar1.Value = args.ProgressPercentage;
                 };
                 bgw.RunWorkerCompleted += (_, args) =>
                 {
@@ -180,7 +179,6 @@ namespace AGPSIIUtility
             // combo box that picks the local file.
             Tuple<string, ComboBox> details = (Tuple<string, ComboBox>)buttonPutLocator.Tag;
             string filename = String.Empty;
-            string temp = String.Empty;
             // NullFile and AddFile are placeholder entries in the combo box, not real files. Only
             // a FileInfo_FileName entry gets uploaded.
             if (!(details.Item2.SelectedItem is NullFile)
@@ -189,8 +187,6 @@ namespace AGPSIIUtility
                 filename = ((FileInfo_FileName)details.Item2.SelectedItem).FullName();
                 load_locator_ = true;
             }
-
-            int num_audio_files = all_audio_buttons_put.Count;
 
             List <Tuple<string, FileInfo>> AUDIO_PATHS = new List<Tuple<string, FileInfo>>();
             AUDIO_PATHS.Clear();
@@ -206,8 +202,7 @@ namespace AGPSIIUtility
                      && !(button_pair.Item2.SelectedItem is AddFile))
                 {
                     FileInfo ff = ((FileInfo_FileName)button_pair.Item2.SelectedItem).file_info;
-                    Tuple<string, FileInfo> off = new Tuple<string, FileInfo>(button_pair.Item1, ff);
-                    AUDIO_PATHS.Add(off);
+                    AUDIO_PATHS.Add(new Tuple<string, FileInfo>(button_pair.Item1, ff));
                 }
             }
 
@@ -235,8 +230,7 @@ namespace AGPSIIUtility
                     // before giving up on the memory check.
                     if (agps_.ConnectionCheck() == true)
                     {
-                        var mem_check = agps_.Check_Mem();
-                        if (mem_check == false)
+                        if (agps_.Check_Mem() == false)
                         {
                             corrupt_memory = true;
                         }
@@ -258,8 +252,7 @@ namespace AGPSIIUtility
                         {
                             if (agps_.ConnectionCheck() == true)
                             {
-                                var mem_check = agps_.Check_Mem();
-                                if (mem_check == false)
+                                if (agps_.Check_Mem() == false)
                                 {
                                     corrupt_memory = true;
                                 }
@@ -575,7 +568,7 @@ namespace AGPSIIUtility
             };
             bgw_g.ProgressChanged += (_, args) =>
             {
-                toolStripProgressBar1.Value = (int)args.ProgressPercentage;
+                toolStripProgressBar1.Value = args.ProgressPercentage;
             };
             bgw_g.RunWorkerCompleted += (_, args) =>
             {
@@ -712,7 +705,7 @@ namespace AGPSIIUtility
             };
             bgw.ProgressChanged += (_, args) =>
             {
-                toolStripProgressBar1.Value = (int)args.ProgressPercentage;
+                toolStripProgressBar1.Value = args.ProgressPercentage;
             };
             bgw.RunWorkerCompleted += (_, args) =>
             {
@@ -758,7 +751,7 @@ namespace AGPSIIUtility
             };
             bgw.ProgressChanged += (_, args) =>
             {
-                toolStripProgressBar1.Value = (int)args.ProgressPercentage;
+                toolStripProgressBar1.Value = args.ProgressPercentage;
             };
             bgw.RunWorkerCompleted += (_, args) =>
             {
@@ -796,7 +789,7 @@ namespace AGPSIIUtility
             };
             bgw.ProgressChanged += (_, args) =>
             {
-                toolStripProgressBar1.Value = (int)args.ProgressPercentage;
+                toolStripProgressBar1.Value = args.ProgressPercentage;
             };
             bgw.RunWorkerCompleted += (_, args) =>
             {
@@ -825,7 +818,7 @@ namespace AGPSIIUtility
             };
             bgw.ProgressChanged += (_, args) =>
             {
-                toolStripProgressBar1.Value = (int)args.ProgressPercentage;
+                toolStripProgressBar1.Value = args.ProgressPercentage;
             };
             bgw.RunWorkerCompleted += (_, args) =>
             {
@@ -854,7 +847,7 @@ namespace AGPSIIUtility
             };
             bgw.ProgressChanged += (_, args) =>
             {
-                toolStripProgressBar1.Value = (int)args.ProgressPercentage;
+                toolStripProgressBar1.Value = args.ProgressPercentage;
             };
             bgw.RunWorkerCompleted += (_, args) =>
             {
@@ -877,9 +870,8 @@ namespace AGPSIIUtility
             ofd.Multiselect = false;
             if (ofd.ShowDialog() == DialogResult.OK)
             {
-                temp_file_full_name_ = ofd.FileName.ToString();
-                var filename = Path.GetFileName(temp_file_full_name_);
-                textBoxOpenFile.Text = filename;
+                temp_file_full_name_ = ofd.FileName;
+                textBoxOpenFile.Text = Path.GetFileName(temp_file_full_name_);
             }
         }
 
@@ -918,7 +910,7 @@ namespace AGPSIIUtility
                 };
                 bgw.ProgressChanged += (_, args) =>
                 {
-                    toolStripProgressBar1.Value = (int)args.ProgressPercentage;
+                    toolStripProgressBar1.Value = args.ProgressPercentage;
                 };
                 bgw.RunWorkerCompleted += (_, args) =>
                 {

@@ -367,7 +367,7 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
                         fn = new FileInfo_FileName(filename);
                         // Rejects base names that themselves contain ".opus" or ".wav", such as
                         // "tone.wav.opus", so every listed name carries a single audio extension.
-                        if ((Path.GetFileNameWithoutExtension(filename).ToString().IndexOf(".opus") < 0) && (Path.GetFileNameWithoutExtension(filename).ToString().IndexOf(".wav") < 0) && (fn.ToString().Length < 110) && (Regex.IsMatch(fn.ToString(), validPattern))) {
+                        if ((Path.GetFileNameWithoutExtension(filename).IndexOf(".opus") < 0) && (Path.GetFileNameWithoutExtension(filename).IndexOf(".wav") < 0) && (fn.ToString().Length < 110) && (Regex.IsMatch(fn.ToString(), validPattern))) {
                             cb.Items.Add(fn);
                         }
                     }
@@ -375,7 +375,7 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
                     foreach (string filename in Directory.GetFiles(directory, "*.wav")) {
 
                         fn = new FileInfo_FileName(filename);
-                        if ((Path.GetFileNameWithoutExtension(filename).ToString().IndexOf(".opus") < 0) && (Path.GetFileNameWithoutExtension(filename).ToString().IndexOf(".wav") < 0) &&  (fn.ToString().Length < 110) &&  (Regex.IsMatch(fn.ToString(), validPattern))) {
+                        if ((Path.GetFileNameWithoutExtension(filename).IndexOf(".opus") < 0) && (Path.GetFileNameWithoutExtension(filename).IndexOf(".wav") < 0) &&  (fn.ToString().Length < 110) &&  (Regex.IsMatch(fn.ToString(), validPattern))) {
                             cb.Items.Add(fn);
                         }
                     }
@@ -399,14 +399,10 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
                         audiofiless_.Add("Locator", ((FileInfo_FileName)cb.SelectedItem).FullName());
                     } else {
 
-                            int idx = -1;
-
                             // The stored entry is a full path, and only its file name is matched
                             // against the item text. If that file is no longer listed,
                             // FindStringExact returns -1 and the selection is cleared.
-                            idx = cb.FindStringExact(Path.GetFileName(audiofiless_["Locator"]));
-
-                            cb.SelectedIndex = idx;
+                            cb.SelectedIndex = cb.FindStringExact(Path.GetFileName(audiofiless_["Locator"]));
                     }
                 }
 
@@ -415,10 +411,7 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
                     if (!audiofiless_.ContainsKey("Acknowledgement")) {
                         audiofiless_.Add("Acknowledgement", ((FileInfo_FileName)cb.SelectedItem).FullName());
                     } else {
-                            int idx = -1;
-
-                            idx = cb.FindStringExact(Path.GetFileName(audiofiless_["Acknowledgement"]));
-                            cb.SelectedIndex = idx;
+                            cb.SelectedIndex = cb.FindStringExact(Path.GetFileName(audiofiless_["Acknowledgement"]));
                     }
                 }
                 if ((cb.Name == "comboBoxExtendedPress") && !(cb.SelectedItem is AddFile) && !(cb.SelectedItem is NullFile)) {
@@ -426,28 +419,21 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
                     if (!audiofiless_.ContainsKey("Location")) {
                         audiofiless_.Add("Location", ((FileInfo_FileName)cb.SelectedItem).FullName());
                     } else {
-                            int idx = -1;
-                            idx = cb.FindStringExact(Path.GetFileName(audiofiless_["Location"]));
-                            cb.SelectedIndex = idx;
+                            cb.SelectedIndex = cb.FindStringExact(Path.GetFileName(audiofiless_["Location"]));
                     }
                 }
                 if ((cb.Name == "comboBoxWalk") && !(cb.SelectedItem is AddFile) && !(cb.SelectedItem is NullFile)) {
                     if (!audiofiless_.ContainsKey("Walk")) {
                         audiofiless_.Add("Walk", ((FileInfo_FileName)cb.SelectedItem).FullName());
                     } else {
-                            int idx = -1;
-                            idx = cb.FindStringExact(Path.GetFileName(audiofiless_["Walk"]));
-                            cb.SelectedIndex = idx;
+                            cb.SelectedIndex = cb.FindStringExact(Path.GetFileName(audiofiless_["Walk"]));
                     }
                 }
                 if ((cb.Name == "comboBoxClearance") && !(cb.SelectedItem is AddFile) && !(cb.SelectedItem is NullFile)) {
                     if (!audiofiless_.ContainsKey("Clearance")) {
                         audiofiless_.Add("Clearance", ((FileInfo_FileName)cb.SelectedItem).FullName());
                     } else {
-                            int idx = -1;
-                            idx = cb.FindStringExact(Path.GetFileName(audiofiless_["Clearance"]));
-
-                            cb.SelectedIndex = idx;
+                            cb.SelectedIndex = cb.FindStringExact(Path.GetFileName(audiofiless_["Clearance"]));
                 
                     }
                 }
@@ -456,9 +442,7 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
                     if (!audiofiless_.ContainsKey("Countdown")) {
                         audiofiless_.Add("Countdown", ((FileInfo_FileName)cb.SelectedItem).FullName());
                     } else {
-                            int idx = -1;
-                            idx = cb.FindStringExact(Path.GetFileName(audiofiless_["Countdown"]));
-                            cb.SelectedIndex = idx;
+                            cb.SelectedIndex = cb.FindStringExact(Path.GetFileName(audiofiless_["Countdown"]));
                  
                     }
                 }
@@ -525,7 +509,7 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
                     file_name = openFileDialog.FileName;
                     FileInfo_FileName fn = new FileInfo_FileName(file_name);
 
-                    if ((Path.GetFileNameWithoutExtension(file_name).ToString().IndexOf(".opus") >= 0) || (Path.GetFileNameWithoutExtension(file_name).ToString().IndexOf(".wav") >= 0)) {
+                    if ((Path.GetFileNameWithoutExtension(file_name).IndexOf(".opus") >= 0) || (Path.GetFileNameWithoutExtension(file_name).IndexOf(".wav") >= 0)) {
                         MessageBox.Show("Invalid FileName! " + fn.ToString());
                     } else {
                         if ((fn.ToString().Length < 110) && (Regex.IsMatch(fn.ToString(), validPattern))) {
@@ -686,9 +670,9 @@ private void checkBoxWIR_CheckedChanged(object sender, EventArgs e) {
             if (details.Item2.SelectedItem != null && !(details.Item2.SelectedItem is NullFile) && !(details.Item2.SelectedItem is AddFile)) {
                 filename = ((FileInfo_FileName)details.Item2.SelectedItem).FullName();
                 shortname = ((FileInfo_FileName)details.Item2.SelectedItem).Name();
-                isopusfile = ((FileInfo_FileName)details.Item2.SelectedItem).Name().ToString().EndsWith(".opus", StringComparison.CurrentCultureIgnoreCase);
+                isopusfile = ((FileInfo_FileName)details.Item2.SelectedItem).Name().EndsWith(".opus", StringComparison.CurrentCultureIgnoreCase);
                 if (isopusfile) {
-                    MessageBox.Show("Cannot send audio file : " + shortname.ToString() + "\n.opus audio files are not supported by this firmware version!", "audio file format not supported!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    MessageBox.Show("Cannot send audio file : " + shortname + "\n.opus audio files are not supported by this firmware version!", "audio file format not supported!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 } else {
 
                     try {

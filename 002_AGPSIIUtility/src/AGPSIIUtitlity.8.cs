@@ -168,7 +168,7 @@ namespace AGPSIIUtility
                                  bgw.ReportProgress(progress);
                              });
                         }
-                        string audiodirname = agps_.Parsexml("audio.xml").ToString();
+                        agps_.Parsexml("audio.xml");
                };
 
                 bgw.ProgressChanged += (_, args) =>
@@ -356,7 +356,7 @@ namespace AGPSIIUtility
                 bgw.WorkerReportsProgress = true;
                 bgw.DoWork += (_, __) =>
                 {
-                    string[] ss = agps_.SendCmd("ls").ToString().Replace("\n", "*").Split(new[] { '*' });
+                    string[] ss = agps_.SendCmd("ls").Replace("\n", "*").Split(new[] { '*' });
                     // Skips the first five lines of the listing output. In the later lines fields
                     // are split on '|' and field 1 is taken as the size; for a line "…|20480|…"
                     // filesize becomes 20480. The last matching line wins, and if none matches the
@@ -457,7 +457,7 @@ namespace AGPSIIUtility
                 bgw.WorkerReportsProgress = true;
                 bgw.DoWork += (_, __) =>
                 {
-                    string[] ss = agps_.SendCmd("ls").ToString().Replace("\n", "*").Split(new[] { '*' });
+                    string[] ss = agps_.SendCmd("ls").Replace("\n", "*").Split(new[] { '*' });
                     for (int i = 5; i < ss.Length; i++)
                     {
                         // Matching here ignores case on both sides, unlike the slot-name variant.
@@ -534,7 +534,6 @@ namespace AGPSIIUtility
             toolStripProgressBar1.Value = toolStripProgressBar1.Minimum;
             // Selections are read from the combo boxes on the UI thread and passed to the worker
             // as its argument, so the loop works from a fixed list.
-            int num_files = all_audio_buttons_put.Count;
             int filenum = 1;
             List<Tuple<string, FileInfo>> file_list = new List<Tuple<string, FileInfo>>();
             file_list.Clear();
@@ -550,8 +549,7 @@ namespace AGPSIIUtility
                 {
                     FileInfo file_info = ((FileInfo_FileName)details.Item2.SelectedItem).file_info;
                    
-                   Tuple<string, FileInfo> tp = new Tuple<string, FileInfo>(details.Item1,file_info);
-                   file_list.Add(tp);
+                   file_list.Add(new Tuple<string, FileInfo>(details.Item1,file_info));
                 }
             }
             mi = new MethodInvoker(delegate
@@ -619,7 +617,7 @@ namespace AGPSIIUtility
                     // under its own file name.
                     if (details.Item2.Name.EndsWith(".opus", StringComparison.CurrentCultureIgnoreCase))
                     {
-                        System.Windows.Forms.MessageBox.Show("Cannot send audio file : " + details.Item2.Name.ToString() + "\n.opus audio files are not supported by this firmware version!", "audio file format not supported!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        System.Windows.Forms.MessageBox.Show("Cannot send audio file : " + details.Item2.Name + "\n.opus audio files are not supported by this firmware version!", "audio file format not supported!", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     }
                     else
                     {
@@ -744,9 +742,8 @@ namespace AGPSIIUtility
             if (fd.ShowDialog() == DialogResult.OK)
             {
                 // The full path is kept for the update, and the text box shows only the file name.
-                firmware_file_full_name_ = fd.FileName.ToString();
-                string filename = Path.GetFileName(firmware_file_full_name_);
-                textBoxUpdateFirmware.Text = filename;
+                firmware_file_full_name_ = fd.FileName;
+                textBoxUpdateFirmware.Text = Path.GetFileName(firmware_file_full_name_);
             }
         }
         private void buttonUpdateFirmware_Click(object sender, EventArgs e)

@@ -374,7 +374,7 @@ public partial class AGPSIIUtitlity : Form {
                 string[] splitresult = args.Result.ToString().Substring(0, args.Result.ToString().IndexOf("\n")).Split(' ');
                 if (splitresult[0] == "OK")
                 {
-                    textBoxhp.Text = splitresult[1].ToString();
+                    textBoxhp.Text = splitresult[1];
                 }
                 toolStripStatusLabelStatus.Text = args.Result.ToString();
 
@@ -400,7 +400,7 @@ public partial class AGPSIIUtitlity : Form {
                 string[] splitresult = args.Result.ToString().Substring(0, args.Result.ToString().IndexOf("\n")).Split(' ');
                 if (splitresult[0] == "OK")
                 {
-                    textBoxID.Text = splitresult[1].ToString();
+                    textBoxID.Text = splitresult[1];
                 }
                 toolStripStatusLabelStatus.Text = args.Result.ToString();
 
@@ -457,7 +457,7 @@ public partial class AGPSIIUtitlity : Form {
             BackgroundWorker bgw = new BackgroundWorker();
             bgw.WorkerReportsProgress = true;
             bgw.DoWork += (_, arg) => { // arg is DoWorkEventArgs
-            string[] fileinfo = agps_.SendCmd("ls").ToString().Replace("\n", "*").Split('*');
+            string[] fileinfo = agps_.SendCmd("ls").Replace("\n", "*").Split('*');
                 for (int i = 5; i < fileinfo.Length; i++) {
                     if (fileinfo[i].ToLower().Contains("logperm.bin")) {
                         string[] first_line = fileinfo[i].Split('|');
@@ -478,7 +478,7 @@ public partial class AGPSIIUtitlity : Form {
                 }
                 MemoryStream ms = new MemoryStream();
                 try{
-                    agps_.GetFile("logperm.bin", (Stream)ms, (int progress) => {
+                    agps_.GetFile("logperm.bin", ms, (int progress) => {
                         bgw.ReportProgress(progress);
                     }, filepermsize);
                 }
@@ -511,7 +511,7 @@ public partial class AGPSIIUtitlity : Form {
                         sw.WriteLine();
                         sw.WriteLine("Permanent Log:");
                         if (!exit){
-                            agps_.DecodeLog_((Stream)ms, sw);
+                            agps_.DecodeLog_(ms, sw);
                         }
                         sw.Flush();
                         ms.Seek(0, SeekOrigin.Begin);
@@ -520,7 +520,7 @@ public partial class AGPSIIUtitlity : Form {
                         sw.WriteLine("Hourly Log:");
                         exit = false;
                         try{
-                            agps_.GetFile("loghour.bin", (Stream)ms, (int progress) => {
+                            agps_.GetFile("loghour.bin", ms, (int progress) => {
                                 bgw.ReportProgress(progress);
                             }, fileperhsize);
                         }
@@ -529,7 +529,7 @@ public partial class AGPSIIUtitlity : Form {
                             exit = true;
                         }
                         if (!exit){
-                            agps_.DecodeLog_((Stream)ms, sw);
+                            agps_.DecodeLog_(ms, sw);
                         }
                         sw.Flush();
                         ms.Seek(0, SeekOrigin.Begin);
@@ -538,7 +538,7 @@ public partial class AGPSIIUtitlity : Form {
                         sw.WriteLine("Daily Log:");
                         exit = false;
                         try{
-                            agps_.GetFile("logday.bin", (Stream)ms, (int progress) => {
+                            agps_.GetFile("logday.bin", ms, (int progress) => {
                                 bgw.ReportProgress(progress);
                             }, fileperdsize);
                         }
@@ -547,7 +547,7 @@ public partial class AGPSIIUtitlity : Form {
                             exit = true;
                         }
                         if (!exit){
-                            agps_.DecodeLog_((Stream)ms, sw);
+                            agps_.DecodeLog_(ms, sw);
                         }
                         // Seek back to the beginning so our next GetFile call will put everything back in order
                         sw.Flush();
@@ -557,7 +557,7 @@ public partial class AGPSIIUtitlity : Form {
                         sw.WriteLine("Sensor Log:");
                         exit = false;
                         try{
-                            agps_.GetFile("logsen.bin", (Stream)ms, (int progress) => {
+                            agps_.GetFile("logsen.bin", ms, (int progress) => {
                                 bgw.ReportProgress(progress);
                             }, fileperssize);
                         }
@@ -566,7 +566,7 @@ public partial class AGPSIIUtitlity : Form {
                             exit = true;
                         }
                         if (!exit){
-                            agps_.DecodeLog_((Stream)ms, sw);
+                            agps_.DecodeLog_(ms, sw);
                         }
                         // Seek back to the beginning so our next GetFile call will put everything back in order
                         sw.Flush();
