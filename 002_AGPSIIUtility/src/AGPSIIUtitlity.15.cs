@@ -179,9 +179,9 @@ namespace AGPSIIUtility
                                     convertErrcode = convert_to_mono_wave(fileToOpen, bckup_audio, sampleRate, 16000, normalize, 100);
 
                                 }
-                                catch (InvalidOperationException error_color1)
+                                catch (InvalidOperationException ex)
                                 {
-                                    MessageBox.Show("Error converting audio file:\n\n" + error_color1.Message);
+                                    MessageBox.Show("Error converting audio file:\n\n" + ex.Message);
                                 }
 
 

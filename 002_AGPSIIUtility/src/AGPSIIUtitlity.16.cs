@@ -66,10 +66,10 @@ namespace AGPSIIUtility
                 if (this.InvokeRequired)
                   this.Invoke(invoker1);
 
-                Boolean PedStop = true;
-                // Names starting with "Tone" are passed with PedStop false; all others with true.
+                Boolean normalize = true;
+                // Names starting with "Tone" are passed with normalize false; all others with true.
                 if (item.Name.StartsWith("Tone", StringComparison.CurrentCultureIgnoreCase) == true)
-                  PedStop = false;
+                  normalize = false;
 
                 int sampleSize = (checkBoxAudioFileSize.Checked == true) ? 8 : 16;
 
@@ -90,7 +90,7 @@ namespace AGPSIIUtility
                   result_c = -2;
                   try
                   {
-                    result_c = convert_to_mono_wave(filename, tmpwavfile, sampleSize, 16000, PedStop, 100);
+                    result_c = convert_to_mono_wave(filename, tmpwavfile, sampleSize, 16000, normalize, 100);
                   }
                   catch (InvalidOperationException ex)
                   {
