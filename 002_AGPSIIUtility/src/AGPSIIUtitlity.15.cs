@@ -91,12 +91,12 @@ namespace AGPSIIUtility
             bgw_g.DoWork += delegate (object a, DoWorkEventArgs args)
             {
                 int convertErrcode = -2;
-                var bckup_audio = "tmp.wav";
+                var tmpwavfile = "tmp.wav";
                 var leave_err = -2;
 
                 // One listing is taken before the loop and never refreshed. Files uploaded in this
                 // run do not appear in it.
-                string[] lsreultStrArray = agps_.SendCmd("ls").ToString().Replace("\n", "*").Split('*');
+                string[] lsreultStrArray = agps_.SendCmd("ls").Replace("\n", "*").Split('*');
                 foreach (Tuple<string, FileInfo> t in (List<Tuple<string, FileInfo>>)args.Argument)
                 {
                     
@@ -107,8 +107,8 @@ namespace AGPSIIUtility
                     {
                         normalize = checkBoxNormalizeAudio.Checked;
                     }
-                    //We can decide the sample rate by checkbox all messages to be 8bit.
-                    int sampleRate = checkBoxAudioFileSize.Checked ? 8 : 16;
+                    //We can decide the sample size by checkbox all messages to be 8bit.
+                    int sampleSize = checkBoxAudioFileSize.Checked ? 8 : 16;
 
                     if (bgw_g.CancellationPending)
                     {
@@ -176,7 +176,7 @@ namespace AGPSIIUtility
                                     // The converted copy goes to tmp.wav, relative to the working
                                     // directory. The upload only happens when the return code is
                                     // 0.
-                                    convertErrcode = convert_to_mono_wave(fileToOpen, bckup_audio, sampleRate, 16000, normalize, 100);
+                                    convertErrcode = convert_to_mono_wave(fileToOpen, tmpwavfile, sampleSize, 16000, normalize, 100);
 
                                 }
                                 catch (InvalidOperationException ex)
@@ -188,7 +188,7 @@ namespace AGPSIIUtility
                                 //Convert to Mono Wav
                                 if (convertErrcode == 0 && fileToOpen != string.Empty)
                                 {
-                                    using (FileStream fs = new FileStream(bckup_audio, FileMode.Open))
+                                    using (FileStream fs = new FileStream(tmpwavfile, FileMode.Open))
                                     {
                                         agps_.PutFile(audname, fs, progress => bgw_g.ReportProgress(progress));
                                     }  
@@ -204,10 +204,10 @@ namespace AGPSIIUtility
                                 {
                                     try
                                     {
-                                        using (FileStream xx = new FileStream(fileToOpen, FileMode.Open))
+                                        using (FileStream fs = new FileStream(fileToOpen, FileMode.Open))
                                         {
 
-                                            agps_.PutFile(audname, xx, progress => bgw_g.ReportProgress(progress));
+                                            agps_.PutFile(audname, fs, progress => bgw_g.ReportProgress(progress));
 
                                         }
                                     }
@@ -236,11 +236,11 @@ namespace AGPSIIUtility
                             //END Convert to Mono Wav
 
                             //REMOVE TEMP FILE
-                            if (File.Exists(bckup_audio))
+                            if (File.Exists(tmpwavfile))
                             {
                                 // tmp.wav is removed after every non-countdown file, so a leftover
                                 // copy never carries over into the next file.
-                                File.Delete(bckup_audio);
+                                File.Delete(tmpwavfile);
                             }
                         }
                         else
@@ -248,10 +248,10 @@ namespace AGPSIIUtility
 
                             if (fileToOpen != string.Empty && cntdwnBox.Checked)
                             {
-                                using (FileStream xx = new FileStream(fileToOpen, FileMode.Open))
+                                using (FileStream fs = new FileStream(fileToOpen, FileMode.Open))
                                 {
 
-                                    agps_.PutFile(audname, xx, progress => bgw_g.ReportProgress(progress));
+                                    agps_.PutFile(audname, fs, progress => bgw_g.ReportProgress(progress));
 
                                 }
                             }
@@ -291,7 +291,7 @@ namespace AGPSIIUtility
                     this.Invoke(mi);
                 }
 
-                string response = agps_.Parsexml("audio.xml").ToString();
+                agps_.Parsexml("audio.xml");
             };
 
             bgw_g.ProgressChanged += delegate (object _, ProgressChangedEventArgs args)
@@ -377,33 +377,27 @@ namespace AGPSIIUtility
                 // are not downloaded.
                 if (t.Item1.Equals("locator.wav"))
                 {
-                    Tuple<string, string> asd = new Tuple<string, string>(t.Item1, DIRECTORY_MESSAGE_LOCATOR);
-                    tosave.Add(asd);
+                    tosave.Add(new Tuple<string, string>(t.Item1, DIRECTORY_MESSAGE_LOCATOR));
                 }
                 if (t.Item1.Equals("ack.wav"))
                 {
-                    Tuple<string, string> asd = new Tuple<string, string>(t.Item1, DIRECTORY_MESSAGE_ACK);
-                    tosave.Add(asd);
+                    tosave.Add(new Tuple<string, string>(t.Item1, DIRECTORY_MESSAGE_ACK));
                 }
                 if (t.Item1.Equals("location.wav"))
                 {
-                    Tuple<string, string> asd = new Tuple<string, string>(t.Item1, DIRECTORY_MESSAGE_LOCATION);
-                    tosave.Add(asd);
+                    tosave.Add(new Tuple<string, string>(t.Item1, DIRECTORY_MESSAGE_LOCATION));
                 }
                 if (t.Item1.Equals("walk.wav"))
                 {
-                    Tuple<string, string> asd = new Tuple<string, string>(t.Item1, DIRECTORY_MESSAGE_WALK);
-                    tosave.Add(asd);
+                    tosave.Add(new Tuple<string, string>(t.Item1, DIRECTORY_MESSAGE_WALK));
                 }
                 if (t.Item1.Equals("fdw.wav"))
                 {
-                    Tuple<string, string> asd = new Tuple<string, string>(t.Item1, DIRECTORY_MESSAGE_CLEARANCE);
-                    tosave.Add(asd);
+                    tosave.Add(new Tuple<string, string>(t.Item1, DIRECTORY_MESSAGE_CLEARANCE));
                 }
                 if (t.Item1.Equals("cntdwn.wav"))
                 {
-                    Tuple<string, string> asd = new Tuple<string, string>(t.Item1, DIRECTORY_MESSAGE_COUNTDOWN);
-                    tosave.Add(asd);
+                    tosave.Add(new Tuple<string, string>(t.Item1, DIRECTORY_MESSAGE_COUNTDOWN));
                 }
 
 
@@ -425,7 +419,7 @@ namespace AGPSIIUtility
                     this.Invoke(mi);
                 }
 
-                string[] lsreultStrArray = agps_.SendCmd("ls").ToString().Replace("\n", "*").Split('*');
+                string[] lsreultStrArray = agps_.SendCmd("ls").Replace("\n", "*").Split('*');
 
                 for (int i = 5; i < lsreultStrArray.Length; i++)
                 {
