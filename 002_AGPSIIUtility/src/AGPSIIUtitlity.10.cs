@@ -810,7 +810,7 @@ namespace AGPSIIUtility
 
             toolStripProgressBar1.Value = toolStripProgressBar1.Minimum;
 
-            numericUpDownPlayTone.Value = (decimal)70;
+            numericUpDownPlayTone.Value = 70;
             BackgroundWorker bgw = new BackgroundWorker { WorkerReportsProgress = true };
             bgw.DoWork += (_, args) =>
             {
@@ -839,7 +839,7 @@ namespace AGPSIIUtility
 
             toolStripProgressBar1.Value = toolStripProgressBar1.Minimum;
 
-            numericUpDownPlayTone.Value = (decimal)55;
+            numericUpDownPlayTone.Value = 55;
             BackgroundWorker bgw = new BackgroundWorker { WorkerReportsProgress = true };
             bgw.DoWork += (_, args) =>
             {

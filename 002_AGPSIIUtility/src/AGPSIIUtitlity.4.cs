@@ -223,24 +223,24 @@ namespace AGPSIIUtility
 			// NumericUpDown.Value throws ArgumentOutOfRangeException for a value outside the
 			// control's Minimum and Maximum. One out-of-range field therefore stops the rest of
 			// the load partway through.
-			this.numericUpDownButtonDebounceTime.Value = (decimal)cfg.PPBDebounceTime_ms;
-			this.numericUpDownMinClosure.Value = (decimal)cfg.MinimumClosureTime_ms;
-			this.numericUpDownConflictResolution.Value = (decimal)cfg.ConflictResolutionTime_ms;
-			this.numericUpDownStateDebounce.Value = (decimal)cfg.StateDebounceTime_ms;
-			this.numericUpDownMinSyncTime.Value = (decimal)cfg.MinimumSyncTime_ms;
-			this.numericUpDownMaxSyncTime.Value = (decimal)cfg.MaximumSyncTime_ms;
+			this.numericUpDownButtonDebounceTime.Value = cfg.PPBDebounceTime_ms;
+			this.numericUpDownMinClosure.Value = cfg.MinimumClosureTime_ms;
+			this.numericUpDownConflictResolution.Value = cfg.ConflictResolutionTime_ms;
+			this.numericUpDownStateDebounce.Value = cfg.StateDebounceTime_ms;
+			this.numericUpDownMinSyncTime.Value = cfg.MinimumSyncTime_ms;
+			this.numericUpDownMaxSyncTime.Value = cfg.MaximumSyncTime_ms;
 			
 			// Integer division drops the remainder before the cast, so 2500 ms shows as 2 s.
 			// Saving then writes back 2000 ms, which means an odd millisecond value does not
 			// survive a load and save.
-			this.numericUpDownWalkTimeout.Value = (decimal)(cfg.WalkTimeout_ms/1000);
-			this.numericUpDownLocatorPeriod.Value = (decimal)(cfg.LocatorInterval_ms/1000);
-			this.numericUpDownEPTime.Value = (decimal)cfg.ExtendedPressTime_ms;
-			this.numericUpDownVIBIntensity.Value = (decimal)cfg.VIBIntensity_pct;
-			this.numericUpDownWalkAudioDelay.Value = (decimal)cfg.WalkAudioDelay_ms;
-			this.numericUpDownFDWAudioDelay.Value = (decimal)cfg.FDWAudioDelay_ms;
-			this.numericUpDownAckRepeatTime.Value = (decimal)cfg.AckRepeatTime_ms;
-			this.numericUpDownVibPulseTime.Value = (decimal)cfg.VibPulseTime_ms;
+			this.numericUpDownWalkTimeout.Value = cfg.WalkTimeout_ms/1000;
+			this.numericUpDownLocatorPeriod.Value = cfg.LocatorInterval_ms/1000;
+			this.numericUpDownEPTime.Value = cfg.ExtendedPressTime_ms;
+			this.numericUpDownVIBIntensity.Value = cfg.VIBIntensity_pct;
+			this.numericUpDownWalkAudioDelay.Value = cfg.WalkAudioDelay_ms;
+			this.numericUpDownFDWAudioDelay.Value = cfg.FDWAudioDelay_ms;
+			this.numericUpDownAckRepeatTime.Value = cfg.AckRepeatTime_ms;
+			this.numericUpDownVibPulseTime.Value = cfg.VibPulseTime_ms;
 			
 			// Convert.ToBoolean treats any nonzero int as true. A stored 2 therefore shows as
 			// checked and is saved back as 1.
@@ -260,17 +260,17 @@ namespace AGPSIIUtility
 			this.checkBoxNightMode.Checked = Convert.ToBoolean(cfg.NightModeEnabled);
 			// Splits minutes since midnight into hour and minute. For example, 1350 / 60 = 22 and
 			// 1350 % 60 = 30.
-			this.numericUpDownNMStartHour.Value = (decimal)(cfg.NightModeStart / 60);
-			this.numericUpDownNMStartMinute.Value = (decimal)(cfg.NightModeStart % 60);
-			this.numericUpDownNMEndHour.Value = (decimal)(cfg.NightModeEnd / 60);
-			this.numericUpDownNMEndMinute.Value = (decimal)(cfg.NightModeEnd % 60);
+			this.numericUpDownNMStartHour.Value = cfg.NightModeStart / 60;
+			this.numericUpDownNMStartMinute.Value = cfg.NightModeStart % 60;
+			this.numericUpDownNMEndHour.Value = cfg.NightModeEnd / 60;
+			this.numericUpDownNMEndMinute.Value = cfg.NightModeEnd % 60;
 
 			this.trackBarAGCSensitivity.Value = (int)cfg.agcSpeed;
-			this.numericUpDownoffset.Value = (decimal)cfg.IRDutyOffset;
-			this.numericUpDownslope.Value = (decimal)cfg.IRSlope;
-			this.IRontime.Value = (decimal)cfg.IROnTime_ms;
-			this.IRofftime.Value = (decimal)cfg.IROffTime_ms;
-			this.numericUpDownDelay.Value = (decimal)cfg.IRTimeout_ms;
+			this.numericUpDownoffset.Value = cfg.IRDutyOffset;
+			this.numericUpDownslope.Value = cfg.IRSlope;
+			this.IRontime.Value = cfg.IROnTime_ms;
+			this.IRofftime.Value = cfg.IROffTime_ms;
+			this.numericUpDownDelay.Value = cfg.IRTimeout_ms;
 			
 			this.IRSensitivityBar.Value = cfg.sensitivity;			
 			this.detect1.Checked = Convert.ToBoolean(cfg.detect1);
