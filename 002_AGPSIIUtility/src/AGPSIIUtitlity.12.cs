@@ -114,46 +114,35 @@ namespace AGPSIIUtility
                         // selection is cleared.
                         if (!ack) {
                             this.Invoke(new MethodInvoker(() => {
-                                int findex = -1;
-                                findex = comboBoxAck.FindString("No file");
+                                int findex = comboBoxAck.FindString("No file");
                                 comboBoxAck.SelectedIndex = findex;
                                 Console.WriteLine(findex);
                             }));
                         }
                         if (!loc) {
                             this.Invoke(new MethodInvoker(() => {
-                                int findex = -1;
-                                findex = comboBoxLocator.FindString("No file");
-                                comboBoxLocator.SelectedIndex = findex;
+                                comboBoxLocator.SelectedIndex = comboBoxLocator.FindString("No file");
                             }));
                         }
                         if (!cls) {
                             this.Invoke(new MethodInvoker(() => {
-                                int findex = -1;
-                                findex = comboBoxClearance.FindString("No file");
-                                comboBoxClearance.SelectedIndex = findex;
+                                comboBoxClearance.SelectedIndex = comboBoxClearance.FindString("No file");
                             }));
                         }
                         if (!wlk) {
                             this.Invoke(new MethodInvoker(() => {
-                                int findex = -1;
-                                findex = comboBoxWalk.FindString("No file");
-                                comboBoxWalk.SelectedIndex = findex;
+                                comboBoxWalk.SelectedIndex = comboBoxWalk.FindString("No file");
                             }));
                         }
                         if (!cnt) {
                             this.Invoke(new MethodInvoker(() => {
-                                int findex = -1;
-                                findex = comboBoxCountdown.FindString("No file");
-                                comboBoxCountdown.SelectedIndex = findex;
+                                comboBoxCountdown.SelectedIndex = comboBoxCountdown.FindString("No file");
                             }));
                         }
                         // The Location clip is shown in the extended-press combo box.
                         if (!loct) {
                             this.Invoke(new MethodInvoker(() => {
-                                int findex = -1;
-                                findex = comboBoxExtendedPress.FindString("No file");
-                                comboBoxExtendedPress.SelectedIndex = findex;
+                                comboBoxExtendedPress.SelectedIndex = comboBoxExtendedPress.FindString("No file");
                             }));
                         }
                     }
@@ -173,8 +162,7 @@ namespace AGPSIIUtility
                             // Stays true only while the profile is being applied and is reset
                             // after the switch.
                             isfromloadprofile = true;
-                            AGPSII.Configuration settings = new AGPSII.Configuration();
-                            settings = (AGPSII.Configuration)args.Result;
+                            AGPSII.Configuration settings = (AGPSII.Configuration)args.Result;
                             // These three fields take what the form's text boxes currently show,
                             // not the values decoded from the profile.
                             settings.Location = textBoxLocation.Text;

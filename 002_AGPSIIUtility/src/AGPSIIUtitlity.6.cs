@@ -615,8 +615,7 @@ namespace AGPSIIUtility
             // nothing matches, and setting that index clears the selection.
             if (comboBoxMode.SelectedIndex == (int)APSMODE_TYPE.APS_TEST)
             {
-                int idx = -1;
-                idx = comboBoxAck.FindString("No file");
+                int idx = comboBoxAck.FindString("No file");
                 comboBoxAck.SelectedIndex = idx;
                 idx = comboBoxClearance.FindString("No file");
                 comboBoxClearance.SelectedIndex = idx;
@@ -655,8 +654,7 @@ namespace AGPSIIUtility
             // slot.
             if (comboBoxMode.SelectedIndex == (int)APSMODE_TYPE.APS_OFF)
             {
-                int idx = -1;
-                idx = comboBoxLocator.FindString("No file");
+                int idx = comboBoxLocator.FindString("No file");
                 comboBoxLocator.SelectedIndex = idx;
                 idx = comboBoxClearance.FindString("No file");
                 comboBoxClearance.SelectedIndex = idx;
@@ -693,8 +691,7 @@ namespace AGPSIIUtility
             {
                 // BEACON keeps only the walk and clearance slots, the two its case filled after
                 // emptying the map.
-                int idx = -1;
-                idx = comboBoxLocator.FindString("No file");
+                int idx = comboBoxLocator.FindString("No file");
                 comboBoxLocator.SelectedIndex = idx;
                 idx = comboBoxExtendedPress.FindString("No file");
                 comboBoxExtendedPress.SelectedIndex = idx;
@@ -723,8 +720,7 @@ namespace AGPSIIUtility
             // Reset combobox for countdown mode to "none" selected if MUTCD mode.
             if (comboBoxMode.SelectedIndex == (int)APSMODE_TYPE.APS_MUTCD)
             {
-                int idx = -1;
-                idx = comboBoxCountdown.FindString("No file");
+                int idx = comboBoxCountdown.FindString("No file");
                 comboBoxCountdown.SelectedIndex = idx;
                 // MUTCD fills the locator, acknowledgement, location, walk and clearance slots in
                 // its case, so countdown is the only slot removed.
@@ -737,8 +733,7 @@ namespace AGPSIIUtility
             // Reset clearance and countdown comboboxes to "No file" if TAC mode.
             if (comboBoxMode.SelectedIndex == (int)APSMODE_TYPE.APS_TAC)
             {
-                int idx = -1;
-                idx = comboBoxClearance.FindString("No file");
+                int idx = comboBoxClearance.FindString("No file");
                 comboBoxClearance.SelectedIndex = idx;
                 idx = comboBoxCountdown.FindString("No file");
                 comboBoxCountdown.SelectedIndex = idx;
@@ -757,8 +752,7 @@ namespace AGPSIIUtility
             // Reset clearance and countdown comboboxes to "No file" if RRFB mode.
             if (comboBoxMode.SelectedIndex == (int)APSMODE_TYPE.APS_RRFB)
             {
-                int idx = -1;
-                idx = comboBoxClearance.FindString("No file");
+                int idx = comboBoxClearance.FindString("No file");
                 comboBoxClearance.SelectedIndex = idx;
                 idx = comboBoxCountdown.FindString("No file");
                 comboBoxCountdown.SelectedIndex = idx;
