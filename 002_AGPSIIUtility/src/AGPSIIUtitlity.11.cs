@@ -47,7 +47,7 @@ namespace AGPSIIUtility
 
                 bw.DoWork += ((_, args) =>
                 {
-                    string fileList = agps_.SendCmd("ls").ToString();
+                    string fileList = agps_.SendCmd("ls");
                     string[] tmp = fileList.Replace("\n", "*").Split('*');
                     // Lines before index 5 of the "ls" reply are never searched for the file. A
                     // matching line is split on '|' and its second field is taken as the size in
@@ -166,9 +166,8 @@ namespace AGPSIIUtility
 
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    load_files_file_full_name_ = openFileDialog.FileName.ToString();
-                    string load_files_file_name = Path.GetFileName(load_files_file_full_name_);
-                    textBoxLoadAllFiles.Text = load_files_file_name;
+                    load_files_file_full_name_ = openFileDialog.FileName;
+                    textBoxLoadAllFiles.Text = Path.GetFileName(load_files_file_full_name_);
 
                     XmlDocument dataXML = new XmlDocument();
                     dataXML.Load(load_files_file_full_name_);
@@ -236,7 +235,7 @@ namespace AGPSIIUtility
 
                 List<Tuple<string, string>> fileUploadList = new List<Tuple<string, string>>();
                 fileUploadList.Clear();
-                MethodInvoker update_status = (MethodInvoker)(() => { toolStripStatusLabelStatus.Text = ""; });
+                MethodInvoker update_status = () => { toolStripStatusLabelStatus.Text = ""; };
                 string outputList = "";
                 string outputHeader = "\r\n<-- Processing Commands -->\r\n";
                 outputList += outputHeader;
@@ -280,7 +279,7 @@ namespace AGPSIIUtility
                     foreach (XmlNode rmnode in rmList)
                     {
                         var filename = rmnode.InnerText.ToString();
-                        update_status = (MethodInvoker)(() => { toolStripStatusLabelStatus.Text = "Deleting " + filename; });
+                        update_status = () => { toolStripStatusLabelStatus.Text = "Deleting " + filename; };
                         if (this.InvokeRequired)
                             this.Invoke(update_status);
                         if (filename != string.Empty)
@@ -330,7 +329,7 @@ namespace AGPSIIUtility
                             }
                         }
 
-                        update_status = (MethodInvoker)(() => { toolStripStatusLabelStatus.Text = "Uploading " + destFile; });
+                        update_status = () => { toolStripStatusLabelStatus.Text = "Uploading " + destFile; };
                         if (this.InvokeRequired)
                             this.Invoke(update_status);
                         int curr_filenum = filenum;
@@ -638,9 +637,8 @@ namespace AGPSIIUtility
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 // The full path is kept for programming. The text box shows only the file name.
-                firmware_file_st_bootloader_full_name_ = openFileDialog.FileName.ToString();
-                string firmware_file_st_bootloader_name = Path.GetFileName(firmware_file_st_bootloader_full_name_);
-                textBoxSTBootloaderFirmware.Text = firmware_file_st_bootloader_name;
+                firmware_file_st_bootloader_full_name_ = openFileDialog.FileName;
+                textBoxSTBootloaderFirmware.Text = Path.GetFileName(firmware_file_st_bootloader_full_name_);
             }
         }
 
@@ -717,9 +715,8 @@ namespace AGPSIIUtility
 
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                firmware_file_st_app_full_name_ = openFileDialog.FileName.ToString();
-                string firmware_file_st_app_name = Path.GetFileName(firmware_file_st_app_full_name_);
-                textBoxSTAppFirmware.Text = firmware_file_st_app_name;
+                firmware_file_st_app_full_name_ = openFileDialog.FileName;
+                textBoxSTAppFirmware.Text = Path.GetFileName(firmware_file_st_app_full_name_);
             }
         }
 
@@ -865,9 +862,8 @@ namespace AGPSIIUtility
 
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                firmware_file_msp_full_name_ = openFileDialog.FileName.ToString();
-                string firmware_file_msp_name = Path.GetFileName(firmware_file_msp_full_name_);
-                textBoxMSPFirmware.Text = firmware_file_msp_name;
+                firmware_file_msp_full_name_ = openFileDialog.FileName;
+                textBoxMSPFirmware.Text = Path.GetFileName(firmware_file_msp_full_name_);
             }
         }
 
@@ -969,9 +965,8 @@ namespace AGPSIIUtility
 
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                firmware_file_xbee_full_name_ = openFileDialog.FileName.ToString();
-                string firmware_file_xbee_name = Path.GetFileName(firmware_file_xbee_full_name_);
-                textBoxXBeeFirmware.Text = firmware_file_xbee_name;
+                firmware_file_xbee_full_name_ = openFileDialog.FileName;
+                textBoxXBeeFirmware.Text = Path.GetFileName(firmware_file_xbee_full_name_);
             }
         }
 
@@ -1094,9 +1089,8 @@ namespace AGPSIIUtility
 
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                firmware_file_ftdi_full_name_ = openFileDialog.FileName.ToString();
-                string firmware_file_ftdi_name = Path.GetFileName(firmware_file_ftdi_full_name_);
-                textBoxFTDIFirmware.Text = firmware_file_ftdi_name;
+                firmware_file_ftdi_full_name_ = openFileDialog.FileName;
+                textBoxFTDIFirmware.Text = Path.GetFileName(firmware_file_ftdi_full_name_);
             }
         }
     }

@@ -101,7 +101,7 @@ namespace AGPSIIUtility
 
                 // Newlines are swapped for '*' before splitting, so the listing becomes one entry
                 // per line.
-                var listString = agps_.SendCmd("ls").ToString().Replace("\n", "*").Split('*');
+                var listString = agps_.SendCmd("ls").Replace("\n", "*").Split('*');
                 // The first five entries of the listing are never examined. Each later entry is
                 // split on '|' with the name in the first field and the size in the second, and a
                 // non-numeric size throws.
@@ -676,19 +676,18 @@ namespace AGPSIIUtility
         private void button1_Click(object sender, EventArgs e)
         {
 
-            OpenFileDialog myStream = new OpenFileDialog();
-            myStream.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory + DIRECTORY_FIRMWARE + DIRECTORY_FIRMWARE_ST;
-            myStream.RestoreDirectory = true;
-            myStream.Multiselect = false;
-            myStream.CheckFileExists = true;
-            myStream.Filter = FILTER_STRING_FIRMWARE;
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory + DIRECTORY_FIRMWARE + DIRECTORY_FIRMWARE_ST;
+            openFileDialog.RestoreDirectory = true;
+            openFileDialog.Multiselect = false;
+            openFileDialog.CheckFileExists = true;
+            openFileDialog.Filter = FILTER_STRING_FIRMWARE;
 
             // Cancelling the dialog leaves the previous selection untouched.
-            if (myStream.ShowDialog() == DialogResult.OK)
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                firmware_file_st_bootloader_full_name_ = myStream.FileName.ToString();
-                string firmware_file_st_bootloader_name = Path.GetFileName(firmware_file_st_bootloader_full_name_);
-                Bootfimware.Text = firmware_file_st_bootloader_name;
+                firmware_file_st_bootloader_full_name_ = openFileDialog.FileName;
+                Bootfimware.Text = Path.GetFileName(firmware_file_st_bootloader_full_name_);
             }
         }
 

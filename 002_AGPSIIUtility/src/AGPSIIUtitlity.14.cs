@@ -418,9 +418,8 @@ namespace AGPSIIUtility
             {
                 // The text box gets only the bare file name, which becomes the default station
                 // name for Put and Delete.
-                temp_file_full_name_ = openFileDialog1.FileName.ToString();
-                string filename_ = Path.GetFileName(temp_file_full_name_);
-                textBoxFilename.Text = filename_;
+                temp_file_full_name_ = openFileDialog1.FileName;
+                textBoxFilename.Text = Path.GetFileName(temp_file_full_name_);
             }
         }
 
@@ -608,7 +607,7 @@ namespace AGPSIIUtility
                             // Splits the station's ls reply into one entry per line by turning
                             // newlines into '*' and splitting on it. A file name that itself
                             // contains '*' would be split as well.
-                            string[] filelist = agps_.SendCmd(@"ls").ToString().Replace("\n", "*").Split('*');
+                            string[] filelist = agps_.SendCmd(@"ls").Replace("\n", "*").Split('*');
                             foreach (Tuple<String, FileInfo> fkv in (List<Tuple<String, FileInfo>>)states[0])
                             {
 
@@ -637,8 +636,7 @@ namespace AGPSIIUtility
                                 bool convert_with_sox = fkv.Item2.Name.EndsWith(".wav", StringComparison.CurrentCultureIgnoreCase);
 
 
-                                //match found for pc and stn audio files
-                                bool found_matching_file_name_ = true;
+                                bool missing_on_station = true;
 
                                 // The map entry is recorded before the presence check, so
                                 // audio.xml points at audname even when the upload is skipped
@@ -653,11 +651,9 @@ namespace AGPSIIUtility
                                     // filenames[5] onwards contains the details of store files in stn
                                     if (filelist[k].Split('|')[0].ToLower() == audname.ToLower())
                                     {
-                                        // The flag is inverted from its name: true means no
-                                        // listing entry is named audname, so the file is uploaded.
                                         // A match of the whole name, case-insensitive, skips the
                                         // upload; "fastwalk.wav" does not count for "walk.wav".
-                                        found_matching_file_name_ = false;
+                                        missing_on_station = false;
                                         break;
                                     }
                                 }
@@ -666,7 +662,7 @@ namespace AGPSIIUtility
 
                                     /* SendFile the converted profile  to the station if not in stn*/
                                                               
-                                    if (found_matching_file_name_)
+                                    if (missing_on_station)
                                     {
                                         mi = delegate()
                                         {
@@ -816,7 +812,7 @@ namespace AGPSIIUtility
                                 Invoke(mi);
                             }
 
-                            agps_.Parsexml("audio.xml").ToString();
+                            agps_.Parsexml("audio.xml");
                             
 
                         };

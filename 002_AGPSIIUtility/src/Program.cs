@@ -428,8 +428,7 @@ namespace AGPSIIUtility
                     }
 
                     firmware_file_st_bootloader_full_name_ = sorted_firmware_file_latest;
-                    string bootloader_firmware_file_name = Path.GetFileName(firmware_file_st_bootloader_full_name_);
-                    textBoxSTBootloaderFirmware.Text = bootloader_firmware_file_name;
+                    textBoxSTBootloaderFirmware.Text = Path.GetFileName(firmware_file_st_bootloader_full_name_);
                 }
             }
         }
@@ -494,8 +493,7 @@ namespace AGPSIIUtility
                     {
                         firmware_file = firmware_files[0];
                         firmware_file_ftdi_full_name_ = firmware_file;
-                        string ftdi_firmware_file_name = Path.GetFileName(firmware_file_ftdi_full_name_);
-                        textBoxFTDIFirmware.Text = ftdi_firmware_file_name;
+                        textBoxFTDIFirmware.Text = Path.GetFileName(firmware_file_ftdi_full_name_);
                     }
                 }
             }
@@ -532,8 +530,7 @@ namespace AGPSIIUtility
                         {
                             firmware_file = firmware_files[0];
                             firmware_file_xbee_full_name_ = firmware_file;
-                            string msp_firmware_file_name = Path.GetFileName(firmware_file_xbee_full_name_);
-                            textBoxXBeeFirmware.Text = msp_firmware_file_name;
+                            textBoxXBeeFirmware.Text = Path.GetFileName(firmware_file_xbee_full_name_);
                         }
                     }
                 }
@@ -550,8 +547,7 @@ namespace AGPSIIUtility
                         {
                             firmware_file = firmware_files[0];
                             firmware_file_msp_full_name_ = firmware_file;
-                            string msp_firmware_file_name = Path.GetFileName(firmware_file_msp_full_name_);
-                            textBoxMSPFirmware.Text = msp_firmware_file_name;
+                            textBoxMSPFirmware.Text = Path.GetFileName(firmware_file_msp_full_name_);
                         }
                     }
                 }
