@@ -5,9 +5,9 @@
 set -euo pipefail
 cd "$(dirname "$0")"
 root=$PWD
-dotnet build 002_AGPSIIUtility/AGPSIIUtility.csproj -nologo -v q
+dotnet build AGPSIIUtility/AGPSIIUtility.csproj -nologo -v q
 gcc -shared -fPIC -o stubs/station/ptyioctl.so stubs/station/ptyioctl.c -ldl
-cd 002_AGPSIIUtility/bin/Debug/net48
+cd AGPSIIUtility/bin/Debug/net48
 # Mono's Process.Start checks the literal name 'sox\sox.exe', then runs sox/sox.exe: both are there.
 mkdir -p sox opus
 for tool in sox/sox.exe opus/opusenc.exe; do
