@@ -184,7 +184,7 @@ namespace AGPSIIUtility
                         for (int i = 0; i < fileList.Count; i++)
                         {
                             XmlNode filenode = fileList[i];
-                            outputHeader = "Filename: " + filenode["name"].InnerText.ToString() + " , File Location: " + filenode["loc"].InnerText.ToString() + "\r\n";
+                            outputHeader = "Filename: " + filenode["name"].InnerText + " , File Location: " + filenode["loc"].InnerText + "\r\n";
                             outputList += outputHeader;
                             Console.Write(outputHeader);
                         }
@@ -201,7 +201,7 @@ namespace AGPSIIUtility
                         {
                             XmlNode rmnode = rmList[i];
                             // An <rmfile> element's own text is the name on the unit to delete.
-                            outputHeader = "Filename: " + rmnode.InnerText.ToString() + "\r\n";
+                            outputHeader = "Filename: " + rmnode.InnerText + "\r\n";
                             outputList += outputHeader;
                             Console.Write(outputHeader);
                         }
@@ -249,7 +249,7 @@ namespace AGPSIIUtility
                         XmlNode filenode = fileList[i];
                         Tuple<string, string> tmp = new Tuple<string, string>(filenode["name"].InnerText, filenode["loc"].InnerText);
                         fileUploadList.Add(tmp);
-                        outputHeader = "Filename: " + filenode["name"].InnerText.ToString() + " , File Location: " + filenode["loc"].InnerText.ToString() + "\r\n";
+                        outputHeader = "Filename: " + filenode["name"].InnerText + " , File Location: " + filenode["loc"].InnerText + "\r\n";
                     }
                 }
                 else {
@@ -278,7 +278,7 @@ namespace AGPSIIUtility
                     // removed first and then uploaded again. Empty rmfile entries are skipped.
                     foreach (XmlNode rmnode in rmList)
                     {
-                        var filename = rmnode.InnerText.ToString();
+                        var filename = rmnode.InnerText;
                         update_status = () => { toolStripStatusLabelStatus.Text = "Deleting " + filename; };
                         if (this.InvokeRequired)
                             this.Invoke(update_status);
